@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Ship rows kept in file order. Lookups are linear scans.
+/// </summary>
+public class ConfigShipPool
+{
+    public List<CfgShipVo> _datapool;
+
+    public ConfigShipPool()
+    {
+        _datapool = new List<CfgShipVo>();
+    }
+
+    public void AddData(string[] lineArray)
+    {
+        // No blank-line check, so every line after the header becomes a row.
+        for (int i = 1; i < lineArray.Length; i++)
+        {
+            lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+
+            string[] _dataArray = lineArray[i].Split('\t');
+            CfgShipVo configServerVo = new CfgShipVo(_dataArray);
+            _datapool.Add(configServerVo);
+        }
+    }
+
+    /// <summary>
+    /// Returns null when the id is absent. With duplicate ids, the first one in file order wins.
+    /// </summary>
+    public CfgShipVo GetConfigShipVo(int id)
+    {
+        return _datapool.Find(p => p.id == id);
+    }
+
+    /// <summary>
+    /// Returns the live list, so changes made by callers affect the pool.
+    /// </summary>
+    public List<CfgShipVo> getList()
+    {
+        return _datapool;
+    }
+}

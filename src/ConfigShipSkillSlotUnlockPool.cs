@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Skill slot unlock rows kept in file order.
+/// </summary>
+public class ConfigShipSkillSlotUnlockPool
+{
+    public List<CfgShipUnlockVo> _datapool;
+
+    public ConfigShipSkillSlotUnlockPool()
+    {
+        _datapool = new List<CfgShipUnlockVo>();
+    }
+
+    public void AddData(string[] lineArray)
+    {
+        // Every line after the header is parsed, with no blank-line stop.
+        for (int i = 1; i < lineArray.Length; i++)
+        {
+            lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+
+            string[] _dataArray = lineArray[i].Split('\t');
+            CfgShipUnlockVo cfgShipUnlockVo = new CfgShipUnlockVo(_dataArray);
+            _datapool.Add(cfgShipUnlockVo);
+        }
+    }
+}

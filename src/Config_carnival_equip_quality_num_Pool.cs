@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System;
+
+public class Config_carnival_equip_quality_num_Pool
+{
+	public List<Cfg_carnival_equip_quality_num_Vo> _datapool;
+	
+	public Config_carnival_equip_quality_num_Pool()
+	{
+		_datapool = new List<Cfg_carnival_equip_quality_num_Vo>();
+	}
+	
+	/// <summary>
+	/// The trailing "\r" is removed before splitting; otherwise the last field would carry it.
+	/// </summary>
+	public void AddData(string[] lineArray)
+	{
+		for (int i = 1; i < lineArray.Length; ++i)
+		{
+			lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+			string[] array = lineArray[i].Split('\t');
+			if ((array.Length == 1) && (array[0] == string.Empty))
+				return;
+			Cfg_carnival_equip_quality_num_Vo vo = new Cfg_carnival_equip_quality_num_Vo(array);
+			_datapool.Add(vo);
+		}
+	}
+
+	/// <summary>
+	/// An absent id gives the default, and duplicate ids resolve to the earliest row.
+	/// </summary>
+	public Cfg_carnival_equip_quality_num_Vo GetStaticDataVoById(int id)
+	{
+		return _datapool.Find(p => p.id == id);
+	}
+}

@@ -1,0 +1,527 @@
+using System.Collections.Generic;
+using System;
+using System.IO;
+using ProtoBuf;
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using com.ootii.Messages;
+using DG.Tweening;
+using DG.Tweening.Core;
+using DG.Tweening.Plugins;
+using DG.Tweening.Plugins.Core;
+using DG.Tweening.Plugins.Core.PathCore;
+using DG.Tweening.Plugins.Options;
+using com.lorlatra.battlemodule;
+namespace Core
+{
+    public partial class GGameMsgProcess : GTCPMsgProcess
+    {
+        /// <summary>
+        /// Every server response code is mapped to its handler here; a code with no entry is not
+        /// handled by this class.
+        /// </summary>
+        protected override void Initialize_impl()
+        {
+            GameMain.Instance.evt.AddListener(2130, OnResposeSignIn);
+
+            GameMain.Instance.evt.AddListener(2003, OnResponseBindingFBORGoogleResult);
+            GameMain.Instance.evt.AddListener(2204, OnResposeRechargeSuccess);
+            GameMain.Instance.evt.AddListener(2206, OnResposeRoleLevelUpReward);
+
+            GameMain.Instance.evt.AddListener(2152,OnResposeGetUCSign);
+            GameMain.Instance.evt.AddListener(2154,OnResposeGetQQRechage);
+            GameMain.Instance.evt.AddListener(2155,OnResposeGetVIVOSign);
+            GameMain.Instance.evt.AddListener(2156,OnResposeGetAmCreateOrder);
+            GameMain.Instance.evt.AddListener(2157,OnResposeMHRRechargeEntry);
+            GameMain.Instance.evt.AddListener(2158,OnResposeGetRENLEVELGooglePayResult);
+            GameMain.Instance.evt.AddListener(2159, OnResposeGetSamSungPayResult);
+
+            //称号奖励
+            GameMain.Instance.evt.AddListener(2086, OnResposeTitleReward);
+            #region Boss战 
+            GameMain.Instance.evt.AddListener(2185, OnResposeReviveCD);
+            GameMain.Instance.evt.AddListener(2189, OnResposeBossExit);
+            GameMain.Instance.evt.AddListener(2188,OnResposeBossPickPrize);
+            //世界野攻击CD加速
+            GameMain.Instance.evt.AddListener(2186, OnResposeAccelerationReviveCd);
+            //世界Boss窥视协议
+            GameMain.Instance.evt.AddListener(2183, OnResposeGetPeek);
+            GameMain.Instance.evt.AddListener(2184, OnResposePeekFinish);
+            GameMain.Instance.evt.AddListener(2182, OnResposeGetInspire);
+            //获取世界Boss战的详细信息协议的监听
+            GameMain.Instance.evt.AddListener(2180, OnResposeWorldBossUnit);
+            GameMain.Instance.evt.AddListener(2181, OnResposeGetBossMain);
+            //服务器通知战斗状态和离战斗开始剩余时间
+            GameMain.Instance.evt.AddListener(2190, onResponseBossStateAndTime);
+
+            //响应服务器保留状态
+            GameMain.Instance.evt.AddListener(2187,onResponseRetentionInfo);
+            GameMain.Instance.evt.AddListener(2191,onResponseBossPickPrizeReceive);
+            #endregion
+            #region 数据乐园
+            GameMain.Instance.evt.AddListener(2170, OnResponseGetDialInfo);
+            GameMain.Instance.evt.AddListener(2171, OnResponseDialResponse);
+            #endregion
+
+            #region 兑换活动
+            GameMain.Instance.evt.AddListener(2173, OnResponseGetAllActState);
+            GameMain.Instance.evt.AddListener(2174, OnResponseGetTimeExchange);
+            GameMain.Instance.evt.AddListener(2175, OnResponseGetTimeExchangeItem);
+            GameMain.Instance.evt.AddListener(2176, OnResponseGetTimeBuy);
+            GameMain.Instance.evt.AddListener(2177, OnResponseGetTimeBuyItem);
+            #endregion
+            #region 充值活动
+            GameMain.Instance.evt.AddListener(2300, OnResponseGetExpenseGift);
+            GameMain.Instance.evt.AddListener(2301, OnResponseGetExpenseItemGift);
+            //充值礼包返利协议
+            GameMain.Instance.evt.AddListener(2302, OnResponseGetAllPaymentActState);
+            GameMain.Instance.evt.AddListener(2303, OnResponseGetActPaymentDailyRechargeGift);
+            GameMain.Instance.evt.AddListener(2304, OnResponseGetActPaymentFirstRechargeGift);
+            GameMain.Instance.evt.AddListener(2305, OnResponseGetActPaymentGetOverRechargeGift);
+            GameMain.Instance.evt.AddListener(2306, OnResponseGetActPaymentOverRechargeGift);
+
+            //充值类活动
+            GameMain.Instance.evt.AddListener(2310, OnResponseGetAllChargeActState);
+            GameMain.Instance.evt.AddListener(2311, OnResponseGetWeekMonthCardState);
+            GameMain.Instance.evt.AddListener(2312, OnResponseGetWeekMonthCardReward);
+            GameMain.Instance.evt.AddListener(2313, OnResponseGetVipRechargeGiftState);
+            GameMain.Instance.evt.AddListener(2314, OnResponseGetVipRechargeGift);
+            GameMain.Instance.evt.AddListener(2315, OnResponseGetGrowUpFundStates);
+            GameMain.Instance.evt.AddListener(2316, OnResponseGetGrowUpFund);
+            GameMain.Instance.evt.AddListener(2317, OnResponseGetLuckGiftState);
+            GameMain.Instance.evt.AddListener(2318, OnResponseGetLuckGiftDiamond);
+            GameMain.Instance.evt.AddListener(2319, OnResponseGetLuckGiftPackpage);
+            GameMain.Instance.evt.AddListener(2178, OnResponseGetRechargeGift);
+            GameMain.Instance.evt.AddListener(2377, OnResponseGetRechargeGiftDiamond);			
+            GameMain.Instance.evt.AddListener(2179, OnResponseGetRechargeGiftItem);
+            GameMain.Instance.evt.AddListener(2378, OnResponseGetRechargeGiftItemDiamond);
+            GameMain.Instance.evt.AddListener(2367, OnResponseGetActBuild);
+            GameMain.Instance.evt.AddListener(2320, OnResponseGetDailyRechargeState);
+            GameMain.Instance.evt.AddListener(2381, OnResponseGetDailyRechargeStateDiamond);
+            GameMain.Instance.evt.AddListener(2321, OnResponseGetDailyRechargeGift);
+            GameMain.Instance.evt.AddListener(2382, OnResponseGetDailyRechargeGiftDiamond);
+            #endregion
+            #region 嘉年华
+            //嘉年华
+            GameMain.Instance.evt.AddListener(2322, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2323, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2324, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2325, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2326, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2327, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2328, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2329, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2330, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2331, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2332, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2333, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2334, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2335, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2336, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2337, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2338, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2339, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2340, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2341, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2342, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2343, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2344, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2345, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2346, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2347, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2348, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2349, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(2350, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(2351, OnResponseCarnivalReward);
+            // The final stage has its own pair of handlers, separate from the shared ones above.
+            GameMain.Instance.evt.AddListener(2352, OnResponseCarnivalFinal);
+            GameMain.Instance.evt.AddListener(2353, OnResponseCarnivalFinalReward);
+            #endregion
+
+            //联盟系统
+            GameMain.Instance.evt.AddListener(2263, OnResponseResetUnionEmblem);
+
+            GameMain.Instance.evt.AddListener(2220, OnResponseCreateGuild);
+            GameMain.Instance.evt.AddListener(2221, OnGetGuildInfo);
+            GameMain.Instance.evt.AddListener(2222, OnGetGuildList);
+            GameMain.Instance.evt.AddListener(2223, OnResponseApply);
+            GameMain.Instance.evt.AddListener(2224, OnGetMessageList);
+            GameMain.Instance.evt.AddListener(2225, OnResponseSearchGuild);
+            GameMain.Instance.evt.AddListener(2226, OnGetMemberList);
+            GameMain.Instance.evt.AddListener(2227, OnResponseInvite);
+            GameMain.Instance.evt.AddListener(2228, OnResponseOperateMemberJob);
+            GameMain.Instance.evt.AddListener(2229, OnResponseChangeGuildName);
+            GameMain.Instance.evt.AddListener(2231, OnResponseChangeGuildNotice);
+            GameMain.Instance.evt.AddListener(2232, OnResponseChangeJoinRule);
+            GameMain.Instance.evt.AddListener(2233, OnResponseDismissGuild);
+            GameMain.Instance.evt.AddListener(2234, OnResponseHandApply);
+            GameMain.Instance.evt.AddListener(2235, OnResponseMemberDonate);
+            GameMain.Instance.evt.AddListener(2236, OnGetRandomGuildList);
+            GameMain.Instance.evt.AddListener(2237,OnResponseExitGuild);
+            
+            GameMain.Instance.evt.AddListener(3001, OnResponseGetResDefMain);
+            GameMain.Instance.evt.AddListener(3002, OnResponseAddResDef);
+            GameMain.Instance.evt.AddListener(3003, OnResponseRemoveResDef);
+            GameMain.Instance.evt.AddListener(3004, OnResponseGetResDefReward);
+
+            GameMain.Instance.evt.AddListener(3000, OnResponseGetResWarMain);
+            GameMain.Instance.evt.AddListener(3005, OnResponseReadyBattle);
+            GameMain.Instance.evt.AddListener(3006, OnResponseJoinBattle);
+            GameMain.Instance.evt.AddListener(3009, OnResponseHasRoleJoin);
+            GameMain.Instance.evt.AddListener(3010, OnResponseHasRoleLeave);
+            GameMain.Instance.evt.AddListener(3011, OnResponseSetAttackSouls);
+            GameMain.Instance.evt.AddListener(3013, OnResponseReadyStartWar);
+            GameMain.Instance.evt.AddListener(3014, OnResponseWarReady);
+            GameMain.Instance.evt.AddListener(3015, OnResponseWarStart);
+            GameMain.Instance.evt.AddListener(3016, OnResponseSoulActivity);
+            GameMain.Instance.evt.AddListener(3017, OnResponseCrystalNum);
+            GameMain.Instance.evt.AddListener(3019, OnResponsePushWarPos);
+            GameMain.Instance.evt.AddListener(3020, OnResponsePushWarFinish);
+            GameMain.Instance.evt.AddListener(3021, OnResponsePushBulletCreate);
+            GameMain.Instance.evt.AddListener(3022, OnResponsePushBulletHit);
+            
+            GameMain.Instance.evt.AddListener(2280, OnChangeSoulBattleState);
+            GameMain.Instance.evt.AddListener(2281, OnResponseStartExpedition);
+            GameMain.Instance.evt.AddListener(2282, OnResponseCompleteExpedition);
+            GameMain.Instance.evt.AddListener(2283, OnResponseCancleExpedition);
+
+            GameMain.Instance.evt.AddListener(2500, OnAddMilitaryNumResponse);
+            GameMain.Instance.evt.AddListener(2501, OnGetForcesWarMainResponse);
+            GameMain.Instance.evt.AddListener(2502, OnForcesWarAttackTargetResponse);
+            GameMain.Instance.evt.AddListener(2503, OnForcesWarAttackResponse);
+            GameMain.Instance.evt.AddListener(2504, OnForcesWarBattleFinishResponse);
+            GameMain.Instance.evt.AddListener(2505, OnForcesWarScoreRankMessage);
+            GameMain.Instance.evt.AddListener(2506, OnBuyMilitaryResponse);
+
+            GameMain.Instance.evt.AddListener(2012, buyEnergyResult);
+
+            GameMain.Instance.evt.AddListener(2110, OnResponseGetMailList);
+            GameMain.Instance.evt.AddListener(2111, OnResponseReadMail);
+            GameMain.Instance.evt.AddListener(2112, OnResponseRecMailReward);
+            GameMain.Instance.evt.AddListener(2113, OnResponseRemoveNoRewardMail);
+            //礼包协议
+            GameMain.Instance.evt.AddListener(2172, OnResponseOnlineGift);
+            #region 福利活动
+            GameMain.Instance.evt.AddListener(2354, onResponseGetFuLiActState);
+            GameMain.Instance.evt.AddListener(2355, onResponseGetLevelReward);
+            GameMain.Instance.evt.AddListener(2356, onResponseLevelReward);
+            GameMain.Instance.evt.AddListener(2357, onResponseGetSevenLandReward);
+            GameMain.Instance.evt.AddListener(2358, onResponseSevenLandReward);
+            #endregion
+
+            GameMain.Instance.evt.AddListener(2900, OnResponseOneKeyEquip);
+            GameMain.Instance.evt.AddListener(2901, OnResponseOneKeyStrength);
+            GameMain.Instance.evt.AddListener(2902, OnResponseOneKeyRemoveEquip);
+            GameMain.Instance.evt.AddListener(2053, OnResponseUpSoulLV);
+            GameMain.Instance.evt.AddListener(2921, OnResponseRefactor);
+            GameMain.Instance.evt.AddListener(2043, OnResponseChatCaChe);
+
+            GameMain.Instance.evt.AddListener(2214, OnResponseGetFistOpenState);
+            //竞技场
+            GameMain.Instance.evt.AddListener(2065, OnResponseGetEctypeEnemy);
+            GameMain.Instance.evt.AddListener(2801, OnResponseGetArenaEnemy);
+            GameMain.Instance.evt.AddListener(2084, OnResponseGetEventEnemy);
+            GameMain.Instance.evt.AddListener(2099, OnResponseGetTowerEnemy);
+            GameMain.Instance.evt.AddListener(2507, OnResponseGetMilitaryEnemy);
+
+            GameMain.Instance.evt.AddListener(2080, OnResponseGetEventMain);
+            GameMain.Instance.evt.AddListener(2085, OnResponseOpenBox);
+            GameMain.Instance.evt.AddListener(2081, OnResponseBuyEventAtkNum);
+
+            GameMain.Instance.evt.AddListener(2060, OnResponseRecChapterStarReward);
+            GameMain.Instance.evt.AddListener(2359, OnResponseGetLoginRewardInfo);
+            GameMain.Instance.evt.AddListener(2360, OnResponseReceiveLoginReward);
+
+            GameMain.Instance.evt.AddListener(153, OnResponseIOSRechar);
+
+            GameMain.Instance.evt.AddListener(2207, OnResponseExchangeCodeState);
+
+            //评价有礼
+            GameMain.Instance.evt.AddListener(2363, OnResponseComment_Gift);
+            GameMain.Instance.evt.AddListener(2364, OnResponseGetComment_Gift);
+
+            #region 单笔充值
+            GameMain.Instance.evt.AddListener(2365, OnResponseGetActSingleRecharge);
+            GameMain.Instance.evt.AddListener(2379, OnResponseGetActSingleRechargeDiamond);
+            GameMain.Instance.evt.AddListener(2366, OnResponseGetActSingleRechargeReward);
+            GameMain.Instance.evt.AddListener(2380, OnResponseGetActSingleRechargeRewardDiamond);
+            #endregion
+
+            #region 连续充值礼包
+            GameMain.Instance.evt.AddListener(2368, OnResponseGetActContinuousRecharge);
+            GameMain.Instance.evt.AddListener(2369, OnResponseGetActContinuousRechargeReward);
+            #endregion
+            #region 竞技宝分享有礼
+            GameMain.Instance.evt.AddListener(2370, OnResponseGetActArena);
+            #endregion
+
+            #region 组合兑换活动
+            GameMain.Instance.evt.AddListener(2371, OnResponseGetExclusiveExchange);
+            GameMain.Instance.evt.AddListener(2372, OnResponseExclusiveExchangeItem);
+            #endregion
+            #region 倒体返利活动
+            GameMain.Instance.evt.AddListener(2373, OnResponseGetActRechargeRank);
+            //充值高达活动
+            GameMain.Instance.evt.AddListener(2374, OnResponseGetActRechargeGiveGaoDa);
+            //累计充值送好礼
+            GameMain.Instance.evt.AddListener(2375, OnResponseGetActRechargeCumulativeServer);
+            #endregion
+        }
+        private void OnResponseExchangeCodeState(object param)
+        {
+            byte[] buff = (byte[])param;
+            Stream stream = new MemoryStream(buff);
+
+            com.torlebex.xxjn.proto.ExchangeCodeState res = Serializer.Deserialize<ExchangeCodeState>(stream);
+            Singleton<DataPool>.Instance.roleModel.exchangeCodeState = res;
+            // The same response object is stored in both places, so a change made through either
+            // one is seen through the other.
+            Singleton<DataPool>.Instance.roleInfo.exchange_code_is_open = res;
+        }
+        private void OnResponseBindingFBORGoogleResult(object param)
+        {
+            GameTools.CreateTip(2206);
+        }
+        
+        public void OnResponseGetFistOpenState(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+
+            GetFistOpenStateResponse res = Serializer.Deserialize<GetFistOpenStateResponse>(stream);
+
+            // When the mini-game is open server-wide, the panel opens directly; otherwise the
+            // player only gets a tip showing the next opening time.
+            if (res.open == true)
+            {
+                //全服开启
+                GameTools.OpenPanelIDManage(PANEL_ID.MORRAPANEL, null);
+
+            }else
+            {
+                //非全服开启
+                string[] strTimes = res.interval.Split(new char[] { '[',']',',',' '}, StringSplitOptions.RemoveEmptyEntries);
+                List<DateTime> dateTimeList = new List<DateTime>();
+                DateTime serDateTime = GameTools.GetDateTimeFromServerTime();
+                //填充时间
+                for(int i = 0; i < strTimes.Length; i+=3)
+                {
+                    // int.Parse throws on any token that is not a plain integer, so a malformed
+                    // interval string stops the handler here.
+                    int year = int.Parse(strTimes[i]);
+                    int minute = int.Parse(strTimes[i + 1]);
+                    int second = int.Parse(strTimes[i + 2]);
+
+                    // The first token of each group is passed as the hour, then minute and second;
+                    // the date comes from the server clock, so every time falls on today's server
+                    // date.
+                    dateTimeList.Add(new DateTime(serDateTime.Year, serDateTime.Month, serDateTime.Day, year, minute, second));
+                }
+                // An empty list means the interval text held no parsable times; the tip is skipped
+                // because there is no time to show.
+                if (dateTimeList.Count <= 0)
+                {
+                    JNDebugger.Debugger.LogError("-- silent -- 猜拳开启时间 不存在 -- 可能格式不对");
+                    return;
+                }
+                // Sorting ascending is required by both branches below: the last entry is treated
+                // as the latest time and the first as the earliest.
+                dateTimeList.Sort(CompareDateTime);
+                // The manager receives the sorted list, in the same order the next-time search
+                // below relies on.
+                Singleton<CurMorraManager>.Instance.morraDateTime = dateTimeList;
+
+                string strTime = string.Empty;
+                //超过最后一个时间选择
+                if (serDateTime > dateTimeList[dateTimeList.Count - 1])
+                {
+                    strTime = FormatDateTimeHMS(dateTimeList[0].Hour, dateTimeList[0].Minute, dateTimeList[0].Second);
+                }else
+                {
+                    //不会超过
+                    for(int i = 0;i < dateTimeList.Count; i += 2)
+                    {
+                        // If the server time is past every even-index entry but not past the last
+                        // one, no entry matches and strTime stays empty.
+                        if(serDateTime < dateTimeList[i])
+                        {
+                            strTime = FormatDateTimeHMS(dateTimeList[i].Hour, dateTimeList[i].Minute, dateTimeList[i].Second);
+                            break;
+                        }
+                    }
+                }
+                //提示
+                Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText((int)EtShow.Morra_Time, new string[] { strTime }),0, false);
+            }
+        }
+        /// <summary>
+        /// Ascending order for List.Sort: earlier times come first.
+        /// </summary>
+        private int CompareDateTime(DateTime dL,DateTime dR)
+        {
+            if(dL > dR)
+            {
+                return 1;
+            }else if(dL == dR)
+            {
+                return 0;
+            }
+            return -1;
+        }
+        /// <summary>
+        /// Builds "HH:MM:SS", for example 9, 5, 0 gives "09:05:00".
+        /// </summary>
+        private string FormatDateTimeHMS(int hour,int minute,int second)
+        {
+            return GameTools.GetArrStringToString(new string[] {
+                    FormatTimeNum(hour),":",
+                    FormatTimeNum(minute),":",
+                    FormatTimeNum(second)
+            });
+        }
+        private string FormatTimeNum(int time)
+        {
+            string result = string.Empty;
+            // Only 0 to 9 get a leading zero, so 7 becomes "07" while 12 stays "12"; negative
+            // values are left unpadded.
+            if(0 <= time && time < 10)
+            {
+                result = GameTools.GetArrStringToString(new string[] { "0", time.ToString() });
+            }else
+            {
+                result = GameTools.GetArrStringToString(new string[] { time.ToString() });
+            }
+            return result;
+        }
+        public void OnResposeSignIn(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+
+            // The response is decoded and nothing else is done with it.
+            SignInResponse res = Serializer.Deserialize<SignInResponse>(stream);
+        }
+        public void OnResposeRechargeSuccess(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+            NotifyRechargeSuccess res = Serializer.Deserialize<NotifyRechargeSuccess>(stream);
+            // The order id is passed on for charge tracking only; no game state changes here.
+            TalkingDataManager.OnChargeSuccess(res.order_id);
+        }
+        public void OnResposeRoleLevelUpReward(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+            NotifyRoleLevelUp res = Serializer.Deserialize<NotifyRoleLevelUp>(stream);
+            bool isHasReward = false;
+            CommonReward rewards = new CommonReward();
+            if (res.diamond > 0)
+            {
+                rewards.diamond = res.diamond;
+                isHasReward = true;
+            }
+            // item and item_num are read as parallel lists by the same index, so item_num must
+            // have at least as many entries as item.
+            if (res.item.Count > 0)
+            {
+                for (int i = 0; i < res.item.Count; ++i)
+                {
+                    rewards.item.Add(
+                        new ItemDrop()
+                        {
+                            type = (int)DropType.ITEM_DATA,
+                            itemId = res.item[i],
+                            num = res.item_num[i] >= 0 ? res.item_num[i] : 0
+                        }
+                    );
+                }
+                isHasReward = true;
+            }
+            // ship_equip and ship_equip_num are parallel lists in the same way; these drops go
+            // into the same item list, tagged as SPIRIT_EQUIP.
+            if (res.ship_equip.Count > 0)
+            {
+                for (int i = 0; i < res.ship_equip.Count; ++i)
+                {
+                    rewards.item.Add(
+                        new ItemDrop()
+                        {
+                            type = (int)DropType.SPIRIT_EQUIP,
+                            itemId = res.ship_equip[i],
+                            num = res.ship_equip_num[i] >= 0 ? res.ship_equip_num[i] : 0
+                        }
+                    );
+                }
+                isHasReward = true;
+            }
+            // The reward is stored only when diamonds, items or equipment are present, so a
+            // level-up with nothing to give leaves any earlier stored reward in place.
+            if (isHasReward)
+            {
+                Singleton<DataPool>.Instance.roleLevelUpReward = rewards;
+            }
+        }
+        public void OnResposeGetUCSign(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+            com.torlebex.xxjn.proto.GetUcSignResponse res = Serializer.Deserialize<com.torlebex.xxjn.proto.GetUcSignResponse>(stream);
+            (PlatformManager.platform as UCPlatform).OnGetUCSignHander(res);
+        }
+        public void OnResposeGetQQRechage(object arg)
+        {
+
+            vp_Timer.Handle hr = new vp_Timer.Handle();
+            // The refresh waits three seconds before asking for new state; only the panels that
+            // are visible at that moment are refreshed.
+            vp_Timer.In(3f, delegate {
+                // The panels dictionary is indexed directly, so each of these panel IDs must be
+                // registered in the current scene, or the lookup throws.
+                if (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.Actpayment_Daily_Recharge_Gift].isVisable)
+                {
+                    GetInstance().SendGetActPaymentDailyRechargeGift();
+                }
+                if (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Grow_Up_Fund].isVisable)
+                {
+                    GetInstance().SendGetGrowUpFundStatesPacket();
+                }
+                if (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Luck_Gift].isVisable)
+                {
+                    GetInstance().SendGetLuckPackageStatusPacket();
+                }
+                // The VIP first-recharge state is requested every time, whether or not any panel
+                // is open.
+                GetVIPFirstPacket get_vipfirst_packet = new GetVIPFirstPacket();
+                GameMain.Instance.Send(get_vipfirst_packet);
+                // The handle is cancelled after the callback has run, so this timer fires once.
+                if (hr.Active)
+                {
+                    hr.Cancel();
+                }
+            }, hr);
+        }
+        public void OnResposeGetVIVOSign(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+            GetVivoSignResponse res = Serializer.Deserialize<GetVivoSignResponse>(stream);
+            (PlatformManager.platform as VivoPlatform).OnGetVIVOSignHander(res);
+        }
+        public void OnResposeGetAmCreateOrder(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+            AmCreateOrderResponse res = Serializer.Deserialize<AmCreateOrderResponse>(stream);
+            (PlatformManager.platform as JinliPlatform).OnAmCreateOrderHander(res);
+        }
+        public void OnResposeMHRRechargeEntry(object arg)
+        {
+            byte[] buff = (byte[])arg;
+            Stream stream = new MemoryStream(buff);
+
+            MHRRechargeEntryResponse res = Serializer.Deserialize<MHRRechargeEntryResponse>(stream);
+            (PlatformManager.platform as ManHuaRenPlatform).OnResposeMHRRechargeEntry(res);
+        }
+    }
+}

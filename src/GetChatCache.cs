@@ -1,0 +1,11 @@
+using com.torlebex.xxjn.proto;
+
+// 获取聊天缓存
+public class GetChatCache : BasePacket
+{
+    public GetChatCacheRequest data = new GetChatCacheRequest();
+    public GetChatCache()
+    {
+        pktType = 43;
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using JNDebugger;
+using CyraNia.Resource;
+using Game.Language;
+using UI;
+using Core;
+
+/// <summary>
+/// Has no members and only inherits BaseGuildPanel behaviour.
+/// </summary>
+public class GuildActivityPanel : BaseGuildPanel {
+
+}

@@ -1,0 +1,88 @@
+using com.torlebex.xxjn.proto;
+using ALNOTOCodec;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+/// <summary>
+/// A parsed task list: the list type from the reply and its rows in display order.
+/// </summary>
+public class TaskModel
+{
+    public List<taskVo> task;
+    public int type;
+
+}
+
+/// <summary>
+/// Base for a task list panel: requests the list when enabled, rebuilds it on reply, and
+/// re-requests after a claim or on event 2016.
+/// </summary>
+public abstract class BaseTaskPanel : PanelUnit
+{
+    #region
+    public TaskModel taskModel;
+    #endregion
+
+    public abstract void FreshView();
+    public abstract void ReuqestTaskList(object arg);
+
+    public override void OnEnable()
+    {
+        ReuqestTaskList(null);
+    }
+
+    protected override void OnAddListener()
+    {
+        GameMain.Instance.evt.AddListener(2140, OnRequestTaskList);
+        GameMain.Instance.evt.AddListener(2141, OnGetTaskReward);
+        GameMain.Instance.evt.AddListener(2016, ReuqestTaskList);
+    }
+    protected override void OnRemoveListener()
+    {
+        GameMain.Instance.evt.RemoveListener(2140, OnRequestTaskList);
+        GameMain.Instance.evt.RemoveListener(2141, OnGetTaskReward);
+        GameMain.Instance.evt.RemoveListener(2016, ReuqestTaskList);
+    }
+
+    public void OnRequestTaskList(object arg)
+    {
+        byte[] info = (byte[])arg;
+        Stream ms = new MemoryStream(info);
+        GetTaskListResponse resList = ProtoBuf.Serializer.Deserialize<GetTaskListResponse>(ms);
+        taskModel = new TaskModel();
+        taskModel.type = resList.type;
+        taskModel.task = new List<taskVo>();
+
+        //解析已完成未领取的
+        foreach (var unit in resList.unit)
+        {
+            if (unit.max_num == unit.num)
+            {
+                taskModel.task.Add(new taskVo() { type = resList.type, taskUnit = unit });
+            }
+        }
+
+        //解析未完成的
+        foreach (var unit in resList.unit)
+        {
+            if (unit.max_num > unit.num)
+            {
+                taskModel.task.Add(new taskVo() { type = resList.type, taskUnit = unit });
+            }
+        }
+        //重置滑动框
+        var scrollView = basePanel.scrollViews[0];
+        // The scroll view goes back to the top before the list is rebuilt.
+        scrollView.ResetPosition();
+
+        FreshView();
+    }
+    public void OnGetTaskReward(object arg)
+    {
+        RecTaskResponse reward = UnitySingleton<NetworkManager>.Instance.Parse<RecTaskResponse>(arg);
+        // Shows the claimed reward, then requests the list again so the claimed row is updated.
+        Singleton<SceneMgr>.Instance.CreateCommandPanel(reward.reward);
+        ReuqestTaskList(null);
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using DG.Tweening;
+using com.lorlatra.battlemodule;
+using JNDebugger;
+using CyraNia.Resource;
+using CyraNia.Core.Log;
+/// <summary>
+/// Placeholder panel with no behaviour.
+/// </summary>
+public class ShipSkillSlotUnLockPanel : PanelUnit
+{
+
+}

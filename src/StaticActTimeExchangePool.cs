@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Timed exchange event rows in file order.
+/// </summary>
+public class StaticActTimeExchangePool
+{
+    public List<StaticActTimeExchangeVo> _datapool;
+
+    public StaticActTimeExchangePool()
+    {
+        _datapool = new List<StaticActTimeExchangeVo>();
+    }
+
+    public void AddData(string[] lineArray)
+    {
+        // No blank-line check. Every line after the header, including a trailing empty one, is
+        // parsed.
+        for (int i = 1; i < lineArray.Length; i++)
+        {
+            lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+
+            string[] _dataArray = lineArray[i].Split('\t');
+            StaticActTimeExchangeVo staticActivityExchangeVo = new StaticActTimeExchangeVo(_dataArray);
+            _datapool.Add(staticActivityExchangeVo);
+        }
+    }
+
+    /// <summary>
+    /// Returns null for an unknown id.
+    /// </summary>
+    public StaticActTimeExchangeVo GetStaticDataVo(int id)
+    {
+        return _datapool.Find(p => p.id == id);
+    }
+}
