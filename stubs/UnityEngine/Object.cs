@@ -1,0 +1,7 @@
+// The Unity engine's stand-in: UnityEngine.Object.
+namespace UnityEngine
+{
+    public class Object
+    {
+    }
+}
