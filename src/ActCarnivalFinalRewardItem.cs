@@ -1,6 +1,5 @@
 using UnityEngine;
 using Core;
-using GameCache;
 using com.torlebex.xxjn.proto;
 
 /// <summary>

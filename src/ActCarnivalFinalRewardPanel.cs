@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 using Core;
-using GameCache;
 using com.torlebex.xxjn.proto;
 
 /// <summary>

@@ -6,7 +6,6 @@ using JNDebugger;
 using UnityEngine;
 using ProtoBuf;
 using com.torlebex.xxjn.proto;
-using UI;
 
 public class ActCarnivalItemPanel : MonoBehaviour 
 {

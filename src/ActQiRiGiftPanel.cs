@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using Core;
-using Zenvalor.Protocol;
 
 public class ActQiRiGiftPanel : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;
-using Zenvalor.Protocol;
 
 public class ActRechargeMorePanel : MonoBehaviour
 {

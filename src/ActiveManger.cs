@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using Zenvalor.Protocol;
-using Proto;
-using Enums;
 using Core;
 using UnityEngine;
 using com.torlebex.xxjn.proto;

@@ -1,5 +1,4 @@
 using com.torlebex.xxjn.proto;
-using Common;
 using JNDebugger;
 using ProtoBuf;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
-using ALNOTOCodec;
 using com.torlebex.xxjn.proto;
-using libx;
 
 public  class ArchiveItem : BaseTaskItem
 {

@@ -1,4 +1,3 @@
-using CyraNia.Asset;
 using UnityEngine;
 
 /// <summary>

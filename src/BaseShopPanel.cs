@@ -1,8 +1,6 @@
 using com.lorlatra.battlemodule;
 using DG.Tweening;
-using GARVOTRO.Debug;
 using ProtoBuf;
-using UI;
 using UnityEngine;
 
 using UnityEngine.UI;

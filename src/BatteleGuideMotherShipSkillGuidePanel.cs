@@ -2,8 +2,6 @@ using System.Linq;
 
 using UnityEngine;
 using JNDebugger;
-using KXSGCodec;
-using KXSG_LogSystemForUnity;
 
 using LitJson;
 using com.torlebex.xxjn.proto;

@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Timers;
-using CyraNia.Audio;
-using CyraNia.UI;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
 using UnityEngine;

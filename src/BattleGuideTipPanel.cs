@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using LitJson;
-using KXSGCodec;
 using JNDebugger;
 using com.torlebex.xxjn.proto;
 

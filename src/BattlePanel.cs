@@ -1,7 +1,5 @@
 using UnityEngine;
 using net;
-using GCGame.Table;
-using GCGame;
 using com.torlebex.xxjn.proto;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.lorlatra.battlemodule.Util;
 
 public class BezierTest : MonoBehaviour 
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
-using UI;
 using com.torlebex.xxjn.proto;
 using Core;
-using OurEnum;
 
 /// <summary>
 /// Rewards hub. The selects tabs map to sub-panels by index, and ruby holds the alert dots, which

@@ -3,7 +3,6 @@ using System.Linq;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
-using com.lorlatra.xxjn.core;
 
 
 

@@ -1,4 +1,3 @@
-using com.lorlatra.xxjn.core;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
 using UnityEngine;

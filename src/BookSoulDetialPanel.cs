@@ -1,5 +1,4 @@
 using System;
-using com.lorlatra.xxjn.core;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using JNDebugger;

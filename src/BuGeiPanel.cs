@@ -1,8 +1,6 @@
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
 using JNDebugger;
-using JNGame.Logic;
-using JNGame.UI;
 using ProtoBuf;
 using UnityEngine;
 using DG.Tweening.Core;

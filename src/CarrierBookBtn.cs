@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.lorlatra.mod;
 using JNDebugger;
 
 /// <summary>

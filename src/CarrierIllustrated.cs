@@ -1,11 +1,8 @@
-using com.lorlatra.mod;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using JNDebugger;
-using Configs.Config;
 using System.Linq;
-using UI;
 
 /// <summary>
 /// 航母图鉴

@@ -1,5 +1,4 @@
 using System.Linq;
-using UI;
 using System.Collections.Generic;
 using CyraNia.Resource;
 using DG.Tweening;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyraNia.Resource.ResourceCommon;
 
 public class ChapterItem : DragItemPanel
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using CyraNia.GameData;
 
 public class ChatBar : DragItemPanel {
 	private com.torlebex.xxjn.proto.ChatUnit vo;

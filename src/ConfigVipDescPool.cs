@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TalveLia;
 /// <summary>
 /// vip特权
 /// </summary>

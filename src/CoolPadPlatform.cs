@@ -2,14 +2,10 @@ using System;
 using UnityEngine;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using CallBackFunction = GameMsg.CallBackFunction;
-using LoginParam_t = GameMsg.MsgLoginParam;
 using Core;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
 
-using configIR6;
 /// <summary>
 /// Adapter for the CoolPad channel.
 /// </summary>

@@ -2,13 +2,10 @@ using System.Collections.Generic;
 using CyraNia;
 using CyraNia.Resource;
 using Core;
-using Core2016;
 using com.torlebex.xxjn.proto;
-using Extra.Extra;
 using JNDebugger;
 using UnityEngine;
 
-using CyraNia.BaseUtils;
 using com.lorlatra.battlemodule;
 using DG.Tweening;
 

@@ -1,8 +1,6 @@
 using CyraNia;
-using CyraNia.Map.Panel;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using TutorialStep;
 
 public class CurLevelReallyEndState : FsmState
 {

@@ -1,6 +1,3 @@
-using CyraNia.Ctrl;
-using CyraNia.Manager;
-using CyraNia.Model;
 using com.lorlatra.battlemodule;
 using System;
 

@@ -1,4 +1,3 @@
-using UI;
 using Core;
 using com.torlebex.xxjn.proto;
 using System;

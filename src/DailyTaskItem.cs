@@ -1,6 +1,4 @@
 using com.torlebex.xxjn.proto;
-using ALNOTOCodec;
-using libx;
 
 public class DailyTaskItem : BaseTaskItem
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
-using lorlatra.tools;
 using SimpleJSON;
 using DG.Tweening.Plugins.Options;
 using DG.Tweening.Plugins;
@@ -12,7 +11,6 @@ using DG.Tweening.Plugins.Core;
 using DG.Tweening.Plugins.Core.PathCore;
 using System.Linq;
 using com.lorlatra.battlemodule;
-using lorlatra.protobuf;
 
 /// <summary>
 /// Holds the player's cached game state and applies server cache packets to it. mStart must run

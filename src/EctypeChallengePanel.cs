@@ -1,12 +1,9 @@
 using com.lorlatra.battlemodule;
-using com.lorlatra.xxjn.proto;
-using com.lorlatra.xxjn.proto.Protocol;
 using JNDebugger;
 using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngineInternal;
-using xx;
 
 public class EctypeChallengePanel : MonoBehaviour
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using CyraNia.GameData;
-using sdata;
 
 public class EmblemListItrm : DragItemPanel {
 	public CfgUnionEmblemVo model;

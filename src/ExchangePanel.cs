@@ -1,5 +1,4 @@
 using UnityEngine;
-using TorlarelScene.Model;
 using com.torlebex.xxjn.proto;
 
 /// <summary>

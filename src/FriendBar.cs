@@ -1,5 +1,3 @@
-using com.lorlatra.tools;
-using com.lorlatra.tools.UI;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

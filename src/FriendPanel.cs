@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using com.lorlatra.tools;
-using com.lorlatra.tools.UI;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

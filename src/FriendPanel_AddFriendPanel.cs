@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using JNDebugger;
-using KXSGCodec;
 
 using com.torlebex.xxjn.proto;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using KXSGCodec;
 using JNDebugger;
 
 using com.torlebex.xxjn.proto;

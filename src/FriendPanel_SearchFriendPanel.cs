@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Generic;
 using UnityEngine;
-using KXSGCodec;
 using JNDebugger;
 
 using com.torlebex.xxjn.proto;

@@ -1,4 +1,3 @@
-using com.lorlatra.tools;
 using com.torlebex.xxjn.proto;
 
 public class FriendVo 

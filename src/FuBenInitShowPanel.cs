@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using CyraNia;
 using DG.Tweening;
 using UnityEngine;
-using CyraNia.Ctrl;
-using CyraNia.Globle;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 

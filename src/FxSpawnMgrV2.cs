@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using com.lorlatra.battlemodule;
-using com.lorlatra.battlemodule.union;
 public class FxSpawnMgrV2:UnitySingleton<FxSpawnMgrV2>{
 
 

@@ -6,14 +6,11 @@ using System.Text;
 using JNDebugger;
 using UnityEngine;
 using CyraNia.Resource;
-using CyraNia.Resource.ResourceCommon;
 using Core;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using SimpleJSON;
 using System.Runtime.Remoting.Messaging;
-using Core.Tool;
-using Game;
 /// <summary>
 /// 工具类
 /// </summary>

@@ -1,5 +1,4 @@
 using JNDebugger;
-using logic.manager;
 
 /// <summary>
 /// Runs battle guide steps in index order from the config pool, starting with index 1 after

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 using DG.Tweening;
-using com.game.Public.Message;
 
 public class GuideTipPanel : MonoBehaviour {
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;
-using Game.Language;
-using UI;
 using Core;
 
 /// <summary>

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Spine;
 using com.lorlatra.battlemodule;
-using com.lorlatra.battlemodule.EffectSystem;
-using com.lorlatra.modulecommon.utils;
-using com.lorlatra.modulecommon;
-using Config;
 
 	 public class GuildFightHeroAnimationMgr : MonoBehaviour
 	{

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyraNia.GameData;
 public class guildVo{
 	public com.torlebex.xxjn.proto.SimpleUnionUnit unit;
 }

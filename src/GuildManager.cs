@@ -2,7 +2,6 @@ using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
 using System.Collections.Generic;
 using CyraNia;
-using CyraNia.Controller;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using Core;
-using Debug = DebugManager.Debug;
 
 /// <summary>
 /// Panel for acting on one guild member: befriend, private chat, promote, demote, kick. The member

@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;
-using Game.Language;
-using UI;
 using Core;
 using System.Collections;
 using com.torlebex.xxjn.proto;
-using Extra.Extra;
 using com.lorlatra.battlemodule;
-using Extra.Spine;
-using CyraNia.Config;
-using CyraNia.BaseUtils;
-using Lordevel.Proto;
 
 /// <summary>
 /// Member list: requests members on enable and builds the grid in initMemberList.

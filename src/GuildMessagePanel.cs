@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using CyraNia;
 using CyraNia.Resource;
 using Core;
-using Core2016;
 using com.torlebex.xxjn.proto;
-using Extra.Extra;
 using JNDebugger;
 using UnityEngine;
 

@@ -1,16 +1,9 @@
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;
-using Game.Language;
-using UI;
 using Core;
 using com.torlebex.xxjn.proto;
-using CyraNia.BaseUtils;
-using Lordevel.Proto;
-using Extra.Extra;
 using com.lorlatra.battlemodule;
-using Extra.Spine;
-using CyraNia.Config;
 
 /// <summary>
 /// Guild overview panel: the body stays hidden until initView runs with the guild info the server

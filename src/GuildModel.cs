@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
 using com.lorlatra.battlemodule;
-using com.lorlatra.hiebattlemodule;
 using DG.Tweening;
-using com.hy;
 using UnityEngine;
 /// <summary>
 /// Shared client state for the guild list and the guild resource war: defenders, attackers,

@@ -1,5 +1,4 @@
 using System;
-using Debug = DebugManager.Debug;
 using UnityEngine;
 
 /// <summary>

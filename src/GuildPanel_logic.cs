@@ -1,5 +1,4 @@
 using System;
-using Debug = DebugManager.Debug;
 using System.Collections;
 using UnityEngine;
 using com.torlebex.xxjn.proto;

@@ -1,4 +1,3 @@
-using UI;
 using UnityEngine;
 
 #region 用来显示一个公会排名数据的结构体

@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using UnityEngine;
-using CyraNia.GameData;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
 

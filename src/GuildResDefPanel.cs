@@ -2,14 +2,10 @@ using System.Collections;
 using CyraNia;
 using CyraNia.Resource;
 using Core;
-using Core2016;
 using com.torlebex.xxjn.proto;
-using Extra.Extra;
 using JNDebugger;
 using UnityEngine;
 
-using CyraNia.BaseUtils;
-using Extra.Spine;
 using com.lorlatra.battlemodule;
 using DG.Tweening;
 

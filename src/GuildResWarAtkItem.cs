@@ -3,7 +3,6 @@ using System.Linq;
 using UnityEngine;
 using System.Collections;
 using System;
-using CyraNia.GameData;
 using com.torlebex.xxjn.proto;
 
 public class GuildResWarAtkItem : DragItemPanel {

@@ -2,7 +2,6 @@ using System.Linq;
 using UnityEngine;
 using System.Collections;
 using System;
-using CyraNia.GameData;
 using System.Collections.Generic;
 
 public class GuildResWarDefItem : DragItemPanel {

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using com.lorlatra.battlemodule;
-using com.talbera.mogame.msg.protocol.Team;
 using com.torlebex.xxjn.proto;
-using com.torlebex.xxjn.proto.Common;
 
 /// <summary>
 /// Holds one drag model per hero dbId. Lookups take the first match, so each dbId should be spawned

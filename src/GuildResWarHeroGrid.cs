@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyraNia.GameData;
 using com.torlebex.xxjn.proto;
 
 public class GuildResWarHeroGrid : DragItemPanel{

@@ -1,8 +1,6 @@
 using UnityEngine;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using com.talbera.mogame.msg.protocol.Team;
-using com.torlebex.xxjn.proto.Common;
 
 public class GuildResWarHeroPos : MonoBehaviour {
 	private long dbid;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using UI.DragItem;
 using com.lorlatra.battlemodule;
 
 public class ResWarInfo{

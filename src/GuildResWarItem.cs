@@ -1,8 +1,6 @@
 using System.Linq.Expressions;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using CyraNia.GameData;
-using sdata;
 
 public class GuildResWarItem : MonoBehaviour {
 	public WarGuild guildResWarInfo;

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using CyraNia.Resource;
-using UI.DragItem;
 
 public class GuildResWarPanel : PanelUnit {
 	/// <summary>

@@ -1,9 +1,7 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
-using UI;
 using Core;
-using Sprite;
 using JNDebugger;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using UnityEngine;
-using pomeloNetWork;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
 using System.IO;

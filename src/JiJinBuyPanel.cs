@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using com.torlebex.xxjn.proto;
-using UI;
 using System.Collections.Generic;
 using Core;
-using OurEnum;
 using JNDebugger;
-using scene;
 /// <summary>
 /// Row for one growth fund; the buy button is usable only when model.canBuy.
 /// </summary>

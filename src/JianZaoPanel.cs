@@ -1,7 +1,4 @@
 using UnityEngine;
-using PtParamGroupBase_fsy;
-using Sprite;
-using UI;
 using Core;
 using com.torlebex.xxjn.proto;
 

@@ -3,7 +3,6 @@ using System.IO;
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
 using JNDebugger;
-using JNGame.UI;
 using ProtoBuf;
 using UnityEngine;
 using DG.Tweening.Core;

@@ -5,16 +5,10 @@ using System.Security.Cryptography.X509Certificates;
 using Core;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
-using configIR6;
-using MacroDef;
 using TalkingData;
 
 
-using errCode;
 
-using CallBackFunction = GameMsg.CallBackFunction;
-using LoginParam_t = GameMsg.MsgLoginParam;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
 
 /// <summary>
 /// Adapter for the Lenovo channel.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 using com.torlebex.xxjn.proto;
 using Core;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CyraNia;
 using CyraNia.Resource;
-using CyraNia.Resource.ResourceCommon;
 using com.lorlatra.battlemodule;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;
-using UI;
 
 /// <summary>
 /// Cumulative recharge rewards: lists reward tiers by cost with their state and counts down to the

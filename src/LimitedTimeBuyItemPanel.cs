@@ -1,5 +1,4 @@
 using System;
-using UI;
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using SGame;
 using Core;
 using com.torlebex.xxjn.proto;
 

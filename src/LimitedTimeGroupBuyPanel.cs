@@ -1,5 +1,4 @@
 using UnityEngine;
-using SGame;
 using Core;
 using com.torlebex.xxjn.proto;
 

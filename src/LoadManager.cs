@@ -1,6 +1,4 @@
 using CyraNia;
-using EventSystem;
-using Network;
 using UnityEngine;
 public class LoadManager
 {

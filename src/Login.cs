@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using com.lorlatra.battlemodule;
-using com.valrato.setting;
 using DG.Tweening;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using com.torlebex.xxjn.proto;
 
 using System.Collections;
-using com.lorlatra.xxjn;
 using SimpleJSON;
 using JNDebugger;
 using UnityEngine;

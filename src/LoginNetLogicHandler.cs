@@ -1,7 +1,6 @@
 using System;
 using JNDebugger;
 using com.torlebex.xxjn.proto;
-using JNBaseUtls;
 
 /// <summary>
 /// 登录的逻辑的处理类

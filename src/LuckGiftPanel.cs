@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core;
 using System.Collections.Generic;
-using SGame;
 using com.torlebex.xxjn.proto;
 
 public class LuckGiftPanel : MonoBehaviour

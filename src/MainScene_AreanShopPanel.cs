@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Arena shop. Refresh always offers a confirm; this class checks no currency balance or refresh

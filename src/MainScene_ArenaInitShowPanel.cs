@@ -2,19 +2,15 @@ using System;
 using System.IO;
 using System.Collections;
 using com.lorlatra.battlemodule;
-using com.lorlatra.components;
 using CyraNia.Resource;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
 using Core;
-using com.lorlatra.core;
 using CyraNia;
 using ProtoBuf;
 using com.torlebex.xxjn;
 using System.Linq;
-using CyraNia.GameData.CfgDataStructs;
-using CyraNia.GameData;
 using JNDebugger;
 
 /// <summary>

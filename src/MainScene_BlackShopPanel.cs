@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using UI;
 /// <summary>
 /// 主界面黑市面板
 /// </summary>

@@ -1,8 +1,6 @@
-using libx;
 using System;
 using UnityEngine;
 using System.Collections;
-using ALNOTOCodec;
 using com.torlebex.xxjn.proto;
 
 public class MainScene_DailyTaskPanel : BaseTaskPanel

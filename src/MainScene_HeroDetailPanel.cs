@@ -1,6 +1,5 @@
 using UnityEngine;
 using JNDebugger;
-using JNSocket;
 using com.torlebex.xxjn.proto;
 using puremvc.patterns.mediator;
 

@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Tech shop paid in gundamMetal. It shares the ticket-first refresh flow, but has no daily refresh

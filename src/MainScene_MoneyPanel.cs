@@ -2,7 +2,6 @@ using UnityEngine;
 using com.torlebex.xxjn.proto;
 using System.IO;
 using ProtoBuf;
-using table;
 
 public class MainScene_MoneyPanel : PanelUnit
 {

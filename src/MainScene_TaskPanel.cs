@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using ALNOTOCodec;
 using com.torlebex.xxjn.proto;
 using System.IO;
 

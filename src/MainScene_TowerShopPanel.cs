@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// Tower shop, driven by events 2094 and 2095. It follows the same fetch, refresh and buy flow as

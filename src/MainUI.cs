@@ -12,7 +12,6 @@ using CyraNia.Resource;
 using Core;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using bg.main;
 
 public class MainUI : PanelUnit
 {

@@ -2,18 +2,11 @@ using UnityEngine;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Core;
-using configIR6;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
-using MacroDef;
 using TalkingData;
 
-using InRush;
-using errCode;
 
-using CallBackFunction = GameMsg.CallBackFunction;
-using LoginParam_t = GameMsg.MsgLoginParam;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
 
 /// <summary>
 /// Adapter for the Meizu channel.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CyraNia.Resource;
-using UI;
 
 public class MilitaryRankPanel : MonoBehaviour 
 {

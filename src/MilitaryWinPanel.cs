@@ -1,11 +1,8 @@
 using UnityEngine;
 using System.Collections;
-using Bl_UI_Util;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
-using droid.Script.Models;
 using com.lorlatra.battlemodule;
-using com.torlebex.xxjn.cfgs;
 
 /// <summary>
 /// Army war result screen, filled by InitModel from the finish response.

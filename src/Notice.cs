@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CyraNia.Ctrl;
-using CyraNia.GameData;
-using CyraNia.Manager.Data;
 using com.lorlatra.battlemodule;
 using UnityEngine;
 

@@ -1,21 +1,12 @@
 using UnityEngine;
 using System.Security.Cryptography.X509Certificates;
 using System;
-using gcloud;
 using SimpleJSON;
-using CallBackFunctionWithObject = GameMsg.CallBackFunctionWithObject;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
-using configIR6;
 
 using com.torlebex.xxjn.proto;
 using Core;
-using errCode;
-using MsgBoxData = GameMsg.MsgBoxData;
-using SelectServerData_t    = com.torlebex.xxjn.proto.Model.SelectServerData;
 
-using RoleInfoModel_t = com.torlebex.xxjn.proto.Model.RoleInfo;
 using TalkingData;
-using servers;
 
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SGame;
 using Core;
 
 public class OnlineRewardV2 : MonoBehaviour

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using UnityEngine;
-using ALNOTOCodec;
 using com.torlebex.xxjn.proto;
 
 public class OriginPanel : PanelUnit

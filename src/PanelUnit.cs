@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using PureMVC.Combat.View;
 using CyraNia.Resource;
-using CyraNia.Asset;
 
 /// <summary>
 /// Runtime handle for one panel: loads its prefab under the scene, shows and hides it, and releases

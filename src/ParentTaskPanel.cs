@@ -1,5 +1,4 @@
 using com.torlebex.xxjn.proto;
-using ALNOTOCodec;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;

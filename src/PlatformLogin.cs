@@ -1,5 +1,4 @@
 using System.Collections;
-using CyraNia.Manager.Data;
 using UnityEngine;
 
 public class PlatformLogin : PanelUnit

@@ -4,21 +4,14 @@ using UnityEngine;
 using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using CallBackFunction = GameMsg.CallBackFunction;
-using LoginParam_t = GameMsg.MsgLoginParam;
 using SimpleJSON;
 
 using Core;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
-using configIR6;
 
 using TalkingData;
 
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
-using MacroDef;
-using InRush;
-using errCode;
 
 /// <summary>
 /// Adapter for the 360 channel, including payment and reporting user and friend info.

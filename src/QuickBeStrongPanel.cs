@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UI;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 

@@ -1,11 +1,8 @@
 using UnityEngine;
 using CallBackFunctionWithObject = GameMsg.CallBackFunctionWithObject;
 using Core;
-using XGame.Account;
 using SimpleJSON;
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
 using ProtoBuf;
-using ErrorCodesMgr = com.torlebex.xxjn.error.ErrorCodesMgr;
 using System;
 using com.torlebex.xxjn.proto;
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TorlarelScene.Model;
 /// <summary>
 /// Host panel for the leaderboard tabs; each button switches the visible sub-panel, and the
 /// refresh-time label is shared by every tab.

@@ -1,5 +1,4 @@
 using System.Collections;
-using TorlarelScene.Model;
 using com.torlebex.xxjn.proto;
 using Core;
 using UnityEngine;

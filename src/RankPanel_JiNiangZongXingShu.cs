@@ -1,4 +1,3 @@
-using TorlarelScene.Model;
 using com.torlebex.xxjn.proto;
 using Core;
 

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using System.Collections;
-using TorlarelScene.Model;
 using UnityEngine;
 /// <summary>
 /// Popup with another player's details; type and model must be set before it is enabled.

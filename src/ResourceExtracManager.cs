@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using CyraNia.GameData;
 using CyraNia.Resource;
 using System.IO;
 using System.Xml;//存储为XML

@@ -1,6 +1,5 @@
 using UnityEngine;
 using CyraNia.Resource;
-using CyraNia.Utility;
 
 /// <summary>
 /// Shows resource and app update progress; opened on PANEL_UPDATE_COMPLETE and closed once the

@@ -6,7 +6,6 @@ using DG.Tweening;
 using JNDebugger;
 using CyraNia.Resource;
 using com.lorlatra.battlemodule;
-using CyraNia.Ctrl;
 
 /// <summary>
 /// 英雄模型/召唤物模型 资源预实例化管理类，超过销毁时间的实例会被释放

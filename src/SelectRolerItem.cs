@@ -1,4 +1,3 @@
-using com.valrato.setting;
 using UnityEngine;
 
 public class SelectRolerItem : DragItemPanel

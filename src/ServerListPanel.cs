@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using com.lorlatra.battlemodule;
-using com.valrato.setting;
 using UnityEngine;
 
 public class ServerListPanel : MonoBehaviour

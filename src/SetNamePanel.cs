@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using TorlarelScene.Model;
 using System.Text.RegularExpressions;
 using System.Text;
 

@@ -1,6 +1,5 @@
 using System;
 using CyraNia.Resource;
-using CyraNia.UI;
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
 using UnityEngine;

@@ -4,7 +4,6 @@ using DG.Tweening;
 using com.lorlatra.battlemodule;
 using System;
 using CyraNia.Resource;
-using CyraNia.Core.Log;
 /// <summary>
 /// Pop-up listing the buffs in ShipModel.buffList, titled from the description attribute of
 /// shipBuffType.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Core;
-using CyraNia.GameData;
 
 /// <summary>
 /// Buff icon for one ship equipment slot; a null slot or strength of 0 shows a tip instead of buff

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyraNia.GameData;
 
 public class ShipEquipBuffTipGrid : DragItemPanel
 {

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
-using lx.business.equip;
 using DG.Tweening;
 
 public class ShipEquipGrid : DragItemPanel

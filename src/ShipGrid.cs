@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using CyraNia.Resource;
-using CyraNia.GameData;
 
 public class ShipGrid : DragItemPanel
 {

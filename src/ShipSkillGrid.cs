@@ -1,4 +1,3 @@
-using CyraNia.Global;
 using UnityEngine;
 
 public class ShipSkillGrid : DragItemPanel

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using CyraNia.GameData;
 using com.torlebex.xxjn.proto;
 
 public class ShipSkillLevelUpPanel : MonoBehaviour

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.lorlatra.ysjnew.proto;
 
 public class ShipSkillSlotGrid : DragItemPanel
 {

@@ -3,7 +3,6 @@ using DG.Tweening;
 using com.lorlatra.battlemodule;
 using JNDebugger;
 using CyraNia.Resource;
-using CyraNia.Core.Log;
 /// <summary>
 /// Placeholder panel with no behaviour.
 /// </summary>

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
-using JNGame.UI;
 using UnityEngine;
 using DG.Tweening.Core;
 

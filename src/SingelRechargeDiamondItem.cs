@@ -1,6 +1,5 @@
 using UnityEngine;
 using Core;
-using SGame;
 using com.torlebex.xxjn.proto;
 
 /// <summary>

@@ -3,7 +3,6 @@ using Core;
 using DG.Tweening;
 using System;
 using System.Collections;
-using UI;
 using UnityEngine;
 
 /// <summary>

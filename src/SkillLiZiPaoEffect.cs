@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CyraNia.Resource;
 using com.lorlatra.battlemodule;
-using com.lorlatra.tools;
 using UnityEngine;
 
 /// <summary>

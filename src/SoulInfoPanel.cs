@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UI;
 using System.Collections.Generic;
 
 //战斗查看信息面板

@@ -1,7 +1,6 @@
 using System;
 using JNDebugger;
 using UnityEngine;
-using YxFramwork.Tool;
 using Object = UnityEngine.Object;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
-using LevelData;
-using UI;
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;

@@ -2,11 +2,8 @@ using UnityEngine;
 using System.Collections;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
-using LevelData;
-using UI;
 using JNDebugger;
 using CyraNia.Resource;
-using Tween = JNTweener.Tween;
 
 /// <summary>
 /// Lists system notifications, building the rows in a task that starts after a short delay.

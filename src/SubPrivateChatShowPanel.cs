@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
-using UI;
 using UnityEngine;
-using JNTweener;
 using JNDebugger;
 using CyraNia.Resource;
 

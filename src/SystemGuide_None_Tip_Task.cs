@@ -1,5 +1,3 @@
-using CyraNia.Resource.Manager;
-using CyraNia.Util;
 using JNDebugger;
 using UnityEngine;
 

@@ -5,17 +5,9 @@ using System;
 using DG.Tweening;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using CyraNia.Sound;
 using CyraNia.Resource;
-using CyraNia.Asset;
-using CyraNia.Common;
 using Object = UnityEngine.Object;
-using CyraNia.Character;
-using CyraNia.Effects;
-using CyraNia.Res;
-using CyraNia.ActivityReward;
 using System.Linq.Expressions;
-using CyraNia.GlobalData;
 
 /// <summary>
 /// Wraps a coroutine in a TaskManager task so callers can start, stop, pause and unpause it and

@@ -1,7 +1,6 @@
 using UnityEngine;
 using SimpleJSON;
 using Core;
-using kxproto;
 
 public class LoginRecord
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using com.torlebex.xxjn.proto;
 
 using System;
-using com.welsalia.xxjn.service.packethandler;
 using Object = UnityEngine.Object;
 
 /// <summary>

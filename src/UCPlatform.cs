@@ -2,8 +2,6 @@ using UnityEngine;
 using Core;
 using LitJson;
 using SimpleJSON;
-using kxproto;
-using protocol.message;
 using com.torlebex.xxjn.proto;
 public class UCPlatform : AndroidPlatform
 {

@@ -1,10 +1,8 @@
 using UnityEngine;
 using CyraNia;
-using CyraNia.Utils;
 using System.Linq;
 using com.lorlatra.battlemodule;
 using CyraNia.Resource;
-using CyraNia.Resource.ResourceCommon;
 
 
 /// <summary>

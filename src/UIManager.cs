@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LdCommonInfo;
-using EventSystem;
 
 /// <summary>
 /// Base for UI managers; subclasses override Create, Destroy and DestroyAll and keep goList filled.

@@ -4,10 +4,7 @@ using JNDebugger;
 using System;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
-using OurEnum;
-using UI;
 using Random = UnityEngine.Random;
-using scene;
 
 /// <summary>
 /// Panel with two views toggled by isVipPanel: view[0] for membership level progress, view[1] for

@@ -4,7 +4,6 @@ using ProtoBuf;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using UI;
 using UnityEngine;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using JNGame.UI;
 
 public class Vip_QianDaoPanel : PanelUnit
 {

@@ -1,25 +1,15 @@
 using UnityEngine;
 using System.Security.Cryptography.X509Certificates;
-using gcloud;
 using SimpleJSON;
-using CallBackFunctionWithObject = GameMsg.CallBackFunctionWithObject;
 using Core;
 using System.Xml.Serialization;
-using MacroDef;
-using InRush;
 
 
-using errCode;
-using MsgBoxData = GameMsg.MsgBoxData;
 
 
-using AccountRoleInfoPacket = GameMsg.AccountSetRoleInfoPacket;
-using configIR6;
 
   
 
-using SelectServerData_t    = com.torlebex.xxjn.proto.Model.SelectServerData;
-using RoleInfoModel_t       = com.torlebex.xxjn.proto.Model.RoleInfo;
 using com.torlebex.xxjn.proto;
 
 using TalkingData;

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using Debugger = JNDebugger.Debugger;
-using JNGame.UI;
 using UnityEngine;
 using DG.Tweening.Core;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using CyraNia.Resource;
 using System;
-using proto;
 using net;
 using com.torlebex.xxjn.proto;
 using CyraNia;

@@ -1,5 +1,4 @@
 using com.lorlatra.battlemodule;
-using com.lorlatra.battlemodule.Util;
 using UnityEngine;
 
 public class anim_bullet_Skill : anim_Skill

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using com.lorlatra.battle.image;
 using com.torlebex.xxjn.proto;
 
 public class itemTipPanel : MonoBehaviour

@@ -7,7 +7,6 @@ using com.lorlatra.battlemodule;
 using System;
 using JNDebugger;
 using CyraNia.Resource;
-using CyraNia.Core.Log;
 /// <summary>
 /// Panel for browsing the player's owned ships and choosing one; the centred ship becomes
 /// ShipModel.defaultShipDBid.

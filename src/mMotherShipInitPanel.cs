@@ -1,7 +1,5 @@
 using UnityEngine;
 using CyraNia;
-using CyraNia.GameData;
-using StaticTask;
 
 
 public class mMotherShipInitPanel:GroupListPanel

@@ -6,7 +6,6 @@ using System.Linq;
 using com.lorlatra.battlemodule;
 using System;
 using CyraNia.Resource;
-using CyraNia.Core.Log;
 
 /// <summary>
 /// Lists every level 1 ship skill, ordered by ShipSkillOpenLockSortOrder.

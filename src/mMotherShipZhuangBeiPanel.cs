@@ -7,7 +7,6 @@ using com.lorlatra.battlemodule;
 using System;
 using JNDebugger;
 using CyraNia.Resource;
-using CyraNia.Core.Log;
 
 /// <summary>
 /// Fitting panel: browses level 1 ship configs, and shows the build view for ships the player does

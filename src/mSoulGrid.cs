@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using JNDebugger;
 using UnityEngine;
-using UI;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using Core;

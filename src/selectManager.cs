@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.lorlatra.unit;
 using com.lorlatra.battlemodule;
 
 /// <summary>

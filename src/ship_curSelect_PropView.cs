@@ -2,11 +2,7 @@ using JNDebugger;
 using System;
 using System.Collections.Generic;
 using com.lorlatra.battlemodule;
-using com.lorlatra.mod;
-using com.lorlatra.xxjn.proto;
-using Configs.Config;
 using UnityEngine;
-using com.lorlatra.battle;
 
 /// <summary>
 /// 航母详情view

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using CyraNia.Model;
-using CyraNia.GameData;
 using ArrayList = System.Collections.ArrayList;
 
 public class ship_hecheng_curGroupLienView : MonoBehaviour

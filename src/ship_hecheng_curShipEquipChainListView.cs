@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using BlModel.Carrier;
-using CyraNia.Model;
 using ArrayList = System.Collections.ArrayList;
 using System.Linq;
 

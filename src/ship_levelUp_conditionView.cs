@@ -1,9 +1,6 @@
 using JNDebugger;
 using System;
 using System.Linq;
-using com.lorlatra.mod;
-using com.lorlatra.xxjn.proto;
-using Configs.Config;
 using UnityEngine;
 
 /// <summary>

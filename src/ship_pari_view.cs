@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using JNDebugger;
-using com.lorlatra.mod;
-using com.lorlatra.xxjn.proto;
-using Configs.Config;
 using UnityEngine;
 
 /// <summary>

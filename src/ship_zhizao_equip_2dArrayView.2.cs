@@ -2,11 +2,9 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Network;
 using System.Linq;
 using com.torlebex.xxjn.proto;
 
-using table;
 
 //装置的 列表
 

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using com.lorlatra.mod;
-using com.lorlatra.xxjn.proto;
-using Configs.Config;
 using UnityEngine;
 
 public class shipskillunlockPanel : MonoBehaviour

@@ -1,6 +1,5 @@
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using com.torlebex.xxp.constant;
 using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
@@ -14,8 +13,6 @@ using System.IO;
 using UnityEngine;        
 using UnityEngine.UI;
 using System.Net.Mime;
-using com.torlebex.xxp.protocol;
-using com.torlebex.xxjn.protocol;
 
 namespace Core
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using com.lorlatra.battlemodule;
-using com.lorlatra.gameMessenger;
 using System.Collections.Generic;
 
 namespace Core

@@ -1,6 +1,4 @@
 using System;
-using Kernel;
-using JNCSharpBasic;
 using JNDebugger;
 
 namespace CyraNia.Resource

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using System.Xml;
-using CyraNia.Singleton;
-using TalveLia;
 
 namespace CyraNia.Resource
 {

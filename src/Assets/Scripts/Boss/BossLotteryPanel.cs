@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
-using com.torlebex.protoseri;
 
 namespace Assets.Scripts.Boss
 {

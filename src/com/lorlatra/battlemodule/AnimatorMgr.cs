@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Combat.Component;
 using com.lorlatra.battlemodule;
-using com.lorlatra.battlemodule.controller;
 using JNDebugger;
 using Spine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evbebex;
 using System.Linq;
 using System;
 

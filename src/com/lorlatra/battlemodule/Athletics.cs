@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.lorlatra.xxjn.core;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
 

@@ -1,14 +1,7 @@
 namespace com.lorlatra.battlemodule
 {
     using CyraNia;
-    using CyraNia.Ctrl;
-    using CyraNia.Globle;
-    using CyraNia.View;
-    using ClientServiceScript;
-    using Com.Lorlatra.Fy.Rpc;
-    using com.lorlatra.fy.entity;
     using com.torlebex.xxjn.proto;
-    using Communal;
     using UnityEngine;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MilitaryPowerProtocol;
 using System.Linq;
 using com.lorlatra.battlemodule;
 

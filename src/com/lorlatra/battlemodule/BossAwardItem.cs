@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using com.torlebex.protoseri;
 
 namespace com.lorlatra.battlemodule
 {

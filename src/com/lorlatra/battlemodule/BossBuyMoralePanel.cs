@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.torlebex.protoseri;
 
 namespace com.lorlatra.battlemodule
 {

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using com.lorlatra.battlemodule;
-using com.torlebex.protoseri;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MilitaryPowerProtocol;
 
 using com.lorlatra.battlemodule;
 

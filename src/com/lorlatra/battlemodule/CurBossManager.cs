@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
 using JNDebugger;
-using com.lorlatra.unit;
 
 namespace com.lorlatra.battlemodule
 {

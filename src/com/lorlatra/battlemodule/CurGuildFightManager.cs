@@ -1,10 +1,7 @@
-using Config;
 using UnityEngine;
-using com.game.Public.Message;
 using com.u8rdk.plugin;
 using Core;
 using DG.Tweening;
-using Feng.Message;
 
 namespace com.lorlatra.battlemodule
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using dsanguo.proto;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using Core;

@@ -1,8 +1,6 @@
-using com.lorlatra.battlemodule.Util;
 using UnityEngine;
 using System.Collections.Generic;
 using CyraNia.Resource;
-using DicParserSpace;
 using System.Linq;
 namespace com.lorlatra.battlemodule
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using LitJson;
-using JNHotUpdataCenter;
 namespace com.lorlatra.battlemodule
 {
     //每个士兵在战斗场上的位置节点

@@ -3,7 +3,6 @@ using System.Linq;
 using UnityEngine;
 using CyraNia.Resource;
 using CyraNia;
-using CyraNia.Controller;
 using JNDebugger;
 
 namespace com.lorlatra.battlemodule

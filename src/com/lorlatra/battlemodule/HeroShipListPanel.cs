@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using com.talbera;
-using com.lorlatra.ui.draganddrop;
 using com.torlebex.xxjn.proto;
 using System.Linq;
 

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using System.Linq;
 using JNDebugger;
-using droid.Script.Models;
 using com.lorlatra.battlemodule;
-using Bl_UI_Util;
 
 namespace com.lorlatra.battlemodule
 {

@@ -1,7 +1,6 @@
 using JNDebugger;
 using System.Collections.Generic;
 using UnityEngine;
-using Skeleton;
 using com.torlebex.xxjn.proto;
 
 namespace com.lorlatra.battlemodule {

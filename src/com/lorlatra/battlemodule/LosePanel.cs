@@ -1,8 +1,6 @@
 using UnityEngine;
-using Bl_UI_Util;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
-using droid.Script.Models;
 
 namespace com.lorlatra.battlemodule
 {

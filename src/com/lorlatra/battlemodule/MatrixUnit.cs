@@ -1,4 +1,3 @@
-using com.lorlatra.ui.draganddrop;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

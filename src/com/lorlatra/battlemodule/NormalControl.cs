@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using System.Linq;
-using com.torlebex.math;
 using com.torlebex.xxjn.proto;
 using DG.Tweening.Core;
 using DG.Tweening.Core.Surrogates;

@@ -3,7 +3,6 @@ using UnityEngine;
 using P = ProtoBuf;
 using com.lorlatra.battlemodule;
 using DG.Tweening;
-using CyraNia.Ctrl;
 
 namespace com.lorlatra.battlemodule
 {

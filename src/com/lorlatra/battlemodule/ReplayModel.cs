@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using bc;
 
 namespace com.lorlatra.battlemodule
 {

@@ -4,14 +4,8 @@ using System.Collections.Generic;
 namespace com.lorlatra.battlemodule
 {
     using CyraNia;
-    using CyraNia.Model;
-    using CyraNia.Utility;
-    using CyraNia.Globle;
-    using CyraNia.Ctrl;
     using com.torlebex.xxjn.proto;
     using UnityEngine;
-    using Assets.Scripts.Game.Character;
-    using Communal;
     using System.Linq;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using com.lorlatra.battlemodule.core;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
 using System;

@@ -1,6 +1,4 @@
-using DebugManager;
 using com.torlebex.xxjn.proto;
-using UI;
 using UnityEngine;
 
 namespace com.lorlatra.battlemodule{

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using JNSDK;
 using System.Linq;
 using System.Security;
 using System.Xml.Serialization;
 using CyraNia.Resource;
 using SimpleJSON;
-using CyraNia.Effect;
-using JNDebuggerNameSpace;
-using CyraNia.CCSystem;
 using CyraNia;
 
 namespace com.lorlatra.battlemodule

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.evbebex;
 
 namespace com.lorlatra.battlemodule
 {

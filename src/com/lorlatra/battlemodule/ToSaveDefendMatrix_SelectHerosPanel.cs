@@ -1,9 +1,7 @@
-using DebugManager;
 using com.torlebex.xxjn.proto;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UI;
 using UnityEngine;
 
 

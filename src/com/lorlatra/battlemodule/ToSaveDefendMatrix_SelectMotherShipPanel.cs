@@ -1,9 +1,7 @@
-using DebugManager;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using UI;
 
 namespace com.lorlatra.battlemodule{
 	/// <summary>

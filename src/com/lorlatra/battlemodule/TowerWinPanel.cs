@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using droid.Script.Models;
 
 namespace com.lorlatra.battlemodule
 {

@@ -1,7 +1,5 @@
-using DebugManager;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

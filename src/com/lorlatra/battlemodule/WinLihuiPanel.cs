@@ -1,7 +1,5 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
-using Bl_UI_Util;
-using droid.Script.Models;
 
 namespace com.lorlatra.battlemodule
 {

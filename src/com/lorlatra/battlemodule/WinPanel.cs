@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
-using Bl_UI_Util;
 using System.Linq;
 using JNDebugger;
-using droid.Script.Models;
 using com.lorlatra.battlemodule;
 
 namespace com.lorlatra.battlemodule

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
-using com.evbebex;
 using System.Linq;
 using System;
 using CyraNia.Resource;

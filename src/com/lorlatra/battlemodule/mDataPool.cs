@@ -1,13 +1,7 @@
 using UnityEngine;
-using CyraNia.GameData;
 using CyraNia;
 using CyraNia.Resource;
-using CyraNia.Model;
-using com.evbebex;
-using CyraNia.Switch;
-using CyraNia.Ctrl;
 using DG.Tweening;
-using CyraNia.AnimationSystem;
 
 namespace com.lorlatra.battlemodule
 {
