@@ -46,7 +46,7 @@ public class ActBuyWithOneItemPanel : MonoBehaviour
     {
         if (!string.IsNullOrEmpty(actDataVo.outcome))
         {
-            CommonReward oProduceReward = NGUITools.ParseReward(actDataVo.outcome, int.MaxValue);
+            com.torlebex.xxjn.proto.CommonReward oProduceReward = NGUITools.ParseReward(actDataVo.outcome, int.MaxValue);
             NGUITools.ShowCommonReward(outcomeGrid,oProduceReward);       
         }
     }
@@ -90,7 +90,7 @@ public class ActBuyWithOneItemPanel : MonoBehaviour
     public void SetActDataVo(StaticActBuyWithOneVo vo)
     {
         actDataVo = vo;
-        CommonReward oriPrice =  NGUITools.ParseReward(actDataVo.old_cost,int.MaxValue);
+        com.torlebex.xxjn.proto.CommonReward oriPrice =  NGUITools.ParseReward(actDataVo.old_cost,int.MaxValue);
         if (oriPrice.diamond != 0)
         {
             labCostPrice.text = oriPrice.diamond.ToString();
@@ -106,7 +106,7 @@ public class ActBuyWithOneItemPanel : MonoBehaviour
             moneyType = MoneyType.zijin;
         }
         // The current price sets nDiamond. If it has neither diamond nor gold, nDiamond stays 0.
-        CommonReward curPrice = NGUITools.ParseReward(actDataVo.cost, int.MaxValue);
+        com.torlebex.xxjn.proto.CommonReward curPrice = NGUITools.ParseReward(actDataVo.cost, int.MaxValue);
         if (curPrice.diamond != 0)
         {
             labCurPrice.text = curPrice.diamond.ToString();

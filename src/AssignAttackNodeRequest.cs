@@ -1,4 +1,5 @@
 using com.lorlatra.battlemodule;
+using com.lorlatra.mapmodule;
 
 /// <summary>
 /// Filled later by AttackNodeAssginManager; attackNode is meaningful only once isFinish is true.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using JNDebugger;
 using com.lorlatra.battlemodule;
+using com.lorlatra.mapmodule;
 
 public class AttackNodeAssginManager : UnityNormalSingleton<AttackNodeAssginManager>
 {

@@ -3,7 +3,6 @@ using DG.Tweening;
 using ProtoBuf;
 using UnityEngine;
 
-using UnityEngine.UI;
 
 /// <summary>
 /// Base for the shop screens. Subclasses fill curStoreModel from a server reply and redraw the

@@ -42,7 +42,7 @@ public class BossClearReviveCdPacket : BasePacket
     public ClearReviveCdRequest data = new ClearReviveCdRequest();
     public BossClearReviveCdPacket()
     {
-        pktType = fenrato;
+        pktType = 185;
     }
 }
 public class BossAccelerationReviveCdPacket : BasePacket

@@ -4,6 +4,7 @@ using JNDebugger;
 using ProtoBuf;
 using UnityEngine;
 using DG.Tweening.Core;
+using Debugger = JNDebugger.Debugger;
 
 public class BuGeiPanel : PanelUnit
 {

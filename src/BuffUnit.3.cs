@@ -145,8 +145,8 @@ public class Buff_2023_Unit : BuffUnit
     {
         Debugger.Log(" 重新生成英雄 ");
         effect.destroySignal = null;
-        // The second argument is true only for the UserSelf side.
-        army.SpawnHeroControl(newData.heroId, (newData.side_Type != SideType.UserSelf ? 0 : 1) != 0);
+        // The second argument is true only for the Left (own) side.
+        army.SpawnHeroControl(newData.heroId, (newData.side_Type != SideType.Left ? 0 : 1) != 0);
         army.heroControl.transform.position = initPos;
         army.heroControl.Init(army, newData);
         // The copied data must point back at the new control, otherwise it still refers to the

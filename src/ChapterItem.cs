@@ -1,4 +1,5 @@
 using UnityEngine;
+using static CyraNia.Resource.ResourceCommon;
 
 public class ChapterItem : DragItemPanel
 {
@@ -56,7 +57,7 @@ public class ChapterItem : DragItemPanel
             var list = GameMain.Instance.dataPool.expeditionModel.getExpeditionList(chapterInfo.chapterId);
             foreach (ExpeditionInfo eset in list)
             {
-                CacheExpedition t = GameMain.Instance.dataPool.expeditionModel.getExpedition(eset.vo.id);
+                com.torlebex.xxjn.proto.CacheExpedition t = GameMain.Instance.dataPool.expeditionModel.getExpedition(eset.vo.id);
                 if (t != null)
                 {
                     // Remaining seconds = duration - (server time - start); for example 600 -

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.lorlatra.battlemodule;
 
 /// <summary>
 /// Rows are kept in file order in a public list.

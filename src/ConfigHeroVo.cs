@@ -123,15 +123,15 @@ public class ConfigHeroVo
 
 
 	/// <summary>
-	/// Types above 3 map to Range and everything else, including 0 and negatives, maps to Middle.
-	/// For example, type 4 gives Range and type 3 gives Middle.
+	/// Types above 3 map to YuanCheng and everything else, including 0 and negatives, maps to
+	/// JinZhang. For example, type 4 gives YuanCheng and type 3 gives JinZhang.
 	/// </summary>
 	public AIType ai_Type
 	{
         
         get
         {
-            return this.type > 3 ? AIType.Range : AIType.Middle;
+            return this.type > 3 ? AIType.YuanCheng : AIType.JinZhang;
         }
 
 	}

@@ -34,7 +34,7 @@ public class ConfigItemPool {
         if (cfg == null)
         {
             // Logs a missing id and returns null; callers must check for it.
-            TalveLia.Debugger.LogError("cfg_item表格中没有id = " + id);
+            JNDebugger.Debugger.LogError("cfg_item表格中没有id = " + id);
             return null;
         }
         return cfg;

@@ -1070,7 +1070,7 @@ public class GameMain : MonoBehaviour
             // below, since it can change platform_type.
             ReadBuildConfig();
             //初始化网络协议接收消息中心
-            Game.Core.GGameMsgProcess.GetInstance().Initialize();
+            Core.GGameMsgProcess.GetInstance().Initialize();
             PlatformManager.Initialize();
             TalkingDataManager.onStart();
             // AppsFlyer starts only for these three platforms; all others never call it.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using JNDebugger;
 /// <summary>
 /// vip特权
 /// </summary>

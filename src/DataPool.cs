@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
 using SimpleJSON;
-using DG.Tweening.Plugins.Options;
-using DG.Tweening.Plugins;
 using System;
 using DG.Tweening;
-using DG.Tweening.Plugins.Core;
-using DG.Tweening.Plugins.Core.PathCore;
 using System.Linq;
 using com.lorlatra.battlemodule;
 
@@ -88,7 +84,7 @@ public class DataPool : Singleton<DataPool>
 	public FocusOnGooglePlayModel focusOnGooglePlayModel = new FocusOnGooglePlayModel();
 	
 	//跑马灯信息
-	public List<Message> mListServerMessage = new List<Message>();
+	public List<com.torlebex.xxjn.proto.Message> mListServerMessage = new List<com.torlebex.xxjn.proto.Message>();
 	
 	public ExpeditionModel expeditionModel = new ExpeditionModel();
 	

@@ -26,7 +26,7 @@ public class DoubleTipCell : MonoBehaviour
 		
 		// The activity panel is closed before the target panel opens, even when a level tip is
 		// shown instead.
-		GameMain.Instance.evt.CallEvent(Core.InputEventType.Close,PANEL_ID.ActivityPanel);
+		GameMain.Instance.evt.CallEvent(NotiConst.CLOSEPANEL,PANEL_ID.ActivityPanel);
 		// Constants 2 and 3 hold the level gates for ids 7 and 2 respectively.
 		var cfgConst = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
 		var cfgConst1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);

@@ -3,7 +3,6 @@ using JNDebugger;
 using System;
 using System.Collections;
 using UnityEngine;
-using UnityEngineInternal;
 
 public class EctypeChallengePanel : MonoBehaviour
 {

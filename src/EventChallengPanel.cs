@@ -271,7 +271,7 @@ public class EventChallengPanel : PanelUnit {
 		GetEventEnemyResponse getEventEnemyResponse = ProtoBuf.Serializer.Deserialize<GetEventEnemyResponse>(msSend);
 
 
-		if (getEventEnemyResponse.result == Result.OK)
+		if (getEventEnemyResponse.result == EventResult.EVENT_SUCCESS)
 		{
 			// Builds a fresh fight setup from the enemy line-up and the selected event unit, then
 			// switches to the fight state.

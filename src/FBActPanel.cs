@@ -32,7 +32,7 @@ public class FBActPanel : MonoBehaviour {
 	{
 		// The listener is added on enable and removed on disable so a hidden panel gets no share
 		// updates.
-		GameMain.Instance.evt.AddListener(GEvent_Type.XINMATAI_FB_SHARE, ReFreshShareView);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RENLEVEL_FB_SHARE, ReFreshShareView);
 		InitView ();
 	}
 
@@ -55,7 +55,7 @@ public class FBActPanel : MonoBehaviour {
 
 	void OnDisable()
 	{
-		GameMain.Instance.evt.RemoveListener(GEvent_Type.XINMATAI_FB_SHARE, ReFreshShareView);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RENLEVEL_FB_SHARE, ReFreshShareView);
 	}
 
 

@@ -1,5 +1,6 @@
 using com.lorlatra.battlemodule;
 using UnityEngine;
+using com.lorlatra.mapmodule;
 
 /// <summary>
 /// Mothership skill button. Dragging from it onto the battle map aims the skill and releasing casts

@@ -116,7 +116,7 @@ public class Formula
     /// <returns></returns>
     public static int GetSoulBattlePower(long soul_dbId)
     {
-        CacheSoul soul = GameMain.Instance.dataPool.herosDic[soul_dbId];
+        com.torlebex.xxjn.proto.CacheSoul soul = GameMain.Instance.dataPool.herosDic[soul_dbId];
         ConfigHeroVo soul_configVo = GameMain.Instance.staticDataPool.configHeroPool.GetConfigHeroVo(soul.soulId);
         double[] ori_attributes = GameMain.Instance.dataPool.getHeroAttribute(soul_dbId, true);
         double[] equip_attributes = GameMain.Instance.dataPool.getHeroEquipExternAttribute(soul_dbId, true);

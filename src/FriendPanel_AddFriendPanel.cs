@@ -25,14 +25,14 @@ public class FriendPanel_AddFriendPanel : BaseFriendPanel
     protected override void OnAddListener()
     {
         Singleton<FriendModel>.Instance.isOneKeyApply=false;
-        GameMain.Instance.evt.AddListener((int)KXSGPacketId.ePacketType_GetAddFriendListResponse, OnFriend);
-        GameMain.Instance.evt.AddListener((int)KXSGPacketId.ePacketType_AddFriendResponse, OnAddFriend);
+        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)KXSGPacketId.ePacketType_GetAddFriendListResponse, OnFriend);
-        GameMain.Instance.evt.RemoveListener((int)KXSGPacketId.ePacketType_AddFriendResponse, OnAddFriend);
+        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void GetPanelInfo()
@@ -205,7 +205,7 @@ public class FriendPanel_AddFriendPanel : BaseFriendPanel
         {
             case 0:
                 {
-                    Messenger.Broadcast(MessengerEvent.FRIEDN_SERARCH_PANEN_SHOW);
+                    Messenger.Broadcast(NotiConst.uiLogic_open_find_friend_panel);
                     return;
                 }
             case 1:

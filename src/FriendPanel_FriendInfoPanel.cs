@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 using JNDebugger;
 
 using com.torlebex.xxjn.proto;
@@ -26,7 +25,7 @@ public class FriendPanel_FriendInfoPanel : PanelUnit
 
     public override void Init()
     {
-        Messenger.AddListener<ChatRole>(MessengerEvent.FRIEDN_INFO_SHOW, mShow);
+        Messenger.AddListener<ChatRole>(NotiConst.uiLogic_open_friend_info_panel, mShow);
     }
 
     /// <summary>
@@ -40,7 +39,7 @@ public class FriendPanel_FriendInfoPanel : PanelUnit
 
     public override void Release()
     {
-        Messenger.RemoveListener<ChatRole>(MessengerEvent.FRIEDN_INFO_SHOW, mShow);
+        Messenger.RemoveListener<ChatRole>(NotiConst.uiLogic_open_friend_info_panel, mShow);
     }
 
     /// <summary>
@@ -170,14 +169,14 @@ public class FriendPanel_FriendInfoPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)KXSGPacketId.ePacketType_GetRoleInfoResponse, OnGetFriendInfo);
-        GameMain.Instance.evt.AddListener((int)KXSGPacketId.ePacketType_AddFriendResponse, OnAddFriend);
+        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
+        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)KXSGPacketId.ePacketType_GetRoleInfoResponse, OnGetFriendInfo);
-        GameMain.Instance.evt.RemoveListener((int)KXSGPacketId.ePacketType_AddFriendResponse, OnAddFriend);
+        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
+        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     private void BtnClick(GameObject goObj)

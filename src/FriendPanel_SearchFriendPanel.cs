@@ -15,7 +15,7 @@ public class FriendPanel_SearchFriendPanel : PanelUnit
 
     public override void Init()
     {
-        Messenger.AddListener(MessengerEvent.FRIEDN_SERARCH_PANEN_SHOW, mShow);
+        Messenger.AddListener(NotiConst.uiLogic_open_find_friend_panel, mShow);
     }
 
     public void mShow()
@@ -25,7 +25,7 @@ public class FriendPanel_SearchFriendPanel : PanelUnit
 
     public override void Release()
     {
-        Messenger.RemoveListener(MessengerEvent.FRIEDN_SERARCH_PANEN_SHOW, mShow);
+        Messenger.RemoveListener(NotiConst.uiLogic_open_find_friend_panel, mShow);
     }
 
     public override void InitWidget()
@@ -48,12 +48,12 @@ public class FriendPanel_SearchFriendPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)KXSGPacketId.ePacketType_SearchFriendResponse, OnSearchFriend);
+        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)KXSGPacketId.ePacketType_SearchFriendResponse, OnSearchFriend);
+        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
     }
 
     private void BtnClick(GameObject goObj)

@@ -195,13 +195,13 @@ public class FuBenInitShowPanel : PanelUnit
     protected override void OnAddListener()
     {
         GameMain.Instance.dataPool.ectypeModel.curSelectChapterChangeSignal += OnSelectedChapterIdChanged;
-        GameMain.Instance.evt.AddListener((ushort)ECTYPE_ResponseType.SWEEP_ECTYPE_RESPONSE, SweepEctypeResponseHandler);
+        GameMain.Instance.evt.AddListener((ushort)Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
     }
 
     protected override void OnRemoveListener()
     {
         GameMain.Instance.dataPool.ectypeModel.curSelectChapterChangeSignal -= OnSelectedChapterIdChanged;
-        GameMain.Instance.evt.RemoveListener((ushort)ECTYPE_ResponseType.SWEEP_ECTYPE_RESPONSE, SweepEctypeResponseHandler);
+        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
     }
 
     private void SweepEctypeResponseHandler(object param)
@@ -333,7 +333,7 @@ public class FuBenInitShowPanel : PanelUnit
 
         // The listener is removed by OnSpawnLevelEnd itself, so it handles only one spawn-end
         // message.
-        Messenger.AddListener((uint)CustomeMessage.CreateMapEctypeItemEnd, OnSpawnLevelEnd);
+        Messenger.AddListener((uint)NotiConst.chapater_level_end, OnSpawnLevelEnd);
         if (chapterInfo.needShowEffect)
         {
             // Cleared before playing, so the chapter-open animation plays only the first time.
@@ -354,7 +354,7 @@ public class FuBenInitShowPanel : PanelUnit
     /// </summary>
     public void OnSpawnLevelEnd()
     {
-        Messenger.RemoveListener((uint)CustomeMessage.CreateMapEctypeItemEnd, OnSpawnLevelEnd);
+        Messenger.RemoveListener((uint)NotiConst.chapater_level_end, OnSpawnLevelEnd);
         if (Singleton<EctypeModel>.Instance.curSelectChapter.select_ectype != null)
         {
             EctypeItem arrowEndItem =
@@ -384,7 +384,7 @@ public class FuBenInitShowPanel : PanelUnit
                 // Cleared so the unlock effect plays once. Test2 then puts the marker on the stage
                 // after the animation ends.
                 Singleton<EctypeModel>.Instance.curSelectChapter.select_ectype.needShowCreateEffect = false;
-                Messenger.AddListener((uint)CustomeMessage.CreateMapEctypeItemEnd, Test2);
+                Messenger.AddListener((uint)NotiConst.chapater_level_end, Test2);
             }
             else
             {
@@ -438,7 +438,7 @@ public class FuBenInitShowPanel : PanelUnit
 
     public void Test2()
     {
-        Messenger.RemoveListener((uint)CustomeMessage.CreateMapEctypeItemEnd, Test2);
+        Messenger.RemoveListener((uint)NotiConst.chapater_level_end, Test2);
         EctypeItem arrowEndItem = levels.Find(t => t.unitInfo == Singleton<EctypeModel>.Instance.curSelectChapter.select_ectype);
         ShowSelectLevel(arrowEndItem);
     }

@@ -26,7 +26,7 @@ public class FuYouPaoAnimatorMgr : AnimatorMgr
         }
     }
 
-    public override void SetAnimationClip(AnimationClipNameEnum nameEnum, Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler, params object[] args)
+    public override void SetAnimationClip(AnimationClipNameEnum nameEnum, Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler = null, params object[] args)
     {
         this.nameEnum = nameEnum;
 

@@ -6,6 +6,7 @@ using System.Text;
 using JNDebugger;
 using UnityEngine;
 using CyraNia.Resource;
+using static CyraNia.Resource.ResourceCommon;
 using Core;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
@@ -35,6 +36,11 @@ public static class GameTools
     {
         diamond,
         gold
+    }
+    /// <summary>Name prefixes of the objects that hold dragged grids.</summary>
+    public static class GridParentType
+    {
+        public const string readyFight_heroGroundStand = "readyFight_heroGroundStand";
     }
     public struct itemDate
     {

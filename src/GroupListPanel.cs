@@ -28,7 +28,7 @@ public class GroupListPanel : PanelUnit
     {
         ShowSub(default_panelId);
         //通知当前分组父面板有该打开
-        Messenger.Broadcast<PANEL_ID>((int)MsgID.GroupOpen, this.panelId);
+        Messenger.Broadcast<PANEL_ID>(NotiConst.gameView_panel_show_signal, this.panelId);
     }
 
     public  override void OnDisable()

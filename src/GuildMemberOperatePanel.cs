@@ -31,14 +31,14 @@ public class GuildMemberOperatePanel : MonoBehaviour {
         OnRemoveListener();
     }
     void OnAddListener(){
-        GameMain.Instance.evt.AddListener(ProtcolMacro.FRIEND_GET_ROLE_INFO_RESPONSE, GetFriendStateResponse);
-        GameMain.Instance.evt.AddListener(ProtcolMacro.FRIEND_ADD_FRIEND_RESPONSE, GetAddFriendResponse);
-        Messenger.AddListener<ChatRole>(EventEnum.CHAT_TO_PRIVATE_CHAT, OnToPrivateChat);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, GetFriendStateResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, GetAddFriendResponse);
+        Messenger.AddListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
     void OnRemoveListener(){
-        GameMain.Instance.evt.RemoveListener(ProtcolMacro.FRIEND_GET_ROLE_INFO_RESPONSE, GetFriendStateResponse);
-        GameMain.Instance.evt.RemoveListener(ProtcolMacro.FRIEND_ADD_FRIEND_RESPONSE, GetAddFriendResponse);
-        Messenger.RemoveListener<ChatRole>(EventEnum.CHAT_TO_PRIVATE_CHAT, OnToPrivateChat);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, GetFriendStateResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, GetAddFriendResponse);
+        Messenger.RemoveListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
     /// <summary>
     /// Reply to SendFriendState. It caches friendInfo, which the private chat button reads, and
@@ -234,7 +234,7 @@ public class GuildMemberOperatePanel : MonoBehaviour {
             cr.rid = friendInfo.id;
             cr.region = friendInfo.region;
             cr.name = friendInfo.name;
-            Messenger.Broadcast<ChatRole>(EventEnum.CHAT_TO_PRIVATE_CHAT, cr);
+            Messenger.Broadcast<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, cr);
             break;
         case "shengzhi":
             if(member.job == 1){ //is chief

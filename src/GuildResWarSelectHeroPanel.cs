@@ -394,7 +394,7 @@ public class GuildResWarSelectHeroPanel : MonoBehaviour
         // A hero is identified by soul.id (dbId), while soulId is the hero config id; for example
         // pkData.heroID is the soulId cast to int.
         string path = UI.DragItem.battlePrePath + "/" + UI.DragItem.ReadyFightScene_HeroGrid;
-        CacheSoul soul = GameTools.GetCacheHasHero(soulId);//通过id找到配置表中的soul数据表
+        com.torlebex.xxjn.proto.CacheSoul soul = GameTools.GetCacheHasHero(soulId);//通过id找到配置表中的soul数据表
         ConfigHeroVo soulVo = GameTools.GetCfgHero(soulId);//soul数据表中的soulvo
         GameObject heroItem = GameTools.AddChild(skillsGrid.gameObject, path);
         heroItem.name = soul.id + " : " + soul.soulId + " :  " + soulVo.name;

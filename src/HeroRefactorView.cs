@@ -123,16 +123,16 @@ public class HeroRefactorView : MonoBehaviour
      //注册服务器响应事件
 	 private  void OnAddListener()
 	 {
-	     GameMain.Instance.evt.AddListener(GameEvent.Refactor_Response_prepared, OnResponseRefactorPrepared);
-         GameMain.Instance.evt.AddListener(GameEvent.Refactor_Response, OnResponseRefactor);
-		 GameMain.Instance.evt.AddListener(GameEvent.Refactor_Reset_Response, OnResponseRefactorReset);
+	     GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REFACTOR_PREPARED, OnResponseRefactorPrepared);
+         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REFACTOR, OnResponseRefactor);
+		 GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REFACTOR_RESET, OnResponseRefactorReset);
 	 }		
      //关闭服务器响应事件
 	 private  void OnRemoveListener()
 	 {
-	     GameMain.Instance.evt.RemoveListener(GameEvent.Refactor_Response_prepared, OnResponseRefactorPrepared);
-         GameMain.Instance.evt.RemoveListener(GameEvent.Refactor_Response, OnResponseRefactor);
-		 GameMain.Instance.evt.RemoveListener(GameEvent.Refactor_Reset_Response, OnResponseRefactorReset);
+	     GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REFACTOR_PREPARED, OnResponseRefactorPrepared);
+         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REFACTOR, OnResponseRefactor);
+		 GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REFACTOR_RESET, OnResponseRefactorReset);
 	 }
 	 //初始化界面数据
 	 private  void InitData()

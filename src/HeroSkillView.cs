@@ -35,17 +35,17 @@ public class HeroSkillView : MonoBehaviour {
     {
         // The skill rows refresh on item use, skill level-up and character level-up responses, but
         // only while this view is enabled.
-        GameMain.Instance.evt.AddListener(GameEvent.UseItemRespone_Gift, resp_upgradeSoul);
-        GameMain.Instance.evt.AddListener(GameEvent.SoulSkillLvUpRespone, on_soulskill_up);
-        GameMain.Instance.evt.AddListener(GameEvent.UpSoulLV_Respone, RESPONSE_UPSOULLV);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEITEM, resp_upgradeSoul);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SOULSKILLUP, on_soulskill_up);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UPSOULLV, RESPONSE_UPSOULLV);
         lockSkillPanel.SetActive(false);
         Create();
     }
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(GameEvent.UseItemRespone_Gift, resp_upgradeSoul);
-        GameMain.Instance.evt.RemoveListener(GameEvent.SoulSkillLvUpRespone, on_soulskill_up);
-        GameMain.Instance.evt.RemoveListener(GameEvent.UpSoulLV_Respone, RESPONSE_UPSOULLV);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEITEM, resp_upgradeSoul);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SOULSKILLUP, on_soulskill_up);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UPSOULLV, RESPONSE_UPSOULLV);
     }
 
 

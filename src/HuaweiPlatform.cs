@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 
 using com.torlebex.xxjn.proto;
 
-using TalkingData;
 
 /// <summary>
 /// Adapter for the Huawei channel.

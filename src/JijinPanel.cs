@@ -6,6 +6,7 @@ using JNDebugger;
 using ProtoBuf;
 using UnityEngine;
 using DG.Tweening.Core;
+using Debugger = JNDebugger.Debugger;
 
 public class JiJinPanel : PanelUnit
 {

@@ -5,7 +5,6 @@ using System.Security.Cryptography.X509Certificates;
 using Core;
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
-using TalkingData;
 
 
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using CyraNia;
 using CyraNia.Resource;
+using static CyraNia.Resource.ResourceCommon;
 using com.lorlatra.battlemodule;
 
 /// <summary>

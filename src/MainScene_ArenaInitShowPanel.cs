@@ -364,7 +364,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         GameMain.Instance.dataPool.shareFightData.readyFightModel.isToSaveJJCMatrix = false;
         GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType = BattleType.BATTLE_ARENA;
         GameMain.Instance.dataPool.shareFightData.readyFightModel.enemyMatrix = new List<ReadyFightModel.MatrixUnit>();
-        foreach (MatrixUnit item in challengeBtn.arenaUnit.unit)
+        foreach (com.torlebex.xxjn.proto.MatrixUnit item in challengeBtn.arenaUnit.unit)
         {
             Debugger.Log(" item.pos " + item.pos);
             GameMain.Instance.dataPool.shareFightData.readyFightModel.enemyMatrix.Add(new ReadyFightModel.MatrixUnit() { soulId = item.soulId, pos = item.pos });

@@ -144,7 +144,7 @@ public abstract  class MainScene_BaseUseConfirmPanel : PanelUnit
         int itemId = model.curSelectItem.itemId;
 
 
-		basePanel.view[0].GetComponent<BoxItemGrid>().InitModel(new object[]{BoxRewardType.item,new ItemDrop{ type = 0, itemId = model.curSelectItem.itemId,num=model.curSelectItem.num}});
+		basePanel.view[0].GetComponent<BoxItemGrid>().InitModel(new object[]{BoxRewardType.item,new com.torlebex.xxjn.proto.ItemDrop{ type = 0, itemId = model.curSelectItem.itemId,num=model.curSelectItem.num}});
 
 
 		var itemVo = Singleton<StaticDataPool>.Instance.configItemPool.GetConfigItemVo(itemId);

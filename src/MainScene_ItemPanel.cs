@@ -5,7 +5,6 @@ using System;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
-using Unity.Linq;
 
 /// <summary>
 /// Item tab: lists bag items six per row, shows the selected item's details and sets the use and
@@ -46,17 +45,17 @@ public class MainScene_ItemPanel : BaeTab_ItemModelPanel
     /*------------------------------------事件监听----------------------------------------*/
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(ProtoCode.USE_ITEM_RESP,resp_onUse);
-        GameMain.Instance.evt.AddListener(ProtoCode.SELL_ITEM_RESP, resp_onSell);
-        GameMain.Instance.evt.AddListener(ProtoCode.RESPONSE_USR_ENERGY_ITEM, this.ResultUseEnergy);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEITEM,resp_onUse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEENERGY, this.ResultUseEnergy);
 
         GameMain.Instance.dataPool.packageModel.itemTabSelectChangeSignal += FreshCurSelectItem;
     }
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(ProtoCode.USE_ITEM_RESP, resp_onUse);
-        GameMain.Instance.evt.RemoveListener(ProtoCode.SELL_ITEM_RESP, resp_onSell);
-        GameMain.Instance.evt.RemoveListener(ProtoCode.RESPONSE_USR_ENERGY_ITEM, this.ResultUseEnergy);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEITEM, resp_onUse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEENERGY, this.ResultUseEnergy);
 
         GameMain.Instance.dataPool.packageModel.itemTabSelectChangeSignal -= FreshCurSelectItem;
     }

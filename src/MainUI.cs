@@ -999,7 +999,7 @@ public class MainUI : PanelUnit
         Messenger.AddListener(NotifyTypes.UpdateBagVolume.ToString(), UpdateBagRuby);
         Messenger.AddListener(NotifyTypes.OnResponseGetBattleBagData.ToString(), UpdateBagRuby);
         Messenger.AddListener(NotifyTypes.OnResponseUpdatePackage.ToString(), UpdateBagRuby);
-        Messenger.AddListener<ChatType>(NotifyTypes.UpdateChatInfo.ToString(), ShowChatContent);
+        Messenger.AddListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), ShowChatContent);
     }
     #endregion
 
@@ -1013,7 +1013,7 @@ public class MainUI : PanelUnit
         Messenger.RemoveListener(NotifyTypes.UpdateBagVolume.ToString(), UpdateBagRuby);
         Messenger.RemoveListener(NotifyTypes.OnResponseGetBattleBagData.ToString(), UpdateBagRuby);
         Messenger.RemoveListener(NotifyTypes.OnResponseUpdatePackage.ToString(), UpdateBagRuby);
-        Messenger.RemoveListener<ChatType>(NotifyTypes.UpdateChatInfo.ToString(), ShowChatContent);
+        Messenger.RemoveListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), ShowChatContent);
     }
     #endregion
 
@@ -1070,10 +1070,10 @@ public class MainUI : PanelUnit
                 GameTools.OpenPanelIDManage(PANEL_ID.MainScene_ShopPanel);
                 break;
             case "chongzhiB":
-                Messenger.Broadcast<bool>(NotifyTypes.ShowRechargePanel, false);
+                Messenger.Broadcast<bool>(NotiConst.uiLogic_open_vip_chongzhiSignal, false);
                 break;
             case "vipbtn":
-                Messenger.Broadcast<bool>(NotifyTypes.ShowRechargePanel, true);
+                Messenger.Broadcast<bool>(NotiConst.uiLogic_open_vip_chongzhiSignal, true);
                 break;
             case "jianzaoB":
                 GameTools.OpenPanelIDManage(PANEL_ID.MainScene_JianZaoPanel);

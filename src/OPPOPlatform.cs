@@ -6,7 +6,6 @@ using SimpleJSON;
 using com.torlebex.xxjn.proto;
 using Core;
 
-using TalkingData;
 
 
 

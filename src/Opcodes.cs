@@ -215,7 +215,7 @@ public class Opcodes
 	public const int REQUEST_BOSS_INSPIRE = 182;
 	public const int REQUEST_BOSS_PEEK = 183;
 	public const int REQUEST_BOSS_PEEKFINISH = 184;
-	public const int REQUEST_BOSS_CLEARREVIVECD = fenrato;
+	public const int REQUEST_BOSS_CLEARREVIVECD = 185;
 	public const int REQUEST_BOSS_ACCELERATIONREVIVECD = 186;
 	public const int REQUEST_BOSS_RETENTIONINFO = 187;
 	public const int REQUEST_BOSS_PICKPRIZE = 188;

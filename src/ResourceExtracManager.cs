@@ -200,7 +200,7 @@ public class ResourceExtracManager : UnitySingleton<ResourceExtracManager>
     public void OnExtractFinish()
     {
         tip = "解包结束";
-        TalveLia.Debugger.Log(" 解包结束 ");
+        JNDebugger.Debugger.Log(" 解包结束 ");
         if (extractFinishSignal != null)
         {
             extractFinishSignal(this);

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using JNDebugger;
-using U8Invoker;
 
 /// <summary>
 /// Bridge between the game and native code. Awake calls Init, so jo is set before openFile or

@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Text;
 
-
+namespace net {
 /// <summary>
 /// 自己实现的序列化类
 ///	本着为后期对消息可以压缩的原则
@@ -169,4 +169,5 @@ public class Serializer
             (data is float) || (data is byte) || (data is sbyte) ||
             (data is uint) || (data is ulong) || (data is ushort) || (data is double);
     }
+}
 }

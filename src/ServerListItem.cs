@@ -57,7 +57,7 @@ public class CurServerUnit : DragItemPanel
     /// ranking is a comma list of state codes; sorting first keeps the label order fixed, so "3,1"
     /// and "1,3" both yield 3202 then 3203.
     /// </summary>
-    public string GetServeState(int serverIndex, Core.SelectServerData.WsServerUnit curServer)
+    public string GetServeState(int serverIndex, SelectServerData.WsServerUnit curServer)
     {
         string temp = string.Empty;
 
@@ -95,7 +95,7 @@ public class CurServerUnit : DragItemPanel
         return temp;
     }
 
-    public void ShowServerInfo(int serverIndex, Core.SelectServerData.WsServerUnit curServer)
+    public void ShowServerInfo(int serverIndex, SelectServerData.WsServerUnit curServer)
     {
         serverIndexLabel.text = GameTools.GetErrCodeText(8178, serverIndex.ToString());
 

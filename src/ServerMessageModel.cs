@@ -21,7 +21,7 @@ public class ServerMessageModel:Singleton<ServerMessageModel>
 
     public ServerMessageModel()
     {
-        GameMain.Instance.evt.AddListener(GEvent.EventID.RESPONSE_SERVERNOTICE, OnResponseServerNotice);
+        GameMain.Instance.evt.AddListener(EventID.RESPONSE_SERVERNOTICE, OnResponseServerNotice);
     }
 
 

@@ -169,7 +169,7 @@ public class SetNamePanel : MonoBehaviour {
 		// The limit is in UTF-8 bytes at 3 per character, so a limit of 6 allows 18 bytes, which
 		// is six CJK characters.
 		if (tmpnameLen <= AppConst.roleNameLimitLength * 3) {
-			Network.ChangeNamePacket packet = new Network.ChangeNamePacket ();
+			ChangeNamePacket packet = new ChangeNamePacket ();
 			packet.data.nickname = nameTxt.text;
 			GameMain.Instance.Send (packet);
 		} else {

@@ -19,14 +19,14 @@ public class ShipGrid : DragItemPanel
     /// </summary>
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(GameEvent.GE_OpenShipProperty, resp_createShip);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CREATESHIP, resp_createShip);
         fx.ForEach(t => { t.gameObject.SetActive(false); });
         Clear();
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(GameEvent.GE_OpenShipProperty, resp_createShip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CREATESHIP, resp_createShip);
 
         // Running effects are cancelled on disable so their callbacks do not hit a hidden grid.
         if (effect2 != null && !effect2.isDead)
@@ -78,7 +78,7 @@ public class ShipGrid : DragItemPanel
                     Clear();
                     icon.enabled = true;
                     InitView();
-                    Messenger.Broadcast(GameEvent.GE_CreateShipSuccessEvent);
+                    Messenger.Broadcast(NotiConst.gameView_ship_create_effectFinish);
                 };
         }
     }

@@ -52,7 +52,7 @@ public class ShipModel : Singleton<ShipModel>
             if (_defaultShipDBid != value)
             {
                 _defaultShipDBid = value;
-                Messenger.Broadcast(MsgID.DefaultShipDBIDChange);
+                Messenger.Broadcast(NotiConst.gameModel_ship_curSelectShip_changeSignal);
             }
         }
     }
@@ -68,7 +68,7 @@ public class ShipModel : Singleton<ShipModel>
             if (_zhuangPei_shipId != value)
             {
                 _zhuangPei_shipId = value;
-                Messenger.Broadcast(MsgID.ChangeZhuangPeiShipId);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhuangpei_curSelectShip_changeSignal);
             }
         }
     }
@@ -101,7 +101,7 @@ public class ShipModel : Singleton<ShipModel>
             if (_zhuangPei_shipEquipDbid != value)
             {
                 _zhuangPei_shipEquipDbid = value;
-                Messenger.Broadcast(MsgID.ChageZhuangPeiShipEquipDbId);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhuangpei_curSelectShipEquipId_chagneSignal);
             }
         }
     }
@@ -122,7 +122,7 @@ public class ShipModel : Singleton<ShipModel>
                 // reset to the first match before the type-change broadcast.
                 CfgShipEquipVo configShipEquip1 = Singleton<StaticDataPool>.Instance.configShipEquipPool._datapool.Values.Where(t => t.use_type == (int)value).First();
                 curZhiZaoSelectShipEquipId = configShipEquip1.id;
-                Messenger.Broadcast(MsgID.ChangeZhiZaoShowEquipType);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTypeChange_signal);
             }
         }
     }
@@ -141,7 +141,7 @@ public class ShipModel : Singleton<ShipModel>
                 // Same reset by second-level tab type; throws when no config has this type.
                 CfgShipEquipVo configShipEquip2 = Singleton<StaticDataPool>.Instance.configShipEquipPool._datapool.Values.Where(t => t.type == (int)value).First();
                 curZhiZaoSelectShipEquipId = configShipEquip2.id;
-                Messenger.Broadcast(MsgID.ChangeZhiZaoShowEquipType2);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTwoTitleTypeChange_signal);
             }
         }
     }
@@ -157,7 +157,7 @@ public class ShipModel : Singleton<ShipModel>
             if (value != _curZhiZaoSelectShipEquipId)
             {
                 _curZhiZaoSelectShipEquipId = value;
-                Messenger.Broadcast(MsgID.ChangeZhiZaoSelectEquipId);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhizao_curSelectShipEquipIdChange_signal);
             }
         }
     }
@@ -184,7 +184,7 @@ public class ShipModel : Singleton<ShipModel>
             if (_curHeChengChoseIndex != value)
             {
                 _curHeChengChoseIndex = value;
-                Messenger.Broadcast(MsgID.ChangeHeChengChoseIndex);
+                Messenger.Broadcast(NotiConst.gameModel_ship_zhizao_curHeChengIndexChange_signal);
             }
         }
     }
@@ -216,7 +216,7 @@ public class ShipModel : Singleton<ShipModel>
         addCause = ChainAddCause.clickSubEquip;
         heChengShipEquipChian.Add(shipEquipId);
         curHeChengChoseIndex = curHeChengChoseIndex + 1;
-        Messenger.Broadcast(MsgID.AddZhiZaoSelectChainData);//为了图层高低的问题
+        Messenger.Broadcast(NotiConst.gameMode_ship_hecheng_equipchian_changeSignal);//为了图层高低的问题
     }
 
     public void DragClickHeChengPanel(int choseIndex)
@@ -231,7 +231,7 @@ public class ShipModel : Singleton<ShipModel>
         }
 
         curHeChengChoseIndex = choseIndex;
-        Messenger.Broadcast(MsgID.AddZhiZaoSelectChainData);//为了图层高低的问题
+        Messenger.Broadcast(NotiConst.gameMode_ship_hecheng_equipchian_changeSignal);//为了图层高低的问题
     }
     #endregion
     #endregion

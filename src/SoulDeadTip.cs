@@ -8,14 +8,14 @@ public class SoulDeadTip : MonoBehaviour
     public float delayTime = 2f;
 
     /// <summary>
-    /// SideA shows the left panel with text 2198, every other side shows the right panel with text
+    /// Left shows the left panel with text 2198, every other side shows the right panel with text
     /// 2197.
     /// </summary>
     public void Create(ConfigHeroVo heroVo, com.lorlatra.battlemodule.SideType sideType)
     {
         UI2DSprite sprite = transform.Find("_killed_infor").GetComponent<UI2DSprite>();
         GameTools.ShowSoulQIcon(sprite, heroVo.id);
-        if (sideType == com.lorlatra.battlemodule.SideType.SideA)
+        if (sideType == com.lorlatra.battlemodule.SideType.Left)
         {
             right.SetActive(false);
             left.SetActive(true);

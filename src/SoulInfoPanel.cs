@@ -60,7 +60,7 @@ public class SoulInfoPanel : MonoBehaviour
 			"/",DragItem.SoulInfoItem});
 		
 		ArrayList arrayList = new ArrayList();
-		List<CacheSoul> souls = GameMain.Instance.dataPool.shareFightData.persistentData.getListCacheSoul();
+		List<com.torlebex.xxjn.proto.CacheSoul> souls = GameMain.Instance.dataPool.shareFightData.persistentData.getListCacheSoul();
 		for(int i=0;i<souls.Count;i++)
 		{
 			// Own entries carry the soul and its slot index.

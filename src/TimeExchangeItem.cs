@@ -202,7 +202,7 @@ public class TimeExchangePanel : DragItemPanel
 	/// </summary>
 	public void OnResponseTimeExchangeItem(TimeExchangeItemResponse res)
 	{
-		if (res.result == TimeExchangeItemResponse.Result.OK)
+		if (res.result == ActivityResult.ACTIVITY_SUCCESS)
 		{
 			this.ShowRewardView();
 			this.updateView();

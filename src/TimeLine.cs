@@ -75,4 +75,12 @@ public class TimeLine : MonoBehaviour {
 		list.Add (data);
 	}
 
+	/// <summary>
+	/// Drops every pending call of this callback (same target and method).
+	/// </summary>
+	public void RemoveTimeEvent(TimeLineCall call)
+	{
+		list.RemoveAll(t => t.callback == call);
+	}
+
 }

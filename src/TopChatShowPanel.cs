@@ -125,8 +125,8 @@ private float timer{
 	{
 		public TopChatShowPanel owner;
 		public GameObject chatBar;
-		public ChatUnit curChatUnit;
-		public 	 ScrollChatUnit(TopChatShowPanel owner,ChatUnit curChatUnit)
+		public com.torlebex.xxjn.proto.ChatUnit curChatUnit;
+		public 	 ScrollChatUnit(TopChatShowPanel owner,com.torlebex.xxjn.proto.ChatUnit curChatUnit)
 		{
 			this.owner = owner;
 			this.curChatUnit = curChatUnit;

@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 
 using com.torlebex.xxjn.proto;
 
-using TalkingData;
 
 /// <summary>
 /// Adapter for the Vivo channel. Payment is two steps: the game server signs the order, then

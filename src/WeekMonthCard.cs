@@ -171,7 +171,7 @@ public class WeekMonthCard : MonoBehaviour {
 					{
 						// An unowned week card has no purchase flow here; it only broadcasts the
 						// panel-change event.
-						Messenger.Broadcast<bool>(GEvent_Type.OHTERPANEL_CHANGE,false);
+						Messenger.Broadcast<bool>(NotiConst.uiLogic_open_vip_chongzhiSignal,false);
 					}
 					return;
 				}

@@ -627,7 +627,9 @@ public enum SceneId
 	BossReadyFightScene,
 	EndScene,
 	LoadingScene,
-	GuildReadyFightScene
+	GuildReadyFightScene,
+	NONE,
+	LOGO
 }
 public enum ShipBuffType
 {

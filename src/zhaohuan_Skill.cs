@@ -2,6 +2,7 @@ using System;
 using com.lorlatra.battlemodule;
 using UnityEngine;
 using JNDebugger;
+using com.lorlatra.mapmodule;
 
 /// <summary>
 /// Summon skill; it ends only once a ZhaoHuanMgr is assigned and reports itself dead.

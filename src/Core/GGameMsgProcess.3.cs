@@ -4,13 +4,8 @@ using System.IO;
 using ProtoBuf;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
-using com.ootii.Messages;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Core;
-using DG.Tweening.Plugins.Core.PathCore;
-using DG.Tweening.Plugins.Options;
 using com.lorlatra.battlemodule;
 namespace Core
 {

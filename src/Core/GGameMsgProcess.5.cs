@@ -2,16 +2,11 @@ using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
-using DG.Tweening.Plugins.Core.PathCore;
-using DG.Tweening.Plugins;
-using DG.Tweening.Core.Easing;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;        
-using UnityEngine.UI;
 using System.Net.Mime;
 
 namespace Core

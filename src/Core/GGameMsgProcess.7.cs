@@ -135,7 +135,7 @@ namespace Core
             // failure.
             GetChatCacheResponse response = Serializer.Deserialize<GetChatCacheResponse>(fs);
             ChatResult result = response.result;
-            if (result == ChatResult.RESULT_SUCCESS)
+            if (result == ChatResult.CHAT_SUCCESS)
             {
                 System.Collections.Generic.List<ChatUnit> caChelist = response.unit;
                 // Messages are split against the last offline time. Anything newer than it counts

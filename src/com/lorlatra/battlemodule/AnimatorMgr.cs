@@ -23,7 +23,7 @@ namespace com.lorlatra.battlemodule
         public ISkill curUseSkill;
 
         public abstract void SetAnimationClip(AnimationClipNameEnum animationClipName,
-            Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler,
+            Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler = null,
             params object[] args
             );
 

@@ -29,7 +29,7 @@ namespace com.lorlatra.battlemodule
 			{
 				if (_anim_sequence == null)
 				{
-					zhaohuan  vo = Singleton<StaticDataPool>.Instance.configZhaoHuanPoolV2._datapool.Find(t => t.id == (int)ZhaoHuanID.JuShou);
+					zhaohuan  vo = Singleton<StaticDataPool>.Instance.configZhaoHuanPoolV2._datapool.Find(t => t.effect == EffectTypeV2.zhaohuan_jushou.ToString());
 					// Find returns null if the beast row is absent, making this throw.
 					_anim_sequence = vo.rate.Split(',');
 				}

@@ -20,7 +20,7 @@ namespace com.lorlatra.battlemodule
         /// Values are stored as plain integers alongside other fight properties, so keep 0 and 1
         /// fixed.
         /// </summary>
-        JinZhang = 0, YuanCheng = 1
+        JinZhang = 0, YuanCheng = 1, initative = 2, targetAI = 3
     }
 
     /// <summary>
@@ -492,7 +492,7 @@ namespace com.lorlatra.battlemodule
     }
     public enum ShuXingType
     {
-        guangshu = 0, shiti = 1, none = 2
+        guangshu = 0, shiti = 1, none = 2, All = 3, Ship = 4
     }
     public enum BaseFightProp
     {

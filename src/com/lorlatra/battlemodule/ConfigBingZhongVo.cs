@@ -52,9 +52,9 @@ namespace com.lorlatra.battlemodule
         {
             get
             {
-                // A type of 4 or more counts as Lord; 3 or less, including 0 and negatives, counts
-                // as Enemy.
-                return this.type > 3 ? AIType.Lord : AIType.Enemy;
+                // A type of 4 or more counts as YuanCheng; 3 or less, including 0 and negatives,
+                // counts as JinZhang.
+                return this.type > 3 ? AIType.YuanCheng : AIType.JinZhang;
             }
         }
         

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u8rdk.plugin;
 using Core;
 using DG.Tweening;
 

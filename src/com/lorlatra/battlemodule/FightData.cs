@@ -30,7 +30,7 @@ namespace com.lorlatra.battlemodule
             // The start point is pulled back by one row's slant so that the hero's node (middle
             // row, outer column) lands exactly on the army control's position. For self the hero
             // is in the last column, so the start point also goes back colNum-1 cell widths.
-            if (sideType == SideType.self)
+            if (sideType == SideType.Left)
             {
                 aMap.initPos -= Vector3.right * GlobalFightConfig.AmryMapConfig.cell_width * (aMap.colNum - 1);
                 aMap.initPos -= Vector3.right * GlobalFightConfig.AmryMapConfig.cell_height * Mathf.Cos(GlobalFightConfig.AmryMapConfig.angle * Mathf.Deg2Rad);
@@ -68,12 +68,12 @@ namespace com.lorlatra.battlemodule
         {
             // Soldiers fill inward from the column next to the hero. Self starts at colNum-2 and
             // moves left, while the enemy starts at column 1 and moves right.
-            int col = sideType == SideType.self ? colNum - 2 : 1;
+            int col = sideType == SideType.Left ? colNum - 2 : 1;
             int row = 2;
             // Every three indices open a new column. With 7 soldiers on the self side, index 5
             // goes to col 2-1 = 1, row 2-2 = 0. The index must be below 3*(colNum-1), otherwise
             // the array lookup goes out of range.
-            int col_offset = (index / 3) * (sideType == SideType.self ? -1 : 1);
+            int col_offset = (index / 3) * (sideType == SideType.Left ? -1 : 1);
             int row_offset = (index % 3) * -1;//行始终是从下往上排序
             return nodes[col + col_offset, row + row_offset];
         }
@@ -82,7 +82,7 @@ namespace com.lorlatra.battlemodule
         {
             // The middle row of the outermost column, which is the node placed on the army
             // control's position in Create.
-            return sideType == SideType.self? nodes[colNum - 1, 1] : nodes[0, 1];
+            return sideType == SideType.Left? nodes[colNum - 1, 1] : nodes[0, 1];
         }
     }
 
@@ -302,7 +302,7 @@ namespace com.lorlatra.battlemodule
                 // curhp still returns the old value, so they must use lastHp and nextHp.
                 owner.OnAfterChangeHp(lastHp, nextHp);
                 //加减血数据 统计需求 
-                if (owner.armyControlV2.armyData.sideType == SideType.self)
+                if (owner.armyControlV2.armyData.sideType == SideType.Left)
                 {
                     // The recorded delta is signed: positive for healing, negative for damage. The
                     // first argument tells the self side from the other side.

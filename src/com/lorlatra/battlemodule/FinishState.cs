@@ -21,7 +21,7 @@ namespace com.lorlatra.battlemodule
 			{
 				case CurLevelManager.ToEndSource.timeOut:
 					// On time-out the red side stands and every other side plays the win clip.
-					if (selfControl.armyControlV2.armyData.sideType == CampID.RED)
+					if (selfControl.armyControlV2.armyData.sideType == SideType.Left)
 					{
 						this.selfControl.animatorMgr.SetAnimationClip(AnimationClipNameEnum.stand);
 					}

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using com.lorlatra.mapmodule;
 
 namespace com.lorlatra.battlemodule
 {

@@ -109,7 +109,7 @@ namespace com.lorlatra.battlemodule
             List<HeroSkillDataV2> heroSkillList = new List<HeroSkillDataV2>();
             foreach (HeroSkillDataV2 skill in skills)
             {
-                if (skill.activeType == (int)HeroSkillDataV2.ActiveType.attackTriggerSkill)
+                if (skill.activeType == (int)ActiveType.active)
                 {
                     heroSkillList.Add(skill);
                 }
@@ -124,7 +124,7 @@ namespace com.lorlatra.battlemodule
         {
             foreach (HeroSkillDataV2 skill in skills)
             {
-                if (skill.activeType == (int)HeroSkillDataV2.ActiveType.chongFengTriggerSkill)
+                if (skill.activeType == (int)ActiveType.chongfeng)
                 {
                     return skill;
                 }
@@ -135,7 +135,7 @@ namespace com.lorlatra.battlemodule
         {
             foreach (HeroSkillDataV2 skill in skills)
             {
-                if (skill.activeType != (int)HeroSkillDataV2.ActiveType.attackTriggerSkill)
+                if (skill.activeType != (int)ActiveType.active)
                 {
                     continue;
                 }
@@ -173,7 +173,7 @@ namespace com.lorlatra.battlemodule
         {
             foreach (HeroSkillDataV2 skill in skills)
             {
-                if (skill.activeType == (int)HeroSkillDataV2.ActiveType.animStartTriggerSkill)
+                if (skill.activeType == (int)ActiveType.passive_with_anim)
                 {
                     return skill;
                 }
@@ -182,14 +182,14 @@ namespace com.lorlatra.battlemodule
         }
 
         /// <summary>
-        /// Skills whose activeType is normal are treated as start-trigger skills.
+        /// Skills whose activeType is passive are treated as start-trigger skills.
         /// </summary>
         public List<HeroSkillDataV2> StartTriggerSkills()
         {
             List<HeroSkillDataV2> heroSkillList = new List<HeroSkillDataV2>();
             foreach (HeroSkillDataV2 skill in skills)
             {
-                if (skill.activeType == (int)HeroSkillDataV2.ActiveType.normal)
+                if (skill.activeType == (int)ActiveType.passive)
                 {
                     heroSkillList.Add(skill);
                 }

@@ -6,7 +6,9 @@ using UnityEngine;
 using System.Linq;
 using com.torlebex.xxjn.proto;
 using DG.Tweening.Core;
+using Debugger = JNDebugger.Debugger;
 using DG.Tweening.Core.Surrogates;
+using com.lorlatra.mapmodule;
 
 namespace com.lorlatra.battlemodule
 {
@@ -30,6 +32,7 @@ namespace com.lorlatra.battlemodule
             forceDamage,
             normalDamage,
             skillDamage,
+            Miss,
         }
         public enum BeAttackedSource
         {
@@ -551,7 +554,7 @@ namespace com.lorlatra.battlemodule
             if (GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType == BattleType.BATTLE_EVENT ||
                 GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType == BattleType.BATTLE_MILITARY)
             {
-                if (fightData.side_Type == SideType.good && GameMain.Instance.dataPool.roleInfo.level <= 20)
+                if (fightData.side_Type == SideType.Left && GameMain.Instance.dataPool.roleInfo.level <= 20)
                 {
                     damage /= 5;
                 }
@@ -656,7 +659,7 @@ namespace com.lorlatra.battlemodule
 
             Util.NormalControlFactory.SetMoveCallBack(this, steering);
 
-            if (armyControlV2.armyData.sideType == SideType.good)
+            if (armyControlV2.armyData.sideType == SideType.Left)
             {
                 mDataPool.Instance.battleBothHpModel.AddPlay(true, this, fightData.hpLimit,
                     fightData.curhp);
@@ -1033,7 +1036,7 @@ namespace com.lorlatra.battlemodule
         /// </summary>
         public bool IsNeedSwitchEnemy(NormalControl attacker)
         {
-            if (fightData.ai_Type == AI_TYPE.targetAI && attacker.fightData.ai_Type == AI_TYPE.targetAI)
+            if (fightData.ai_Type == AIType.targetAI && attacker.fightData.ai_Type == AIType.targetAI)
             {
                 if (fsm.curStateName == NormalControlStateID.attackState.ToString() && curEnemy != null)
                 {

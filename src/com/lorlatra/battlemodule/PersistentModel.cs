@@ -77,7 +77,7 @@ namespace com.lorlatra.battlemodule
 			/// Deserialization resolves only the model, Slot and its two array types. Any other
 			/// type in a save file throws, and Load then returns null.
 			/// </summary>
-			public override Type BindToType(string assemblyName, string typeName)
+			public override System.Type BindToType(string assemblyName, string typeName)
 			{
 				if (typeName == typeof(PersistentModel).FullName) { return typeof(PersistentModel); }
 				if (typeName == typeof(Slot).FullName) { return typeof(Slot); }
@@ -518,7 +518,7 @@ namespace com.lorlatra.battlemodule
 		/// <param name="grid_col">Grid col.</param>
 		/// <param name="dbId">Db identifier.</param>
 		/// <param name="isFriend">是否是友军，如果是我们只做上阵不做其他事情!.</param>
-		public void SetMatrixUnit(int grid_row,int grid_col,long dbId,int soulId,bool isFriend)
+		public void SetMatrixUnit(int grid_row,int grid_col,long dbId,int soulId,bool isFriend = false)
 		{
 			JNDebugger.Debugger.Log(GameTools.GetArrStringToString(new string[] { " SetMatrixUnit => ", grid_row.ToString(), " : ", grid_col.ToString(), " => ", dbId.ToString(), " => ", soulId.ToString(), " => ", isFriend.ToString() }));
 			// No bounds or duplicate check is done here. Callers use isInBattle or HasSameSoulId

@@ -304,7 +304,7 @@ namespace com.lorlatra.battlemodule
                     if (persistentModel.curStandSoulNum < Formula.GetCurSoulNumLimit(GameMain.Instance.dataPool.roleInfo.level, Formula.CurSoulNumLimitType.getNumFromLevel) && hasSoul)
                     {
                         var confirmPanel = SceneMgr.Instance.CreateConfirmPanelV2(UI.TowerTipsPanel);
-                        confirmPanel.Create(GameTools.GetErrCodeText(8019, new string[0])+ GameTools.GetErrCodeText(8020, new string[0]),_SendAtkRequest);
+                        confirmPanel.Create(GameTools.GetErrCodeText(8019, new string[0])+ GameTools.GetErrCodeText(8020, new string[0]),_SendAtkRequest, null, null, null);
                     }
                     else
                     {
@@ -357,11 +357,11 @@ namespace com.lorlatra.battlemodule
 
                             int serverPosCol = GlobalFightConfig.MapConfig.LocalPos_To_ServerPos(row, col);
 
-                            ArmyData armyData = new ArmyData(serverPosCol, isSelfSide ? SideType.LEFT : SideType.RIGHT, heroVo.id);
+                            ArmyData armyData = new ArmyData(serverPosCol, isSelfSide ? SideType.Left : SideType.Right, heroVo.id);
 
                             armyList.Add(armyData);
 
-                            HeroData heroData = new HeroData(isSelfSide ? SideType.LEFT : SideType.RIGHT, heroVo.id);
+                            HeroData heroData = new HeroData(isSelfSide ? SideType.Left : SideType.Right, heroVo.id);
 
                             // Dictionary.Add throws on a duplicate key, so running this twice
                             // without clearing leftHeros or leftSoliders fails on the second run.

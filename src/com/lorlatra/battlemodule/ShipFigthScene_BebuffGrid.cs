@@ -65,7 +65,7 @@ namespace com.lorlatra.battlemodule
 		{
 			desPanel.SetActive(false);
 			UIEventListener.Get (gameObject).onClick = OnBtnClock;
-			MotherShipData motherShipData = (SideType.SelfSideType == sideType) ? (GameMain.Instance.dataPool.shareFightData.leftMotherShip):(GameMain.Instance.dataPool.shareFightData.rightMotherShip);
+			MotherShipData motherShipData = (SideType.Left == sideType) ? (GameMain.Instance.dataPool.shareFightData.leftMotherShip):(GameMain.Instance.dataPool.shareFightData.rightMotherShip);
 			System.Collections.Generic.List<MotherShipData.ShipEquipData.ECMInfo> listEcmInfo;
 			// Equipment buffs show the summed strength of every ECM entry of the type, e.g.
 			// strengths 2 and 3 give "Lv5".

@@ -1592,7 +1592,7 @@ namespace com.lorlatra.battlemodule
         {
             float valueBefore = 0f;
 
-            if (hurtEffectParamters.shuxingType == ShuXingType.guang)
+            if (hurtEffectParamters.shuxingType == ShuXingType.guangshu)
             {
                 var base1 = attakter.GetProp<float>(FightProp.atk.ToString()).Value - enemy.GetProp<float>(FightProp.lightResist.ToString()).Value;
 
@@ -1652,7 +1652,7 @@ namespace com.lorlatra.battlemodule
         {
             float valueBefore = 0f;
 
-            if (attakter.GetProp<ShuXingType>(BaseFightProp.shuXing_Type.ToString()).Value == ShuXingType.guang)
+            if (attakter.GetProp<ShuXingType>(BaseFightProp.shuXing_Type.ToString()).Value == ShuXingType.guangshu)
             {
                 var base1 = attakter.GetProp<float>(FightProp.atk.ToString()).Value - enemy.GetProp<float>(FightProp.lightResist.ToString()).Value;
 
@@ -1921,7 +1921,7 @@ namespace com.lorlatra.battlemodule
         /// <summary>
         /// Unlike ReSide_AllHeros, dead units are not filtered out.
         /// </summary>
-        public static List<NormalControl> ReSide_AllUnits(SideType selfSideType, bool isReturnSelfSide)
+        public static List<NormalControl> ReSide_AllUnits(SideType selfSideType, bool isReturnSelfSide = false)
         {
             var otherSideArmyControlList = isReturnSelfSide ? ArmyManager.Current.sides[(int)selfSideType].allArmyList : ArmyManager.Current.sides[1 - (int)selfSideType].allArmyList;
 
@@ -1942,7 +1942,7 @@ namespace com.lorlatra.battlemodule
         /// 30..40, otherwise index 2. If every weight is zero the loop never returns early and the
         /// last index is returned.
         /// </summary>
-        public static int Choose(float[] probs)
+        public static int Choose(params float[] probs)
         {
             // Reseeds Unity's global random generator from the current millisecond on every call,
             // so two calls in the same millisecond draw the same value and every other user of

@@ -1,10 +1,8 @@
-using com.lorlatra.norravel.actor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using JNDebugger;
 using UnityEngine;
-using com.lorlatra.norravel;
 
 namespace com.lorlatra.battlemodule
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
 using System;
+using com.lorlatra.mapmodule;
 
 namespace com.lorlatra.battlemodule
 {

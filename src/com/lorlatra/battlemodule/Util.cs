@@ -217,7 +217,7 @@ namespace com.lorlatra.battlemodule
    /**
     * 打乱 array
     */
-   public static Array ShuffleArray( Array array )
+   public static T[] ShuffleArray<T>( T[] array )
    {
      int[] thArrayInt = new int[array.Length] ;
      var rm = new System.Random();
@@ -1369,10 +1369,10 @@ namespace com.lorlatra.battlemodule
 
                 switch (curMapType)
                 {
-                    case MapType.flat: //平地
+                    case MapType.plain: //平地
                         {
 
-                            // Only flat maps get army states. Any other map type logs an error and
+                            // Only plain maps get army states. Any other map type logs an error and
                             // returns null.
                             return new FsmState[]{
                                 new NoneArmyState(ArmyStateID.none.ToString()),
@@ -1475,7 +1475,7 @@ namespace com.lorlatra.battlemodule
 
                 switch (curMapType)
                 {
-                    case MapType.flat: //平地
+                    case MapType.plain: //平地
                         {
 
                             // Attack and dead states are picked per owner type. The other states

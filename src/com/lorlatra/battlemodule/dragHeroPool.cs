@@ -239,7 +239,7 @@ namespace com.lorlatra.battlemodule
         /// </summary>
         private GameObject SetHeroName(GameObject parent, bool isLeft, int heroId)
         {
-            SideType curSide = isLeft ? SideType.Red : SideType.Blue;
+            SideType curSide = isLeft ? SideType.Left : SideType.Right;
             ConfigHeroVo heroVo = Singleton<StaticDataPool>.Instance.configHeroPool.GetConfigHeroVo(heroId);
 
             var go = Singleton<HeroResUnitPool>.Instance.AddHeroNameGameObject(parent);

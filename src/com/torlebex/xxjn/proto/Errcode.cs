@@ -578,8 +578,8 @@ namespace com.torlebex.xxjn.proto {
 		[global::ProtoBuf.ProtoEnum(Name=@"GUILD_IN_RES_WAR", Value=184)]
 		GUILD_IN_RES_WAR = 184,
 			
-		[global::ProtoBuf.ProtoEnum(Name=@"JOIN_GUILD_RES_WAR_FAIL", Value=fenrato)]
-		JOIN_GUILD_RES_WAR_FAIL = fenrato,
+		[global::ProtoBuf.ProtoEnum(Name=@"JOIN_GUILD_RES_WAR_FAIL", Value=185)]
+		JOIN_GUILD_RES_WAR_FAIL = 185,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"START_GUILD_WAR_FAIL", Value=186)]
 		START_GUILD_WAR_FAIL = 186,

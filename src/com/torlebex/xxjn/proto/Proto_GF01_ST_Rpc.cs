@@ -79,7 +79,7 @@ namespace com.torlebex.xxjn.proto
     /// amounts read as 0.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CommonReward")]
-    public class CommonReward : global::ProtoBuf.IExtensible
+    public partial class CommonReward : global::ProtoBuf.IExtensible
     {
         /// <summary>
         /// Each of the optional numbers in this class is kept as a nullable. Null means absent on

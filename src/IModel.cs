@@ -1,0 +1,6 @@
+/// <summary>
+/// A model kept in AppFacade.m_modelMap under its name.
+/// </summary>
+public interface IModel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Editor label icons that DebugUtil.SetIcon takes (it sets none outside the editor).
+/// </summary>
+public enum LabelIcon
+{
+}

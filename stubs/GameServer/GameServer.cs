@@ -1,0 +1,278 @@
+// Stand-in for the game's server: the login's HTTP calls and the game socket, on 127.0.0.1 only.
+using System;
+using System.Buffers.Binary;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Web;
+using com.torlebex.xxjn.proto;
+
+/// <summary>
+/// HTTP (GET, one request a connection): /ptregist and /ptlogin on the platform port
+/// (AppConst.ptPort), /getservers2, /getservers and /getauditflag on the server-list port
+/// (AppConst.ptServerListPort), whose list announces 127.0.0.1 and the game port.
+/// The game socket in NetworkManager's framing, both ways: a 4-byte big-endian length counting the
+/// bytes after it, then int16 opcode, int32 0, int16 error code (big-endian) and the protobuf body.
+/// A reply's opcode is the request's + 2000; the heartbeat (999) gets none; a request it has no
+/// answer for gets error UNKNOWN_ERR and no body. Port 0 binds a free port (see PtPort etc.).
+/// </summary>
+public class GameServer
+{
+    public const string Host = "127.0.0.1";
+
+    public int PtPort { get; private set; }
+
+    public int ServerListPort { get; private set; }
+
+    public int GamePort { get; private set; }
+
+    /// <summary>The one role every account plays: its name, level, money, items and souls.</summary>
+    public readonly RoleState role = new RoleState();
+
+    private readonly Dictionary<string, string> passwords = new Dictionary<string, string>();
+
+    private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+
+    private readonly List<TcpListener> listeners = new List<TcpListener>();
+
+    private readonly List<TcpClient> clients = new List<TcpClient>();
+
+    public static GameServer Start(int ptPort = 2016, int serverListPort = 2017, int gamePort = 9001)
+    {
+        GameServer server = new GameServer();
+        server.PtPort = server.Listen(ptPort, c => server.ServeHttp(c, true));
+        server.ServerListPort = server.Listen(serverListPort, c => server.ServeHttp(c, false));
+        server.GamePort = server.Listen(gamePort, server.ServeGame);
+        Log("listening on " + Host + ": platform " + server.PtPort + ", server list " + server.ServerListPort + ", game " + server.GamePort);
+        return server;
+    }
+
+    public void Stop()
+    {
+        lock (listeners)
+        {
+            listeners.ForEach(l => l.Stop());
+            clients.ForEach(c => c.Close());
+            listeners.Clear();
+            clients.Clear();
+        }
+    }
+
+    private int Listen(int port, Func<TcpClient, System.Threading.Tasks.Task> serve)
+    {
+        TcpListener listener = new TcpListener(IPAddress.Parse(Host), port);
+        listener.Start();
+        listeners.Add(listener);
+        System.Threading.Tasks.Task.Run(async () =>
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = await listener.AcceptTcpClientAsync();
+                    lock (listeners) clients.Add(client);
+                    _ = System.Threading.Tasks.Task.Run(async () =>
+                    {
+                        await serve(client);
+                        lock (listeners) clients.Remove(client);
+                    });
+                }
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            {
+                // Stop closed the listener.
+            }
+        });
+        return ((IPEndPoint)listener.LocalEndpoint).Port;
+    }
+
+    private static void Log(string text)
+    {
+        Console.WriteLine("server: " + text);
+    }
+
+    // ---------------------------------------------------------------- HTTP
+
+    private async System.Threading.Tasks.Task ServeHttp(TcpClient client, bool platform)
+    {
+        using (client)
+        {
+            try
+            {
+                NetworkStream s = client.GetStream();
+                StreamReader reader = new StreamReader(s, Encoding.UTF8);
+                string[] request = ((await reader.ReadLineAsync()) ?? "").Split(' ');
+                while (!string.IsNullOrEmpty(await reader.ReadLineAsync())) { }
+                Uri uri = new Uri("http://" + Host + (request.Length > 1 ? request[1] : "/"));
+                string body = AnswerHttp(platform, uri.AbsolutePath, HttpUtility.ParseQueryString(uri.Query));
+                Log("GET " + uri.AbsolutePath + " -> " + (body ?? "404"));
+                byte[] content = Encoding.UTF8.GetBytes(body ?? "not found");
+                string head = (body != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Type: "
+                    + (body != null && body.StartsWith("{") ? "application/json" : "text/plain") + "; charset=utf-8\r\nContent-Length: "
+                    + content.Length + "\r\nConnection: close\r\n\r\n";
+                await s.WriteAsync(Encoding.ASCII.GetBytes(head));
+                await s.WriteAsync(content);
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is UriFormatException)
+            {
+            }
+        }
+    }
+
+    /// <summary>The reply body for a path, or null when this port has no such path.</summary>
+    private string AnswerHttp(bool platform, string path, NameValueCollection query)
+    {
+        string user = query["user"] ?? "";
+        lock (this)
+        {
+            switch (platform ? path : "list:" + path)
+            {
+                case "/ptregist":
+                    if (passwords.ContainsKey(user))
+                    {
+                        return Result(LandResult.LAND_USER_EXIST);
+                    }
+                    passwords[user] = query["pwd"] ?? "";
+                    return Result(LandResult.LAND_SUCCESS);
+                case "/ptlogin":
+                    if (!passwords.TryGetValue(user, out string password))
+                    {
+                        return Result(LandResult.LAND_USER_NOT_EXIST);
+                    }
+                    if (password != (query["pwd"] ?? ""))
+                    {
+                        return Result(LandResult.LAND_PWD_INVALID);
+                    }
+                    string token = Guid.NewGuid().ToString("N");
+                    tokens[token] = user;
+                    return "{\"result\":" + (int)LandResult.LAND_SUCCESS + ",\"token\":\"" + token + "\"}";
+                case "list:/getservers2":
+                case "list:/getservers":
+                    // SelectServerData reads every field as a string; NoticeData needs the notice array.
+                    return "{\"server\":[{\"ip\":\"" + Host + "\",\"port\":\"" + GamePort + "\",\"sName\":\"" + role.serverName
+                        + "\",\"sId\":\"" + role.serverId + "\",\"state\":\"0\",\"activation_code\":\"0\",\"ranking\":\"0\"}],\"notice\":[]}";
+                case "list:/getauditflag":
+                    return "0";
+            }
+        }
+        return null;
+    }
+
+    private static string Result(LandResult result)
+    {
+        return "{\"result\":" + (int)result + "}";
+    }
+
+    // ---------------------------------------------------------------- game socket
+
+    private async System.Threading.Tasks.Task ServeGame(TcpClient client)
+    {
+        using (client)
+        {
+            try
+            {
+                NetworkStream s = client.GetStream();
+                byte[] length = new byte[4];
+                while (true)
+                {
+                    await s.ReadExactlyAsync(length);
+                    byte[] frame = new byte[BinaryPrimitives.ReadInt32BigEndian(length)];
+                    await s.ReadExactlyAsync(frame);
+                    int code = BinaryPrimitives.ReadInt16BigEndian(frame);
+                    List<Reply> replies;
+                    lock (this)
+                    {
+                        replies = Answer(code, new MemoryStream(frame, 8, frame.Length - 8));
+                    }
+                    foreach (Reply reply in replies)
+                    {
+                        Log("game " + code + " -> " + reply.code + (reply.error != 0 ? " error " + reply.error : ""));
+                        await s.WriteAsync(Frame(reply));
+                    }
+                }
+            }
+            catch (Exception e) when (e is IOException || e is EndOfStreamException || e is ObjectDisposedException)
+            {
+                // The client closed the connection.
+            }
+        }
+    }
+
+    private struct Reply
+    {
+        public int code;
+        public int error;
+        public object body;
+    }
+
+    private static Reply Ok(int request, object body)
+    {
+        return new Reply { code = request + 2000, body = body };
+    }
+
+    private static Reply Error(int request, Errcode error)
+    {
+        return new Reply { code = request + 2000, error = (int)error };
+    }
+
+    private static byte[] Frame(Reply reply)
+    {
+        MemoryStream body = new MemoryStream();
+        if (reply.body != null)
+        {
+            ProtoBuf.Serializer.NonGeneric.Serialize(body, reply.body);
+        }
+        byte[] frame = new byte[12 + body.Length];
+        BinaryPrimitives.WriteInt32BigEndian(frame, frame.Length - 4);
+        BinaryPrimitives.WriteInt16BigEndian(frame.AsSpan(4), (short)reply.code);
+        BinaryPrimitives.WriteInt16BigEndian(frame.AsSpan(10), (short)reply.error);
+        body.ToArray().CopyTo(frame, 12);
+        return frame;
+    }
+
+    private static T Read<T>(Stream body)
+    {
+        return ProtoBuf.Serializer.Deserialize<T>(body);
+    }
+
+    /// <summary>The replies to one request, built from the server's state.</summary>
+    private List<Reply> Answer(int code, Stream body)
+    {
+        List<Reply> replies = new List<Reply>();
+        switch (code)
+        {
+            case Opcodes.REQUEST_CONNECT:
+                // The heartbeat has no reply.
+                break;
+            case Opcodes.REQUEST_LOGIN_MSG:
+                LoginRequest login = Read<LoginRequest>(body);
+                if (login.token == null || !tokens.TryGetValue(login.token, out string user))
+                {
+                    replies.Add(Error(code, Errcode.USER_NOT_EXSIT));
+                    break;
+                }
+                replies.Add(Ok(code, role.LoginResponse(login.token, user)));
+                break;
+            case Opcodes.REQUEST_ROLE_INFO:
+                RoleRequest roleRequest = Read<RoleRequest>(body);
+                replies.Add(roleRequest.rolerId == role.id ? Ok(code, role.RoleInfo()) : Error(code, Errcode.ROLE_NOT_EXSIT));
+                break;
+            case Opcodes.REQUEST_CACHE:
+                replies.Add(Ok(code, role.CacheResponse(Read<CacheRequest>(body).type)));
+                break;
+            case Opcodes.REQUEST_CHANGENAME:
+                role.name = Read<ChangeNameRequest>(body).nickname;
+                replies.Add(Ok(code, new ChangeNameResponse { result = 0 }));
+                // The new name reaches the client's DataPool as a cache change (optType 2).
+                replies.Add(Ok(Opcodes.REQUEST_CACHE, role.NameChange()));
+                break;
+            default:
+                replies.Add(Error(code, Errcode.UNKNOWN_ERR));
+                break;
+        }
+        return replies;
+    }
+}

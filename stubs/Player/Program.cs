@@ -1,0 +1,48 @@
+// Stand-in for the Unity player: it does the player's part and no more. It creates the start object
+// that the start scene would hold (a GameObject with JNDebugger.DebugManager and GameMain), points the
+// resources folder, persistentDataPath and the servers' address at its settings, and runs frames on the
+// engine stand-in until a frame count is reached or the game calls Application.Quit.
+//   dotnet run --project stubs/Player -- [--frames N] [--server 127.0.0.1] [--resources DIR] [--data DIR]
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        var opt = new Dictionary<string, string>();
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            opt[args[i].TrimStart('-')] = args[i + 1];
+        }
+        string server = opt.TryGetValue("server", out var s) ? s : "127.0.0.1";
+        int frames = opt.TryGetValue("frames", out var f) ? int.Parse(f) : 900;
+        if (opt.TryGetValue("resources", out var r)) EngineLoop.ResourcesFolder = r;
+        if (opt.TryGetValue("data", out var d)) EngineLoop.PersistentDataPath = d;
+
+        Start(server);
+        for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
+        {
+            EngineLoop.RunFrame();
+            System.Threading.Thread.Sleep((int)(EngineLoop.FrameDelta * 1000));
+        }
+        Console.WriteLine("player: stopped after " + Time.frameCount + " frames");
+        return 0;
+    }
+
+    /// <summary>
+    /// The start scene's object: DebugManager first, as GameMain.Awake looks it up; then the servers'
+    /// address, which AppConst reads from GameMain.Instance once Awake has set it.
+    /// </summary>
+    public static GameMain Start(string server)
+    {
+        var go = new GameObject("GameMain");
+        go.AddComponent<JNDebugger.DebugManager>();
+        var main = go.AddComponent<GameMain>();
+        AppConst.ptIp = server;
+        AppConst.ptServerIp = server;
+        AppConst.chatIp = server;
+        return main;
+    }
+}
