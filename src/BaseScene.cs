@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PureMVC.Combat.View;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using cn.sharesdk.unity3d;
 using Core;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using cn.sharesdk.unity3d;
 using Core;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;

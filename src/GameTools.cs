@@ -11,7 +11,6 @@ using Core;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using SimpleJSON;
-using System.Runtime.Remoting.Messaging;
 /// <summary>
 /// 工具类
 /// </summary>

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using PureMVC.Combat.View;
 using UnityEngine;
 
 //*******分组子界面

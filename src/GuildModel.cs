@@ -231,7 +231,7 @@ public class GuildModel : Singleton<GuildModel>
     /// An attacking role plus a running count of its attacks; souls is created empty in the
     /// constructor so pids can be added straight away.
     /// </summary>
-    public class attakeRoleInfo: attakeRole
+    public class attakeRoleInfo: global::attakeRoleInfo
     {
         public int curAttakeNum = 0;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using JNDebugger;
 using com.torlebex.xxjn.proto;
-using puremvc.patterns.mediator;
 
 /// <summary>
 /// Detail panel for one owned character; index is its position in the soul panel's listHasHero, and

@@ -76,6 +76,7 @@ public class NetworkManager : UnitySingleton<NetworkManager>
         }
         GameMain.Instance.evt.RemoveListener(NotiConst.NetError, OnNetError);
         GameMain.Instance.evt.AddListener(NotiConst.NetError, OnNetError);
+        lastHeart = Time.realtimeSinceStartup;
         unit.Connect();
     }
 

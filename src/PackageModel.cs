@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
+using com.lorlatra.battlemodule;
 
 
 
@@ -416,14 +417,3 @@ public enum BagTabType
 
 }
 
-public enum QualityType
-{
-    none,           //初始值
-    white,          //白色
-    green,          //绿色
-    blue,           //蓝色
-    purple,         //紫色
-    orange,         //橙色
-    red,            //红色
-    prelude,        //序章
-}

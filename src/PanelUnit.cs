@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using PureMVC.Combat.View;
 using CyraNia.Resource;
 
 /// <summary>

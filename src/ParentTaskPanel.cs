@@ -3,15 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
-/// <summary>
-/// A parsed task list: the list type from the reply and its rows in display order.
-/// </summary>
-public class TaskModel
-{
-    public List<taskVo> task;
-    public int type;
-
-}
 
 /// <summary>
 /// Base for a task list panel: requests the list when enabled, rebuilds it on reply, and

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CallBackFunctionWithObject = GameMsg.CallBackFunctionWithObject;
 using Core;
 using SimpleJSON;
 using ProtoBuf;

@@ -4,14 +4,6 @@ using com.lorlatra.battlemodule;
 using Core;
 
 /// <summary>
-/// Decides where a confirmed hero goes: an expedition box or the guild resource-defence list.
-/// </summary>
-public enum SoulListType
-{
-    EXPEDITION,
-    GUILDRESDEF
-}
-/// <summary>
 /// Confirm dialog for one hero; cacheSoul and type must be set before the panel is enabled.
 /// </summary>
 public class SoulTipsPanel : PanelUnit

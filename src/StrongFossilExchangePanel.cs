@@ -3,17 +3,11 @@ using System.IO;
 using ProtoBuf;
 using System;
 using com.torlebex.xxjn.proto;
-using DarkTonic.MasterAudio;
 
 /// <summary>
 /// Chosen by the panel's type field, which decides which quality may be exchanged and whether the
 /// ratio divides or multiplies the count.
 /// </summary>
-public enum ExchangeType
-{
-    Compose,//合成
-    Resolve//分解
-}
 
 /// <summary>
 /// Exchanges upgrade stones: Compose spends several lower stones per higher one, Resolve turns one

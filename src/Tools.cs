@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using com.lorlatra.battlemodule;
 
 /// <summary>
 /// Static helpers: hero-to-troop lookup and plain text file create, read and delete.

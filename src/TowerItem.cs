@@ -5,9 +5,6 @@ using DG.Tweening;
 using Core;
 using CyraNia;
 using CyraNia.Resource;
-using com.ootii.Cameras;
-using com.ootii.Actors;
-using com.ootii.Actors.LifeCores;
 
 
 /** 重生武神格子 */

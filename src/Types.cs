@@ -2,6 +2,7 @@
 /// 类型工具类
 /// </summary>
 using UnityEngine;
+using LitJson;
 using System.Collections;
 
 
@@ -211,17 +212,6 @@ public enum OperateType
 	Find = 5,
 }
 
-/// <summary>
-/// 排行榜类型 
-/// </summary>
-public enum RankType
-{
-	RankType_Captain = 0,   //船长
-	RankType_Level = 1,	// 战舰
-	RankType_Cups = 2,  //奖杯
-	RankType_Mark = 3,	 //功勋 
-	RankType_Star = 4,   //星际
-}
 
 public enum GuildJob
 {
@@ -545,17 +535,6 @@ public delegate void ExporterFunc<T>(T obj, JsonWriter writer);
 delegate object ImporterFunc(object input);
 public delegate TValue ImporterFunc<TJson, TValue>(TJson input);
 
-/// <summary>
-/// 背包页签
-/// </summary>
-public enum BagTabType
-{
-	item = 0,
-	equip = 1,
-	fragment = 2,
-	drawPic = 3,
-	qianghuashi = 4,
-}
 
 public enum BossMainType
 {

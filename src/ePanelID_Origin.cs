@@ -1,3 +1,4 @@
+using LitJson;
 /// <summary>
 /// Members without an explicit value take the previous value plus one, so inserting or removing a
 /// member shifts every implicit value after it up to the next explicit assignment.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DarkTonic.MasterAudio;
 using com.torlebex.xxjn.proto;
 using JNDebugger;
 

@@ -75,13 +75,7 @@ namespace UnityEngine
                 if (Application.pendingOp == null || Application.pendingOp.allowSceneActivation) LoadLevelNow();
                 else Application.pendingOp.progressValue = 0.9f;
             }
-            if (QuitRequested && !quitSent)
-            {
-                quitSent = true;
-                foreach (MonoBehaviour mb in behaviours.ToArray()) if (!mb.destroyed && mb.awoken) CallMessage(mb, "OnApplicationQuit");
-            }
         }
-        static bool quitSent;
 
         static bool Runs(MonoBehaviour mb) { return !mb.destroyed && mb.awoken && mb.enabledValue && mb.go.activeInHierarchy; }
 
@@ -138,7 +132,7 @@ namespace UnityEngine
             while (posted.TryDequeue(out _)) { }
             pendingLevel = null;
             Application.pendingOp = null;
-            QuitRequested = quitSent = false;
+            QuitRequested = false;
             Time.Reset();
         }
 
@@ -171,6 +165,7 @@ namespace UnityEngine
                 if (r is System.Collections.IEnumerator routine && target is MonoBehaviour mb) mb.StartCoroutine(routine);
             }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            catch (Exception e) when (e is ArgumentException || e is TargetParameterCountException) { Debug.LogException(e); }
         }
         static void Guard(Action a)
         {

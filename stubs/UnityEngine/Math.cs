@@ -366,9 +366,6 @@ namespace UnityEngine
     public struct LayerMask
     {
         static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
-        int mask;
-        public static implicit operator int(LayerMask m) { return m.mask; }
-        public static implicit operator LayerMask(int i) { return new LayerMask { mask = i }; }
         // The project's own layers are editor settings, not in the repository: a new name gets the next free layer.
         public static int NameToLayer(string layerName)
         {

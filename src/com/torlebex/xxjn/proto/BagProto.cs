@@ -8,7 +8,6 @@ namespace com.torlebex.xxjn.proto
 {
   public partial class CommonReward
   {
-
     [ProtoContract(Name=@"Drop_Type")]
     public enum Drop_Type
     {
