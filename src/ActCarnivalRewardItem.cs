@@ -262,19 +262,19 @@ public class ActCarnivalRewardItem : DragItemPanel {
 		if (cfg_Carnival_Vo.item_1 != 0) {
 			// A negative configured count is clamped to zero. Only nonzero item ids become reward
 			// entries, so at most five items are listed.
-			reward.item.Add(new ItemDrop{type = ItemDropType.ITEM_DROP_TYPE_ITEM, itemId = (int)cfg_Carnival_Vo.item_1, num = cfg_Carnival_Vo.item_1_num >= 0 ? cfg_Carnival_Vo.item_1_num : 0});
+			reward.item.Add(new ItemDrop{type = (int)CommonReward.Drop_Type.Drop_Item, itemId = (int)cfg_Carnival_Vo.item_1, num = cfg_Carnival_Vo.item_1_num >= 0 ? cfg_Carnival_Vo.item_1_num : 0});
 		}
 		if (cfg_Carnival_Vo.item_2 != 0) {
-			reward.item.Add(new ItemDrop{type = ItemDropType.ITEM_DROP_TYPE_ITEM, itemId = (int)cfg_Carnival_Vo.item_2, num = cfg_Carnival_Vo.item_2_num >= 0 ? cfg_Carnival_Vo.item_2_num : 0});
+			reward.item.Add(new ItemDrop{type = (int)CommonReward.Drop_Type.Drop_Item, itemId = (int)cfg_Carnival_Vo.item_2, num = cfg_Carnival_Vo.item_2_num >= 0 ? cfg_Carnival_Vo.item_2_num : 0});
 		}
 		if (cfg_Carnival_Vo.item_3 != 0) {
-			reward.item.Add(new ItemDrop{type = ItemDropType.ITEM_DROP_TYPE_ITEM, itemId = (int)cfg_Carnival_Vo.item_3, num = cfg_Carnival_Vo.item_3_num >= 0 ? cfg_Carnival_Vo.item_3_num : 0});
+			reward.item.Add(new ItemDrop{type = (int)CommonReward.Drop_Type.Drop_Item, itemId = (int)cfg_Carnival_Vo.item_3, num = cfg_Carnival_Vo.item_3_num >= 0 ? cfg_Carnival_Vo.item_3_num : 0});
 		}
 		if (cfg_Carnival_Vo.item_4 != 0) {
-			reward.item.Add(new ItemDrop{type = ItemDropType.ITEM_DROP_TYPE_ITEM, itemId = (int)cfg_Carnival_Vo.item_4, num = cfg_Carnival_Vo.item_4_num >= 0 ? cfg_Carnival_Vo.item_4_num : 0});
+			reward.item.Add(new ItemDrop{type = (int)CommonReward.Drop_Type.Drop_Item, itemId = (int)cfg_Carnival_Vo.item_4, num = cfg_Carnival_Vo.item_4_num >= 0 ? cfg_Carnival_Vo.item_4_num : 0});
 		}
 		if (cfg_Carnival_Vo.item_5 != 0) {
-			reward.item.Add(new ItemDrop{type = ItemDropType.ITEM_DROP_TYPE_ITEM, itemId = (int)cfg_Carnival_Vo.item_5, num = cfg_Carnival_Vo.item_5_num >= 0 ? cfg_Carnival_Vo.item_5_num : 0});
+			reward.item.Add(new ItemDrop{type = (int)CommonReward.Drop_Type.Drop_Item, itemId = (int)cfg_Carnival_Vo.item_5, num = cfg_Carnival_Vo.item_5_num >= 0 ? cfg_Carnival_Vo.item_5_num : 0});
 		}
 		// False fills this row's reward grid as a preview. True shows the shared popup used after
 		// a successful claim.

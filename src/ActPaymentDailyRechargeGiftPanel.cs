@@ -164,27 +164,27 @@ public class ActPaymentDailyRechargeGiftPanel : MonoBehaviour
         CommonReward cr = new CommonReward();
         if (item.item_1 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_PROP, itemId = item.item_1, num = item.item_num_1 >= 0 ? item.item_num_1 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Item, itemId = item.item_1, num = item.item_num_1 >= 0 ? item.item_num_1 : 0 });
         }
         if (item.item_2 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_PROP, itemId = item.item_2, num = item.item_num_2 >= 0 ? item.item_num_2 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Item, itemId = item.item_2, num = item.item_num_2 >= 0 ? item.item_num_2 : 0 });
         }
         if (item.item_3 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_PROP, itemId = item.item_3, num = item.item_num_3 >= 0 ? item.item_num_3 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Item, itemId = item.item_3, num = item.item_num_3 >= 0 ? item.item_num_3 : 0 });
         }
         if (item.item_4 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_PROP, itemId = item.item_4, num = item.item_num_4 >= 0 ? item.item_num_4 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Item, itemId = item.item_4, num = item.item_num_4 >= 0 ? item.item_num_4 : 0 });
         }
         if (item.equip_1 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_EQUIP, itemId = item.equip_1, num = item.equip_num_1 >= 0 ? item.equip_num_1 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Equip, itemId = item.equip_1, num = item.equip_num_1 >= 0 ? item.equip_num_1 : 0 });
         }
         if (item.equip_2 != 0)
         {
-            cr.item.Add(new ItemDrop() { type = (int)BagType.ETM_EQUIP, itemId = item.equip_2, num = item.equip_num_2 >= 0 ? item.equip_num_2 : 0 });
+            cr.item.Add(new ItemDrop() { type = (int)CommonReward.Drop_Type.Drop_Equip, itemId = item.equip_2, num = item.equip_num_2 >= 0 ? item.equip_num_2 : 0 });
         }
         
         if (flag)

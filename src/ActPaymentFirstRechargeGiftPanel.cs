@@ -155,7 +155,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
 
         drop.item.Add(new ItemDrop()
         {
-            type = (int)BagType.ETM_PROP,
+            type = (int)CommonReward.Drop_Type.Drop_Item,
             itemId = itemId,
             num = itemNum >= 0 ? itemNum : 0
         });
@@ -202,7 +202,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
         {
             drop.item.Add(new ItemDrop()
             {
-                type = (int)BagType.ETM_PROP,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = cfgActPaymentFirstRechargeGift.reward_1,
                 num = cfgActPaymentFirstRechargeGift.num_1 >= 0 ? cfgActPaymentFirstRechargeGift.num_1 : 0
             });
@@ -211,7 +211,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
         {
             drop.item.Add(new ItemDrop()
             {
-                type = (int)BagType.ETM_PROP,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = cfgActPaymentFirstRechargeGift.reward_2,
                 num = cfgActPaymentFirstRechargeGift.num_2 >= 0 ? cfgActPaymentFirstRechargeGift.num_2 : 0
             });
@@ -220,7 +220,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
         {
             drop.item.Add(new ItemDrop()
             {
-                type = (int)BagType.ETM_PROP,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = cfgActPaymentFirstRechargeGift.reward_3,
                 num = cfgActPaymentFirstRechargeGift.num_3 >= 0 ? cfgActPaymentFirstRechargeGift.num_3 : 0
             });
@@ -229,7 +229,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
         {
             drop.item.Add(new ItemDrop()
             {
-                type = (int)BagType.ETM_PROP,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = cfgActPaymentFirstRechargeGift.reward_4,
                 num = cfgActPaymentFirstRechargeGift.num_4 >= 0 ? cfgActPaymentFirstRechargeGift.num_4 : 0
             });
@@ -238,7 +238,7 @@ public class ActPaymentFirstRechargeGiftPanel : MonoBehaviour
         {
             drop.item.Add(new ItemDrop()
             {
-                type = (int)BagType.ETM_PROP,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = cfgActPaymentFirstRechargeGift.reward_5,
                 num = cfgActPaymentFirstRechargeGift.num_5 >= 0 ? cfgActPaymentFirstRechargeGift.num_5 : 0
             });

@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
+using Core;
 
 /// <summary>
 /// Panel for the overflow top-up gift: shows one config entry's rewards and cost, and buys it for
@@ -129,7 +130,7 @@ public class ActPaymentOverRechargeGiftPanel : MonoBehaviour {
     /// state with entry_id 0) gets shown.
     /// </summary>
     public void OnResponseActPaymentOverRechargeGift(OverflowGiftResponse res) {
-        if (res.result == CODE.SUCCESS) {
+        if (res.result == ResultType.RESULT_SUCCESS) {
             ShowRewardView();
             GGameMsgProcess.GetInstance().SendGetActPaymentGetOverRechargeGift();
         }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
+using Core;
 
 /// <summary>
 /// Arguments passed through InitModel to build one top-up tier row.
@@ -63,7 +64,7 @@ public class ActRechargeGiftItemPanel : DragItemPanel
     //接收充值赠送单笔响应
     public void OnResponseRechargeGiftItem(RechargeGiftItemResponse res)
     {
-        if (res.result == CODE.SUCCESS)
+        if (res.result == ActivityResult.ACTIVITY_SUCCESS)
         {
             if (res.role_buy.buy)
             {

@@ -16,10 +16,10 @@ public class ActivityModel : Singleton<ActivityModel>
     /// </summary>
     public ActivityModel()
     {
-        GameMain.Instance.evt.AddListener((int)NFGProto.NotifyInfoActivity, OnResposeNotifyInfoActivity);
-        GameMain.Instance.evt.AddListener((int)NFGProto.NotifyActivity, OnResposeNotifyActivity);
-        GameMain.Instance.evt.AddListener((int)NFGProto.NotifyOperationActivity, OnResponseNotifyOperationActivity);
-        GameMain.Instance.evt.AddListener((int)NFGProto.NotifySyncActivityChange, OnResponseNotifySyncActivityChange);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_NOTIFYACTIVITY_INFO, OnResposeNotifyInfoActivity);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_NOTIFYMESSAGE, OnResposeNotifyActivity);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_NOTIFY_OPERATION_ACTIVITY, OnResponseNotifyOperationActivity);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_NOTIFY_SYNC_ACTIVITY_CHANGE, OnResponseNotifySyncActivityChange);
     }
 
     /// <summary>
@@ -162,9 +162,9 @@ public class ActivityModel : Singleton<ActivityModel>
     /// </summary>
     private void Disable()
     {
-        GameMain.Instance.evt.RemoveListener((int)NFGProto.NotifyInfoActivity, OnResposeNotifyInfoActivity);
-        GameMain.Instance.evt.RemoveListener((int)NFGProto.NotifyActivity, OnResposeNotifyActivity);
-        GameMain.Instance.evt.RemoveListener((int)NFGProto.NotifyOperationActivity, OnResponseNotifyOperationActivity);
-        GameMain.Instance.evt.RemoveListener((int)NFGProto.NotifySyncActivityChange, OnResponseNotifySyncActivityChange);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_NOTIFYACTIVITY_INFO, OnResposeNotifyInfoActivity);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_NOTIFYMESSAGE, OnResposeNotifyActivity);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_NOTIFY_OPERATION_ACTIVITY, OnResponseNotifyOperationActivity);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_NOTIFY_SYNC_ACTIVITY_CHANGE, OnResponseNotifySyncActivityChange);
     }
 }

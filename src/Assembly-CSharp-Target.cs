@@ -551,7 +551,7 @@ public class ActLoginRewardPanel : MonoBehaviour
 			commonReward.item.Add(new ItemDrop
 			{
 				itemId = item_id,
-				type = BoxRewardType.equip,
+				type = (int)BoxRewardType.BOX_TYPE_ITEM,
 				num = item_num
 			});
 			break;
@@ -559,7 +559,7 @@ public class ActLoginRewardPanel : MonoBehaviour
 			commonReward.item.Add(new ItemDrop
 			{
 				itemId = item_id,
-				type = BoxRewardType.hero,
+				type = (int)BoxRewardType.BOX_TYPE_HERO,
 				num = item_num
 			});
 			break;

@@ -68,7 +68,7 @@ public abstract class BaseRankPanel : PanelUnit
         // server sends a positive refresh time.
         if (type == RankType.Arena_RealTime)
         {
-            var rank = Singleton<SceneMgr>.Instance.current.panels[TorlarelScene.Model.PANEL_ID.RankPanel] as RankPanel;
+            var rank = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
             rank.refreshTime.gameObject.SetActive(false);
         }
         else if (topNres.next_refresh_time > 0)
@@ -77,14 +77,14 @@ public abstract class BaseRankPanel : PanelUnit
             // next_refresh_time is read as Unix seconds and shown in local time, e.g. 3600 turns
             // into 01:00 UTC shown in local time.
             System.DateTime time1 = time.ToLocalTime().AddSeconds(topNres.next_refresh_time);
-            var rank = Singleton<SceneMgr>.Instance.current.panels[TorlarelScene.Model.PANEL_ID.RankPanel] as RankPanel;
-            rank.refreshTime.text = TorlaRelScene.GameTools.GetErrCodeText(8126, time1.ToString("HH:mm"));
+            var rank = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
+            rank.refreshTime.text = GameTools.GetErrCodeText(8126, time1.ToString("HH:mm"));
             rank.refreshTime.gameObject.SetActive(true);
 
         }
         else
         {
-            var rank = Singleton<SceneMgr>.Instance.current.panels[TorlarelScene.Model.PANEL_ID.RankPanel] as RankPanel;
+            var rank = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
             rank.refreshTime.gameObject.SetActive(false);
         }
     }

@@ -285,6 +285,12 @@ public class BoxItemGrid : DragItemPanel
         Level.gameObject.SetActive(false);
     }
 
+    /// <summary>As InitModel with the args { type, value }.</summary>
+    public void InitModel(BoxRewardType type, object value)
+    {
+        InitModel(new object[] { type, value });
+    }
+
     public override void InitModel(object curargs)
     {
         Reset();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using JNDebugger;
 using System.Linq;
+using static UI;
 
 /// <summary>
 /// 航母图鉴

@@ -1,4 +1,5 @@
 using System.Linq;
+using static UI;
 using System.Collections.Generic;
 using CyraNia.Resource;
 using DG.Tweening;

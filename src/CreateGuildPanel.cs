@@ -206,7 +206,7 @@ public class CreateGuildPanel : PanelUnit
                         else
                         {
                             // Not enough diamonds offers a purchase instead of a tip.
-                            Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039), new CallBackFunctionWithObject(CyraNia.Utils.GameTools.buyDiamond));
+                            Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039), new CallBackFunctionWithObject(GameTools.buyDiamond));
                         }
                     }
                     else
@@ -231,7 +231,7 @@ public class CreateGuildPanel : PanelUnit
                 }
                 else
                 {
-                    Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039), new CallBackFunctionWithObject(CyraNia.Utils.GameTools.buyDiamond));
+                    Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039), new CallBackFunctionWithObject(GameTools.buyDiamond));
                 }
                 break;
             case "Right_btn":

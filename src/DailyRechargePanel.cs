@@ -3,6 +3,7 @@ using com.torlebex.xxjn.proto;
 using System;
 using System.Collections;
 using UnityEngine;
+using static UI;
 
 /// <summary>
 /// 今日充值面板

@@ -31,7 +31,7 @@ public class DebugUtil
 	/// <param name="parent">MonoBehaviour.</param>
 	/// <param name="sortingLayerName">Sorting layer.</param>
 	/// <param name="sortingOrder">Sorting order.</param>
-	public static void SetChildsLayer(MonoBehaviour parent,com.lorlatra.battlemodule.SortingLayerName sortingLayerName, int sortingOrder){
+	public static void SetChildsLayer(MonoBehaviour parent,com.lorlatra.battlemodule.SortingLayerName sortingLayerName, int sortingOrder = 0){
 		// Uses the default overload, which includes the parent itself but skips inactive children.
 		Renderer[] children = parent.GetComponentsInChildren<Renderer>();
 		foreach(Renderer r in children)

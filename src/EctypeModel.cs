@@ -217,7 +217,7 @@ public class EctypeChapterInfo
     }
 
     /// <summary>
-    /// Maximum stars for the chapter, which is the stage count times the Star3 value.
+    /// Maximum stars for the chapter, which is the stage count times three.
     /// </summary>
     public int curAllVoStarNum
     {
@@ -226,7 +226,7 @@ public class EctypeChapterInfo
             int tmpStarNum = 0;
             for (int i = 0; i < ectypes.Count; ++i)
             {
-                tmpStarNum += (int)EctypeStarStatus.Star3;
+                tmpStarNum += (int)mStarNum.three;
             }
             return tmpStarNum;
         }

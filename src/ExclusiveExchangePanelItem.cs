@@ -1,5 +1,6 @@
 using com.torlebex.xxjn.proto;
 using UnityEngine;
+using Core;
 
 /// <summary>
 /// Exchange shop row; a max of -1 means no limit for that scope.

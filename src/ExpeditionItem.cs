@@ -365,7 +365,7 @@ public class ExpeditionItem : DragItemPanel
         foreach (var type in Util.getAllSoulType())
         {
             // Slots typed none are skipped; they do not require a specific type.
-            if (type == (int)BingZhongType.none)
+            if (type == (int)BingZhongType.all)
             {
                 continue;
             }

@@ -275,7 +275,7 @@ public class ExpeditionModel
                 }
                 break;
         }
-        if (soul.battleState == (int)BattleState.soulExpedition)
+        if (soul.battleState == (int)SoulBattleState.EXPEDITION)
         {
             return false;
         }

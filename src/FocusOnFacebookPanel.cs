@@ -35,8 +35,8 @@ public class FocusOnFacebookPanel : MonoBehaviour {
 		Facebook_Gift_Packet request = new Facebook_Gift_Packet();
 		GameMain.Instance.Send (request);
 
-		GameMain.Instance.evt.AddListener ((int)SocketPackType.ePack_SC_FACEBOOK_GIFT, OnResponseFacebook_Gift);
-		GameMain.Instance.evt.AddListener ((int)SocketPackType.ePack_SC_GET_FACEBOOK_GIFT, OnResponseGetFacebook_Gift);
+		GameMain.Instance.evt.AddListener (Opcodes.RESPONSE_FACEBOOK_GIFT, OnResponseFacebook_Gift);
+		GameMain.Instance.evt.AddListener (Opcodes.RESPONSE_GET_FACEBOOK_GIFT, OnResponseGetFacebook_Gift);
 
 		// The key includes the role id, so each role on the same device keeps its own "has
 		// followed" flag.
@@ -118,8 +118,8 @@ public class FocusOnFacebookPanel : MonoBehaviour {
 
 	void OnDisable(){
 
-		GameMain.Instance.evt.RemoveListener ((int)Core.SocketEventType.ePack_SC_FACEBOOK_GIFT, OnResponseFacebook_Gift);
-		GameMain.Instance.evt.RemoveListener((int)Core.SocketEventType.ePack_SC_GET_FACEBOOK_GIFT, OnResponseGetFacebook_Gift);
+		GameMain.Instance.evt.RemoveListener (Opcodes.RESPONSE_FACEBOOK_GIFT, OnResponseFacebook_Gift);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_FACEBOOK_GIFT, OnResponseGetFacebook_Gift);
 	
 	}
 

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
+using JNDebugger;
 
 
 #region 好友列表

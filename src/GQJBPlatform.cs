@@ -31,9 +31,9 @@ public class GQJBPlatform : AndroidPlatform
         
 
         string productDesc = null;
-        // The result is "type_rechargeId", with "_1" appended only for RECHARGE with rechargeId 2.
-        // With type 1 this gives "1_2_1", against "1_5" for rechargeId 5.
-        if (PlatformManager.pay_info.type == MessageType.RECHARGE && PlatformManager.pay_info.rechargeId == 2)
+        // The result is "type_rechargeId", with "_1" appended only for PAY_NORMAL with rechargeId 2.
+        // With PAY_NORMAL (0) this gives "0_2_1", against "0_5" for rechargeId 5.
+        if (PlatformManager.pay_info.type == PAY_TYPE.PAY_NORMAL && PlatformManager.pay_info.rechargeId == 2)
         {
             productDesc = GameTools.GetArrStringToString(((int)PlatformManager.pay_info.type).ToString(), "_", PlatformManager.pay_info.rechargeId.ToString(), "_1");
         }

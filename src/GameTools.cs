@@ -651,7 +651,7 @@ public static class GameTools
     }
 
     /// <param name="loadPrefabPath"></param> 偏移Resource的路径
-    public static GameObject AddChild(GameObject parent, string loadPrefabPath)
+    public static GameObject AddChild(this GameObject parent, string loadPrefabPath)
     {
         GameObject go = null;
         go = LoadAsset<GameObject>(loadPrefabPath);
@@ -679,7 +679,7 @@ public static class GameTools
         return instance;
     }
 
-    public static GameObject AddChildInitialize(GameObject parent, string loadPrefabPath, string suffix = ".prefab", ResourceType resourceType = ResourceType.ASSET, bool bLocality = false)
+    public static GameObject AddChildInitialize(this GameObject parent, string loadPrefabPath, string suffix = ".prefab", ResourceType resourceType = ResourceType.ASSET, bool bLocality = false)
     {
         GameObject go = null;
         go = LoadAsset<GameObject>(loadPrefabPath, suffix, resourceType, bLocality);
@@ -701,6 +701,13 @@ public static class GameTools
         }
 
         return instance;
+    }
+
+    /// <summary>The object's component of type T, added first when it has none.</summary>
+    public static T GetOrAddComponent<T>(this GameObject go) where T : Component
+    {
+        T component = go.GetComponent<T>();
+        return component != null ? component : go.AddComponent<T>();
     }
 
     /// <param name="methodName">函数名: nameof()</param>
@@ -2128,7 +2135,7 @@ public static class GameTools
     /// 钻石购买金币
     /// <para> -- 已经改变弹出逻辑弹在金币的那个面板... </para>
     /// </summary>
-    public static void BuyGold(object obj)
+    public static void BuyGold(object obj = null)
     {
         int BuyLeftTime       = Singleton<DataPool>.Instance.roleModel.goldBuyNum;                                      // 剩余可购买次数
         int vipNum                = Singleton<StaticDataPool>.Instance.configVipPool.GetConfigVipVo(Singleton<DataPool>.Instance.roleModel.vipLv).gold_buy_num;      // VIP所能购买次数

@@ -1,5 +1,6 @@
 using com.torlebex.xxjn.proto;
 using UnityEngine;
+using Core;
 
 public class GrowUpFundItem : DragItemPanel
 {

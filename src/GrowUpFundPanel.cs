@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Core;
+using static UI;
 
 /// <summary>
 /// Shows the growth fund offer: a buy button until the fund is bought, then one entry per

@@ -20,7 +20,7 @@ using com.lorlatra.battlemodule;
 		/// set only when the resolved name changes, so asking again for the current clip keeps it
 		/// running.
 		/// </summary>
-		public void playAnimation(AnimationClipNameEnum animationClipName, Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler)
+		public void playAnimation(AnimationClipNameEnum animationClipName, Spine.AnimationState.CompleteDelegate onAnimationCompeleteHandler = null)
 		{
 			string realAnimationName = string.Empty;
 			//播放

@@ -171,7 +171,7 @@ public class GuildFightPanel : PanelUnit {
             cell.SetActive(false);
         }
 
-        List<attakeRoleInfo> list = Singleton<GuildModel>.Instance.attakeRoles.Values.ToList();
+        List<attakeRoleInfo> list = Singleton<GuildModel>.Instance.attakeRoles.Values.ToList<attakeRoleInfo>();
         for (int index = 0; index < list.Count; index++) {
             basePanel.cell[index].SetActive(true);
             basePanel.cell[index].transform.Find("roleName").GetComponent<UILabel>().text = list[index].roleName;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Core;
 public class guildVo{
 	public com.torlebex.xxjn.proto.SimpleUnionUnit unit;
 }

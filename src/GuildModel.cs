@@ -227,19 +227,6 @@ public class GuildModel : Singleton<GuildModel>
     public bool hasFirstBlood = true;//是否已产生"第一滴血"特效
    
 #endregion
-    /// <summary>
-    /// An attacking role plus a running count of its attacks; souls is created empty in the
-    /// constructor so pids can be added straight away.
-    /// </summary>
-    public class attakeRoleInfo: global::attakeRoleInfo
-    {
-        public int curAttakeNum = 0;
-
-        public attakeRoleInfo()
-        {
-            souls = new List<long>();
-        }
-    }
 
 
 

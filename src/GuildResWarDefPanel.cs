@@ -29,16 +29,16 @@ public class GuildResWarDefPanel : MonoBehaviour
     {
         // With no selected guild the ready-battle guild's defenders are requested; ids of 0 or
         // less send nothing.
-        if (Core.Singleton<Core.GuildModel>.Instance.curSelectmodel == null)
+        if (Singleton<GuildModel>.Instance.curSelectmodel == null)
         {
-            if (Core.Singleton<Core.GuildModel>.Instance.readyBattleInfo != null && Core.Singleton<Core.GuildModel>.Instance.readyBattleInfo.guild_id > 0L)
+            if (Singleton<GuildModel>.Instance.readyBattleInfo != null && Singleton<GuildModel>.Instance.readyBattleInfo.guild_id > 0L)
             {
-                Core.GGameMsgProcess.GetInstance().SendGetDefenceSoulMessage(Core.Singleton<Core.GuildModel>.Instance.readyBattleInfo.guild_id);
+                Core.GGameMsgProcess.GetInstance().SendGetDefenceSoulMessage(Singleton<GuildModel>.Instance.readyBattleInfo.guild_id);
             }
         }
-        else if (Core.Singleton<Core.GuildModel>.Instance.curSelectmodel.id > 0L)
+        else if (Singleton<GuildModel>.Instance.curSelectmodel.id > 0L)
         {
-            Core.GGameMsgProcess.GetInstance().SendGetDefenceSoulMessage(Core.Singleton<Core.GuildModel>.Instance.curSelectmodel.id);
+            Core.GGameMsgProcess.GetInstance().SendGetDefenceSoulMessage(Singleton<GuildModel>.Instance.curSelectmodel.id);
         }
     }
     
@@ -47,7 +47,7 @@ public class GuildResWarDefPanel : MonoBehaviour
     /// </summary>
     public void initView() 
     {
-        if (Core.Singleton<Core.GuildModel>.Instance.curSelectmodel == null || Core.Singleton<Core.GuildModel>.Instance.curSelectmodel.id <= 0L)
+        if (Singleton<GuildModel>.Instance.curSelectmodel == null || Singleton<GuildModel>.Instance.curSelectmodel.id <= 0L)
         {
             startBtn.SetActive(false);
         }
@@ -92,19 +92,19 @@ public class GuildResWarDefPanel : MonoBehaviour
         switch (obj.name)
         {
             case "backBtn":
-                Core.Singleton<Core.GuildManager>.Instance.closeResWarDefPanel();
+                Singleton<GuildManager>.Instance.closeResWarDefPanel();
                 break;
             case "sponsorAttBtn":
                 // Attack needs can_attack on the main resource-war info; otherwise tip 2169 is
                 // shown.
                 if(GameMain.Instance.dataPool.mGuildManager.mGuildModel.mainResWarInfo.can_attack)
                 {
-                    if (Core.Singleton<Core.GuildModel>.Instance.curSelectmodel.id > 0L)
+                    if (Singleton<GuildModel>.Instance.curSelectmodel.id > 0L)
                     {
                         // The player is marked as captain before the ready-battle request goes
                         // out.
-                        Core.Singleton<Core.GuildModel>.Instance.isCaptain = true;
-                        Core.GGameMsgProcess.GetInstance().SendReadyBattleMessage(Core.Singleton<Core.GuildModel>.Instance.curSelectmodel.id);
+                        Singleton<GuildModel>.Instance.isCaptain = true;
+                        Core.GGameMsgProcess.GetInstance().SendReadyBattleMessage(Singleton<GuildModel>.Instance.curSelectmodel.id);
                     }
                 }else
                 {

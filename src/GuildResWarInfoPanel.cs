@@ -92,7 +92,7 @@ public class GuildResWarInfoPanel : PanelUnit {
 		basePanel.label[1].text = model.crystal.ToString();
 		basePanel.label[0].text = model.name;
 		basePanel.label[2].text = GameTools.GetArrStringToString("x" , model.attack_roles.Count.ToString());		
-		string spawnPath = DragItemPanel.prePath + "/" + DragItemPanel.GuildResWarAtkItem;
+		string spawnPath = UI.DragItem.prePath + "/" + UI.DragItem.GuildResWarAtkItem;
 		// NGUITools.SpawnDragItems takes an ArrayList, so the attackers are copied into one.
 		ArrayList arr = new ArrayList();
 		foreach (AttackRole item in model.attack_roles) {

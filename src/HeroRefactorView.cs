@@ -176,8 +176,8 @@ public class HeroRefactorView : MonoBehaviour
 		 InitTotalAddLabel();
 		 labTipsText.text = GameTools.GetArrStringToString("[b]", cfgRefactoringAttribute.diamond.ToString());
 		 labCostGoldNum.text = cfgRefactoringAttribute.gold.ToString();
-		 labCostSuiPianNum.text = GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_SoulFragConst).ToString();
-		 labCostDiamondNum.text = GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_DiamondConst).ToString();
+		 labCostSuiPianNum.text = GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_COST_FRAGMENT).ToString();
+		 labCostDiamondNum.text = GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_COST_DIAMOND).ToString();
 	     labRefactorSurplusNum.text =soulRefactorSurplusNum.ToString();	
 	 }
 	 //初始化界面属性范围文本
@@ -295,7 +295,7 @@ public class HeroRefactorView : MonoBehaviour
 			   {
 					// A reset is offered only if some refactor stats have already been kept; code
 					// 3190 shows the diamond cost.
-					Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(3190, GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_ResetConst).ToString()),ResetCallBackYes);
+					Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(3190, GameTools.GetConstForClientValue(ConstForClient.RESET_HERO_REFACTOR_COST_DIAMOND).ToString()),ResetCallBackYes);
 			   }
 			   else
 			   {
@@ -306,9 +306,9 @@ public class HeroRefactorView : MonoBehaviour
 		   case "refactoringBtn":
 		        // The checks run in order: level gate, remaining attempts, then diamonds, before
 		        // the prepared request is sent.
-		        if (cacheSoul.level < GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_RefactoringOpenLevel))
+		        if (cacheSoul.level < GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_LEVEL))
 				{
-				  Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3110, GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_RefactoringOpenLevel).ToString()));
+				  Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3110, GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_LEVEL).ToString()));
 				  return;
 				}
 			    if (soulRefactorSurplusNum <= 0)
@@ -321,11 +321,11 @@ public class HeroRefactorView : MonoBehaviour
 					}
 					else
 					{
-			           Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3110, (cfgRefactoringAttribute.id*GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_WhetherReset)).ToString()));
+			           Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3110, (cfgRefactoringAttribute.id*GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_LEVEL)).ToString()));
 					}
 					return;
 				}
-				if (Singleton<DataPool>.Instance.roleInfo.diamond < GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_DiamondConst))
+				if (Singleton<DataPool>.Instance.roleInfo.diamond < GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_COST_DIAMOND))
 				{
 				   Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(10, ""), GameTools.buyDiamond);
 				   return;
@@ -367,7 +367,7 @@ public class HeroRefactorView : MonoBehaviour
 
     void ShowSoulDrawTips()
 	{
-		int itemId = GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_SoulDrawId);
+		int itemId = GameTools.GetConstForClientValue(ConstForClient.SOUL_REFACTOR_DRAW_ITEM_ID);
 		var itemVO = Singleton<DataPool>.Instance.getItemVo(itemId);
 		var name = itemVO.name;
 		var nameColor = "";
@@ -453,7 +453,7 @@ public class HeroRefactorView : MonoBehaviour
 	{
 	    // The diamond balance is checked again on confirm, because it may have changed while the
 	    // dialog was open.
-	    if (Singleton<DataPool>.Instance.roleInfo.diamond<GameTools.GetConstForClientValue(ConstNameDefine.ConstForClient_ResetConst))
+	    if (Singleton<DataPool>.Instance.roleInfo.diamond<GameTools.GetConstForClientValue(ConstForClient.RESET_HERO_REFACTOR_COST_DIAMOND))
 	    {
 				Singleton<SceneMgr>.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039, ""), GameTools.buyDiamond);
 				return;				

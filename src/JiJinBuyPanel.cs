@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using com.torlebex.xxjn.proto;
+using static UI;
 using System.Collections.Generic;
 using Core;
 using JNDebugger;

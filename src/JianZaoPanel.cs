@@ -48,8 +48,8 @@ public class JianZaoPanel : PanelUnit
     {
         instance = this;
         // ManuResponse arrives after a draw; GetManuResponse builds the machine view.
-        GameMain.Instance.evt.AddListener((int)EventTypeEnum.ManuResponse, onManu);  //友情召唤
-        GameMain.Instance.evt.AddListener((int)EventTypeEnum.GetManuResponse, onGetManu);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_MANU, onManu);  //友情召唤
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETMANU, onGetManu);
 
         UIEventListener.Get(btnClose).onClick = BtnClick;
         ChangePanel(PANEL_SLOTMACHINE);
@@ -57,8 +57,8 @@ public class JianZaoPanel : PanelUnit
 
     public override void RealseWidget()
     {
-        GameMain.Instance.evt.RemoveListener((int)EventTypeEnum.ManuResponse, onManu);
-        GameMain.Instance.evt.RemoveListener((int)EventTypeEnum.GetManuResponse, onGetManu);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_MANU, onManu);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETMANU, onGetManu);
     }
 
     private void BtnClick(GameObject goObj)

@@ -196,7 +196,7 @@ public class JianZaoRewardPanel : MonoBehaviour
 			arrs.Add(new object[]{
 				vo.item_type == (int)RewardItemType.SOUL?BoxRewardType.soul:BoxRewardType.equip, new com.torlebex.xxjn.proto.ItemDrop()
 				{
-					type = vo.item_type==(int)RewardItemType.SOUL?(int)ItemType.hero:(int)ItemType.equip,
+					type = vo.item_type==(int)RewardItemType.SOUL?(int)BoxRewardType.BOX_TYPE_HERO:(int)BoxRewardType.BOX_TABLE_SHIP_EQUIP,
 					itemId=vo .id
 				}
 			});

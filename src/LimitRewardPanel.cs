@@ -3,6 +3,7 @@ using System.Collections;
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;
+using static UI;
 
 /// <summary>
 /// Cumulative recharge rewards: lists reward tiers by cost with their state and counts down to the
@@ -136,7 +137,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = currentVo.item_1,
                 num = (currentVo.item_num_1 >= 0 ? currentVo.item_num_1 : 0)
             });
@@ -145,7 +146,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = currentVo.item_2,
                 num = (currentVo.item_num_2 >= 0 ? currentVo.item_num_2 : 0)
             });
@@ -154,7 +155,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = currentVo.item_3,
                 num = (currentVo.item_num_3 >= 0 ? currentVo.item_num_3 : 0)
             });
@@ -163,7 +164,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = currentVo.item_4,
                 num = (currentVo.item_num_4 >= 0 ? currentVo.item_num_4 : 0)
             });
@@ -172,7 +173,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = currentVo.item_5,
                 num = (currentVo.item_num_5 >= 0 ? currentVo.item_num_5 : 0)
             });
@@ -181,7 +182,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.equip,
+                type = (int)CommonReward.Drop_Type.Drop_Equip,
                 itemId = currentVo.equip_1,
                 num = (currentVo.equip_num_1 >= 0 ? currentVo.equip_num_1 : 0)
             });
@@ -190,7 +191,7 @@ public class LimitRewardPanel : MonoBehaviour {
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.equip,
+                type = (int)CommonReward.Drop_Type.Drop_Equip,
                 itemId = currentVo.equip_2,
                 num = (currentVo.equip_num_2 >= 0 ? currentVo.equip_num_2 : 0)
             });

@@ -290,7 +290,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = timeBuyItem.item_1,
                 num = (timeBuyItem.item_num_1 >= 0 ? timeBuyItem.item_num_1 : 0)
             });
@@ -300,7 +300,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = timeBuyItem.item_2,
                 num = (timeBuyItem.item_num_2 >= 0 ? timeBuyItem.item_num_2 : 0)
             });
@@ -310,7 +310,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
         {
             reward.item.Add(new com.torlebex.xxjn.proto.ItemDrop
             {
-                type = (int)AddItemType.item,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = timeBuyItem.item_3,
                 num = (timeBuyItem.item_num_3 >= 0 ? timeBuyItem.item_num_3 : 0)
             });

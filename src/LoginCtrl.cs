@@ -338,7 +338,7 @@ public class LoginCtrl : Singleton<LoginCtrl>
         NetworkManager.NetChanelUnit tempChanelUnit = UnitySingleton<NetworkManager>.Instance.login_channel_unit;
         tempChanelUnit.ip = Singleton<SelectServerData>.Instance.curSelectServer.ip;
         tempChanelUnit.port = Singleton<SelectServerData>.Instance.curSelectServer.port;
-        if (PlatformManager.platform_type != Platform_type.self)
+        if (PlatformManager.platform_type != PLATFORM_TYPE.PLATFORM_NORMAL)
         {
             PlatformManager.pay_info.notifyUrl = PlatformManager.getPayNotifyUrl();
         }

@@ -38,12 +38,12 @@ public class MailItem : DragItemPanel
 	private void initToggltDefaultState()
 	{
 		checkSprite.gameObject.SetActive(false);
-		// Selecting a mail marks it read: unknown becomes read without attachment, unread with
+		// Selecting a mail marks it read: unread becomes read without attachment, unread with
 		// attachment becomes read with attachment.
 		if (this.MailVo.mailIndex == Singleton<DataPool>.Instance.mailModel.currIndex)
 		{
 			checkSprite.gameObject.SetActive(true);			
-			if ((int)this.MailVo.mailState == (int)global::MailVo.MailState.MailUnknow)
+			if ((int)this.MailVo.mailState == (int)global::MailVo.MailState.MailNoRead)
 			{
 				this.MailVo.mailState = global::MailVo.MailState.MailReadNoGet;
 				initMailReadState();

@@ -39,6 +39,11 @@ public class MailVo
         MailReadNoGetAttach,
         MailReadGetAttach,
     }
+    /// <summary>Mail.type: 0 is a custom mail whose subject and content are plain text.</summary>
+    public enum MailType
+    {
+        customer = 0,
+    }
     public string subject = null;
     public MailState mailState;
     public int mailIndex = 0;

@@ -301,9 +301,9 @@ public class MainScene : BaseScene
             sceneObj = this
         });
 
-        // The dictionary key is ActivityPaymentPanel, but panelId is set to
+        // The dictionary key is Activity_Payment_Panel, but panelId is set to
         // PANEL_ID.ActivityPanel. This is the same panelId as the web activity entry above.
-        this.panels.Add(PANEL_ID.ActivityPaymentPanel, new PanelUnit
+        this.panels.Add(PANEL_ID.Activity_Payment_Panel, new PanelUnit
         {
             panelId = PANEL_ID.ActivityPanel,
             mResPath = UI.ActivityPaymentPanel,

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
+using static UI;
 
 /// <summary>
 /// Arena shop. Refresh always offers a confirm; this class checks no currency balance or refresh
@@ -121,7 +122,7 @@ public class MainScene_AreanShopPanel : BaseShopPanel
         curStoreModel = new StoreModel();
         // The refresh price is worked out on the client from today's refresh count, using the
         // arena formula.
-        curStoreModel.cost = (uint)Formula.ArenaStoreFreshConsume((int)response.refreshNum);
+        curStoreModel.cost = Formula.ArenaStoreFreshConsume((int)response.refreshNum);
         curStoreModel.leftFreshNum = response.leftSeconds;
         curStoreModel.refreshNum = response.refreshNum;
         curStoreModel.items = new List<StoreVo>();

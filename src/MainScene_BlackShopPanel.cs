@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
+using static UI;
 /// <summary>
 /// 主界面黑市面板
 /// </summary>
@@ -151,7 +152,7 @@ public class MainScene_BlackShopPanel :BaseShopPanel
         curStoreModel = new StoreModel();
         // The refresh price is worked out on the client from how many refreshes were used, not
         // sent by the server.
-        curStoreModel.cost = (uint)Formula.BlackStoreFreshConsume((int)response.refreshNum);
+        curStoreModel.cost = Formula.BlackStoreFreshConsume((int)response.refreshNum);
         curStoreModel.leftFreshNum = response.leftSeconds;
         curStoreModel.refreshNum = response.refreshNum;
         curStoreModel.items = new List<StoreVo>();
@@ -166,7 +167,7 @@ public class MainScene_BlackShopPanel :BaseShopPanel
             // cjsv is dereferenced straight after the log, so an id missing from the black market
             // table throws here and stops the whole list.
             storeItem.itemVo = Singleton<StaticDataPool>.Instance.configItemPool.GetConfigItemVo((int)cjsv.item_id);
-            storeItem.moneyType = (cjsv.money_type == 1) ? MoneyType.YinDou : MoneyType.Dimand;
+            storeItem.moneyType = (cjsv.money_type == 1) ? MoneyType.gold : MoneyType.diamond;
             storeItem.index = (int)item.pos;
             storeItem.price = Singleton<StaticDataPool>.Instance.configBlackMarketPool.GetConfigBlackMarketVo(storeItem.id).cost;
             storeItem.perNum = (int)cjsv.per_num;

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using static UI;
 
 /// <summary>
 /// Tech shop paid in gundamMetal. It shares the ticket-first refresh flow, but has no daily refresh
@@ -146,7 +147,7 @@ public class MainScene_HuoXingKeJiPanel : BaseShopPanel
         curStoreModel = new StoreModel();
         // The price uses the tower formula on the refresh count, so this shop's refresh price
         // follows the tower table.
-        curStoreModel.cost = (uint)Formula.TowerStoreFreshConsume(response.refreshNum);
+        curStoreModel.cost = Formula.TowerStoreFreshConsume(response.refreshNum);
         curStoreModel.leftFreshNum = response.leftSeconds;
         curStoreModel.refreshNum = response.refreshNum;
         curStoreModel.items = new List<StoreVo>();

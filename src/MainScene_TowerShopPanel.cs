@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
+using static UI;
 
 /// <summary>
 /// Tower shop, driven by events 2094 and 2095. It follows the same fetch, refresh and buy flow as
@@ -119,7 +120,7 @@ public class MainScene_TowerShopPanel : BaseShopPanel
         GetArenaStoreResponse response = Serializer.Deserialize<GetArenaStoreResponse>(ms);
 
         curStoreModel = new StoreModel();
-        curStoreModel.cost = (uint)Formula.TowerStoreFreshConsume((int)response.refreshNum);
+        curStoreModel.cost = Formula.TowerStoreFreshConsume((int)response.refreshNum);
         curStoreModel.leftFreshNum = response.leftSeconds;
         curStoreModel.refreshNum = response.refreshNum;
         curStoreModel.items = new List<StoreVo>();

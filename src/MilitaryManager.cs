@@ -145,7 +145,7 @@ public class MilitaryManager : Singleton<MilitaryManager>
 		// Reopening the panel that is already current does nothing, so it is never closed and
 		// reopened.
 		if (id != curPanelId) {
-			if(curPanelId != PANEL_ID.NULL)
+			if(curPanelId != PANEL_ID.PanelNull)
 			{//关闭上一个Panel界面
 				GameTools.ClosePanelID(curPanelId);
 			}

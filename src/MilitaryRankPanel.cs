@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using CyraNia.Resource;
+using static UI;
 
 public class MilitaryRankPanel : MonoBehaviour 
 {

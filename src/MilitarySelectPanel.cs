@@ -48,7 +48,7 @@ public class MilitarySelectPanel : MonoBehaviour {
 	public void OnBtnClosePanel()
 	{
 		// The current child panel is closed before the container panel.
-		if(curPanelId != PANEL_ID.NULL)
+		if(curPanelId != PANEL_ID.PanelNull)
 		{//关闭上一个Panel界面
 			GameTools.ClosePanelIDManage(curPanelId);
 		}

@@ -65,7 +65,7 @@ public class MilitaryWinPanel : MonoBehaviour
             BoxItemGrid grid = NGUITools.SpawnItemGrid(gridComboWinReward.gameObject).GetComponent<BoxItemGrid>();
             grid.InitModel(new object[] { BoxRewardType.item, new ItemDrop()
             {
-                type = Const.ITEM_TYPE.ITEM,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = data.combo_win_item,
                 num = data.combo_win_item_num,
             } });
@@ -95,7 +95,7 @@ public class MilitaryWinPanel : MonoBehaviour
             BoxItemGrid grid = NGUITools.SpawnItemGrid(gridSocreReward.gameObject).GetComponent<BoxItemGrid>();
             grid.InitModel(new object[] { BoxRewardType.item, new ItemDrop()
             {
-                type = Const.ITEM_TYPE.ITEM,
+                type = (int)CommonReward.Drop_Type.Drop_Item,
                 itemId = data.score_reward_item,
                 num = data.score_reward_item_num,
             } });
@@ -105,7 +105,7 @@ public class MilitaryWinPanel : MonoBehaviour
             BoxItemGrid grid = NGUITools.SpawnItemGrid(gridSocreReward.gameObject).GetComponent<BoxItemGrid>();
             grid.InitModel(new object[] { BoxRewardType.item, new ItemDrop()
             {
-                type = Const.ITEM_TYPE.SHIP_EQUIP,
+                type = (int)CommonReward.Drop_Type.Drop_Equip,
                 itemId = data.score_reward_ship_equip,
                 num = data.score_reward_ship_equip_num,
             } });

@@ -25,7 +25,7 @@ public class OnlineRewardV2 : MonoBehaviour
     private void BtnClick(GameObject goObj)
     {
         OnlineGiftPacket packet = new OnlineGiftPacket();
-        Core.GameMain.Instance.Send(packet);
+        GameMain.Instance.Send(packet);
     }
 
     public void Reset()

@@ -99,7 +99,7 @@ public class PublicTool
     public static object GetPropertyValue(object info, string field)
     {
         if (info == null) return null;
-        Type type = info.GetType();
+        System.Type type = info.GetType();
         // Only a public property with that exact name is found. A missing property or null info
         // gives null.
         PropertyInfo pt = type.GetProperty(field);

@@ -167,7 +167,7 @@ public class PurchaseOnePanel : MonoBehaviour {
         }
         item.gameObject.SetActive(false);
         // The result is read from drops[1], not drops[0]; a list shorter than two entries throws.
-        if(drops[1].type == (int)ItemType.hero){
+        if(drops[1].type == (int)BoxRewardType.BOX_TYPE_HERO){
 			// A hero first plays the soul reveal; the grid item is shown only in its callback.
 			Singleton<SceneMgr>.Instance.ShowGetSoul (drops[1].itemId, delegate() {
 				object[] objc = new object[]{

@@ -224,7 +224,7 @@ public class PurchaseTenPanel : MonoBehaviour {
 			drops[index + 1]
 		};
         Debugger.Log(string.Concat(drops[index + 1].type, ":",drops[index + 1].itemId, ":" + drops[index + 1].num, ":" + drops[index + 1].frag));
-		if (drops[index + 1].type == (int)ItemType.hero)
+		if (drops[index + 1].type == (int)BoxRewardType.BOX_TYPE_HERO)
         {
 			// For a hero, the box and the timer to the next step start only after the soul reveal
 			// callback, so each hero lengthens the sequence.

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using static UI;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 

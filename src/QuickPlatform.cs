@@ -30,7 +30,7 @@ public class QuickPlatform : AndroidPlatform
         _order.goodsID = PlatformManager.pay_info.rechargeId.ToString();
         // Diamond top-ups other than rechargeId 1 get the generic name. rechargeId 1 and all other
         // message types use the product's own name.
-        if (PlatformManager.pay_info.type == MessageType.RECHARGE && PlatformManager.pay_info.rechargeId!=1)
+        if (PlatformManager.pay_info.type == PAY_TYPE.PAY_NORMAL && PlatformManager.pay_info.rechargeId!=1)
             _order.goodsName = "钻石";    
         else
             _order.goodsName = PlatformManager.pay_info.productName;
@@ -38,7 +38,7 @@ public class QuickPlatform : AndroidPlatform
         _order.amount = PlatformManager.pay_info.amount;
         // Uses the same condition as the name. The count is 10 diamonds per unit of amount, so 6
         // gives 60, rounded by Convert.ToInt32. Everything else counts as 1.
-        if (PlatformManager.pay_info.type == MessageType.RECHARGE && PlatformManager.pay_info.rechargeId != 1)
+        if (PlatformManager.pay_info.type == PAY_TYPE.PAY_NORMAL && PlatformManager.pay_info.rechargeId != 1)
             _order.count = System.Convert.ToInt32(PlatformManager.pay_info.amount * 10);
         else
             _order.count = 1;

@@ -75,6 +75,16 @@ public class R2Platform : AndroidPlatform
         return string.Empty;
     }
 
+    public enum AdjustEventType
+    {
+        enterGame,
+    }
+
+    /// <summary>The code gives no event token for these events, so nothing is sent.</summary>
+    public void AdjustEvent(AdjustEventType type)
+    {
+    }
+
     /// <summary>
     /// Sends an event only for levels 1, 5, 10, 15, 20, 25, 30 and 40; every other level leaves the
     /// token empty and nothing is sent.

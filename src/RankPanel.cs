@@ -35,7 +35,7 @@ public class RankPanel : GroupListPanel
         switch (goObj.name)
         {
             case "fanghuiB":
-                TorlaRelScene.GameTools.ClosePanelIDManage(this.panelId);
+                GameTools.ClosePanelIDManage(this.panelId);
                 break;
             case "shishi":
                 this.ShowSub(PANEL_ID.RankPanel_ZongZhanLi);

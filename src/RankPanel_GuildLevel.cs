@@ -72,7 +72,7 @@ public class RankPanel_GuildLevel: PanelUnit
             string path = UI.DragItem.prePath + "/" + UI.DragItem.guildRankItem;
             GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(basePanel.grid[0], rankList, path, 1f, null, null));
 
-            var rank = Singleton<SceneMgr>.Instance.current.panels[TorlarelScene.Model.PANEL_ID.RankPanel] as RankPanel;
+            var rank = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
             // Guild boards never show a refresh time.
             rank.refreshTime.gameObject.SetActive(false);
 

@@ -40,7 +40,7 @@ public class RankTipPanel : PanelUnit
         // A negative rankNo means not ranked, and text code 2141 is shown in place of a number.
         if (model.rankNo < 0)
         {
-            this.basePanel.label[2].text = TorlaRelScene.GameTools.GetErrCodeText(2141);
+            this.basePanel.label[2].text = GameTools.GetErrCodeText(2141);
         }
         else
         {

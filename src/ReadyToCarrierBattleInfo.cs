@@ -175,7 +175,7 @@ public class ReadyToCarrierBattleInfo : MonoBehaviour
         // A debuff icon is added only when the ECM exchange was won; leftOrRight false means Left.
         if (data.isWin)
         {
-            string prefabPath = GameTools.GetArrStringToString(CyraNia.UI.DragItem.prePath, "/", CyraNia.UI.DragItem.ShipEquipDeBuffGrid);
+            string prefabPath = GameTools.GetArrStringToString(UI.DragItem.prePath, "/", UI.DragItem.ShipEquipDeBuffGrid);
             GameObject item = GameTools.AddChildInitialize(debuffGrid.gameObject, prefabPath, ".prefab",
                                                       CyraNia.Resource.ResourceType.ASSET);
             SideType side;

@@ -41,7 +41,7 @@ public class ReadyToCarrierBattleInfoPanel : MonoBehaviour
             infoPanelR.carrierData = Singleton<ShipFightModel>.Instance.rightShipData;
 			Messenger.AddListener<ShipFightCtrl.EcmEffectData>("show_ecm_effect", ShowEcmBattle);
             Messenger.AddListener("End_ecm_effect", ShowShipFirePanel);
-            string prefabPath = GameTools.GetArrStringToString(CyraNia.UI.DragItem.prePath, "/", CyraNia.UI.DragItem.BATTLESCENE_SELECT_PREFAB);
+            string prefabPath = GameTools.GetArrStringToString(UI.DragItem.prePath, "/", UI.DragItem.BATTLESCENE_SELECT_PREFAB);
             // A single resistance icon is created once and reparented onto whichever equipment
             // slot resists in each round.
             ResistPrefab = GameTools.AddChildInitialize(this.gameObject, prefabPath, ".prefab",

@@ -82,13 +82,13 @@ internal class ResourcesInstantiateManager : UnitySingleton<ResourcesInstantiate
 			}
 			// FindChild goes through hero.transform, so if the reused object has no HeroControl
 			// this throws, even though the block above checks for it.
-			Transform shadow = hero.transform.FindChild ("shadow");
-			if (shadow) {
-				shadow.gameObject.SetActive (true);
+			Transform heroShadow = hero.transform.FindChild ("shadow");
+			if (heroShadow) {
+				heroShadow.gameObject.SetActive (true);
 			}
-			Transform topsign = hero.transform.FindChild ("top_sign");
-			if (topsign) {
-				topsign.gameObject.SetActive (false);
+			Transform heroTopsign = hero.transform.FindChild ("top_sign");
+			if (heroTopsign) {
+				heroTopsign.gameObject.SetActive (false);
 			}
 			Transform topHudBg = hero.transform.FindChild("topHUD_bg");
 			if(topHudBg){
@@ -298,6 +298,11 @@ internal class ResourcesInstantiateManager : UnitySingleton<ResourcesInstantiate
 		// rightNameLabelColor and a right-side hero gets leftNameLabelColor.
 		tm.color = !isleft ? leftNameLabelColor : rightNameLabelColor; 
 		return topHUDBgObj;
+	}
+
+	/// <summary>Loads the prefab at path at once and makes an instance of it under this manager.</summary>
+	public GameObject SyncLoadIntantiate(string path){
+		return GameTools.AddChildInitialize(this.gameObject, path);
 	}
 
 	/// <summary>

@@ -106,13 +106,13 @@ public class SceneMgr : Singleton<SceneMgr>
     }
 
     /// <summary>
-    /// Shows a short message; time 0 keeps the prefab's time. Unless keepOthers, the tip shown
+    /// Shows a short message; time 0 keeps the prefab's time. Unless isBanEvent, the tip shown
     /// before is closed first.
     /// </summary>
-    public void CreateTip(string desc, float time = 0, bool keepOthers = false)
+    public void CreateTip(string desc, float time = 0, bool isBanEvent = false)
     {
         bool login = current.sceneId == SceneId.LOGO || current.sceneId == SceneId.ReadyLinkPtScene;
-        if (!keepOthers)
+        if (!isBanEvent)
         {
             TipsPanel old = current.GetComponentInChildren<TipsPanel>();
             if (old != null)

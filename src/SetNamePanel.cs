@@ -20,7 +20,7 @@ public class SetNamePanel : MonoBehaviour {
 
 	public GameObject goConsume;
 
-	public void SetOpenTypePanel(bool isGuide)
+	public void SetOpenTypePanel(bool isGuide = false)
 	{
 		this.isGuide = isGuide;
 	}

@@ -104,7 +104,7 @@ public class ShipEquip
         get
         {
             int allSapce = 0;
-            if (vo.effect1_type == shipEffectType.shipEffectSpace)
+            if (vo.effect1_type == (int)ShipEquipEffectType.add7)
             {
                 allSapce += vo.effect1_number;
             }

@@ -10,9 +10,9 @@ public class ShipCtrl : Singleton<ShipCtrl> {
 
     public void Init()
     {
-        GameMain.Instance.evt.AddListener((int)msgcmd.MakeShipEquip_RESPONSE, new CallBackFunctionWithObject(Response_MakeShipEquip));
-        GameMain.Instance.evt.AddListener((int)msgcmd.DressShipEquip_RESPONSE, new CallBackFunctionWithObject(Response_DressShipEquip));
-        GameMain.Instance.evt.AddListener((int)msgcmd.RepairShipDurable_RESPONSE, new CallBackFunctionWithObject(this.response_RepairShipDurable));
+        GameMain.Instance.evt.AddListener(Opcodes.Response_MakeShipEquip, new CallBackFunctionWithObject(Response_MakeShipEquip));
+        GameMain.Instance.evt.AddListener(Opcodes.Response_DressShipEquip, new CallBackFunctionWithObject(Response_DressShipEquip));
+        GameMain.Instance.evt.AddListener(Opcodes.Response_RepairShipDurable, new CallBackFunctionWithObject(this.response_RepairShipDurable));
     }
 
     /// <summary>
@@ -20,9 +20,9 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     /// </summary>
     public void Release()
     {
-        GameMain.Instance.evt.RemoveListener((int)msgcmd.MakeShipEquip_RESPONSE, new CallBackFunctionWithObject(Response_MakeShipEquip));
-        GameMain.Instance.evt.RemoveListener((int)msgcmd.DressShipEquip_RESPONSE, new CallBackFunctionWithObject(Response_DressShipEquip));
-        GameMain.Instance.evt.RemoveListener((int)msgcmd.RepairShipDurable_RESPONSE, new CallBackFunctionWithObject(this.response_RepairShipDurable));
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_MakeShipEquip, new CallBackFunctionWithObject(Response_MakeShipEquip));
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_DressShipEquip, new CallBackFunctionWithObject(Response_DressShipEquip));
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_RepairShipDurable, new CallBackFunctionWithObject(this.response_RepairShipDurable));
     }
 
     #region ShipSkillSlot
@@ -83,7 +83,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     public void AskShipBuild ()
     {
         CreateShipPacket Pk = new CreateShipPacket ();
-        Pk.data.shipId = com.lorlatra.battlemodule.ShipModel.Instance.zhuangPei_shipId;
+        Pk.data.shipId = ShipModel.Instance.zhuangPei_shipId;
         Debugger.Log(Pk.data.shipId + "ShipModel.Instance.zhuangPei_shipId");
         GameMain.Instance.Send (Pk);
     }
@@ -94,7 +94,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     /// <param name="skilldbid">Skilldbid.</param>
     public void AddSkillToCurSelectShip (int pos, long skilldbid)
     {
-        Ship ship = com.lorlatra.battlemodule.ShipMgr.Instance.GetByDBID (com.lorlatra.battlemodule.ShipModel.Instance.defaultShipDBid);
+        Ship ship = ShipMgr.Instance.GetByDBID (ShipModel.Instance.defaultShipDBid);
         if (!ship.skill_slots [pos].isLock) {
             for (int i = 0; i < ship.skill_slots.Length; i++) {
                 if (ship.skill_slots [i].skillDbId != 0
@@ -106,7 +106,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
         }
 
         UseShipskillPacket Pk = new UseShipskillPacket ();
-        Pk.data.rsId = com.lorlatra.battlemodule.ShipModel.Instance.defaultShipDBid;
+        Pk.data.rsId = ShipModel.Instance.defaultShipDBid;
         Pk.data.skillId.Clear ();
         Pk.data.skillId.AddRange (ship.skill_slots.Select (t => t.skillDbId));
         GameMain.Instance.Send (Pk);
@@ -118,7 +118,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     public void AskShipUpdateLevel ()
     {
         UpgradeShipPacket Pk = new UpgradeShipPacket ();
-        Pk.data.shipDbId = com.lorlatra.battlemodule.ShipModel.Instance.defaultShipDBid;
+        Pk.data.shipDbId = ShipModel.Instance.defaultShipDBid;
         GameMain.Instance.Send (Pk);
     }
 
@@ -127,8 +127,8 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     /// </summary>
     public void AskEquopDress_Or_Replace ()
     {
-        Ship ship = ShipMgr.Instance.GetByShipId (com.lorlatra.battlemodule.ShipModel.Instance.zhuangPei_shipId);
-        ShipEquip shipEquip = ShipEquipPackage.Instance.GetByDBID (com.lorlatra.battlemodule.ShipModel.Instance.zhuangPei_shipEquipDbid);
+        Ship ship = ShipMgr.Instance.GetByShipId (ShipModel.Instance.zhuangPei_shipId);
+        ShipEquip shipEquip = ShipEquipPackage.Instance.GetByDBID (ShipModel.Instance.zhuangPei_shipEquipDbid);
         int leftSpace = ship.LeftSpace;
         if (ship.equip_slots[Singleton<ShipModel>.Instance.zhaungPei_xuanzePos].shipEquip != null)
         {
@@ -154,7 +154,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
     public void AskEquipDelete ()
     {
         DressShipEquipPacket Pk = new DressShipEquipPacket ();
-        Pk.data.shipDbId = com.lorlatra.battlemodule.ShipMgr.Instance.GetByShipId (com.lorlatra.battlemodule.ShipModel.Instance.zhuangPei_shipId).dbId;
+        Pk.data.shipDbId = ShipMgr.Instance.GetByShipId (ShipModel.Instance.zhuangPei_shipId).dbId;
         Pk.data.latticeIndex = Singleton<ShipModel>.Instance.zhaungPei_xuanzePos + 1;
         Pk.data.equipDbId = Singleton<ShipModel>.Instance.zhuangPei_shipEquipDbid;
         Pk.data.isDress = 0;
@@ -206,7 +206,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
 	/// Shows the ship buff tip panel.
 	/// </summary>
 	public void ShowShipBuffTipPanel(ShipBuffType shipBuffType) {
-		Ship ship = ShipMgr.Instance.GetByDBID (com.lorlatra.battlemodule.ShipModel.Instance.defaultShipDBid);
+		Ship ship = ShipMgr.Instance.GetByDBID (ShipModel.Instance.defaultShipDBid);
         List<int> buffList = ship.ShipEquipBuffList[shipBuffType];
 		Singleton<ShipModel>.Instance.shipBuffType = shipBuffType;
 		Singleton<ShipModel>.Instance.buffList = buffList;
@@ -295,7 +295,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
         {
             label.gameObject.SetActive(true);
             label.text = effectDesc;
-            if ((int)ShipEquipEffectType.Buff == effectType)
+            if ((int)ShipEquipEffectType.need_shipbuff == effectType)
             {
                 label.transform.Find("buff").gameObject.SetActive(true);
                 cfg_ship_buff buffCfg = Singleton<StaticDataPool>.Instance.configShipBuffPool._datapool[effectNumber];

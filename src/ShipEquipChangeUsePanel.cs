@@ -29,7 +29,7 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
 
     void Hide()
     {
-        PanelBase panel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ShipEquipUsePanel];
+        PanelUnit panel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ShipEquipUsePanel];
         panel.Hide();
     }
     void Response_DressShipEquip(object obj)

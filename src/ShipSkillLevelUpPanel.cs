@@ -128,7 +128,7 @@ public class ShipSkillLevelUpPanel : MonoBehaviour
         spr2DSuiPianIcon.sprite2D = GameTools.LoadAssetIconByType(path, CyraNia.Resource.ResourceCommon.MainDirectType.IconItem);
         #endregion
 
-        GameTools.ShowMoneyIcon(s: spr2DGoidIcon, m_currentMoneyType: MoneyType.gold);
+        GameTools.ShowMoneyIcon(spr2DGoidIcon, MoneyType.gold);
 
         int currentGold = DataPool.Instance.roleInfo.gold;
         int needGold = shipSkillNow.lvup_gold;

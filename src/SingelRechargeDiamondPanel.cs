@@ -3,6 +3,7 @@ using Core;
 using DG.Tweening;
 using System;
 using System.Collections;
+using static UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using static UI;
 using System.Collections.Generic;
 
 //战斗查看信息面板

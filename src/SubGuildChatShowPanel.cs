@@ -4,6 +4,7 @@ using com.torlebex.xxjn.proto;
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;
+using static UI;
 
 /// <summary>
 /// Lists guild chat: builds the limited history when enabled, then appends each new guild message

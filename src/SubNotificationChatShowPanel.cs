@@ -4,6 +4,7 @@ using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
 using JNDebugger;
 using CyraNia.Resource;
+using static UI;
 
 /// <summary>
 /// Lists system notifications, building the rows in a task that starts after a short delay.

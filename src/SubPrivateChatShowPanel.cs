@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
+using static UI;
 using UnityEngine;
 using JNDebugger;
 using CyraNia.Resource;

@@ -28,7 +28,7 @@ public class SystemGuide_None_Tip_WithChangeName : SystemGuideBaseTask
         setNamePanel.GetComponent<SetNamePanel>().SetOpenTypePanel(true);
         
         
-        GameMain.Instance.evt.AddListener((int)CMDGame.RespChangeName, resp_changeName);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
     }
     
 
@@ -38,7 +38,7 @@ public class SystemGuide_None_Tip_WithChangeName : SystemGuideBaseTask
         NGUITools.Destroy(tip);
         NGUITools.Destroy(setNamePanel);
         
-        GameMain.Instance.evt.RemoveListener((int)CMDGame.RespChangeName, resp_changeName);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
     }
 
     private void resp_changeName(object obj)

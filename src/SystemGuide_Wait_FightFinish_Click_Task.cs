@@ -36,7 +36,7 @@ public class SystemGuide_Wait_FightFinish_Click_Task : SystemGuide_None_Click_Ta
                 return;
             }
 
-            com.lorlatra.battlemodule.BasePanel basePanel = endScene.curPanel ;
+            PanelUnit basePanel = endScene.curPanel ;
 
             // Assumes curPanel is a WinPanel; any other panel type gives null here.
             com.lorlatra.battlemodule.WinPanel winPanel = (basePanel as com.lorlatra.battlemodule.WinPanel);

@@ -140,7 +140,7 @@ public class TalkingDataManager
             double virtualCurrencyAmount = 0;
             switch (PlatformManager.pay_info.type)
             {
-                case PAY_TYPE.PAY_RECHARGEDIAMOND: //钻石充值
+                case PAY_TYPE.PAY_NORMAL: //钻石充值
                     {
                         // Reported diamonds are the base amount, plus extra_diamond when the first
                         // matching VIP entry has is_First. For example, 60 base and 60 extra on a

@@ -8,12 +8,12 @@ public class TowerCtrl : Singleton<TowerCtrl> {
 
 
 	public void Init(){
-		GameMain.Instance.evt.AddListener ((int)msgcmd.ModifyDifficulty_RESPONSE, new CallBackFunctionWithObject (Response_ModifyDifficulty_Handler));
-		GameMain.Instance.evt.AddListener ((int)msgcmd.ResetTower_RESPONSE, new CallBackFunctionWithObject (Response_ResetTower_Handler));
+		GameMain.Instance.evt.AddListener (Opcodes.Response_ModifyDifficulty, new CallBackFunctionWithObject (Response_ModifyDifficulty_Handler));
+		GameMain.Instance.evt.AddListener (Opcodes.Response_ResetTower, new CallBackFunctionWithObject (Response_ResetTower_Handler));
 	}
 	public void Release(){
-		GameMain.Instance.evt.RemoveListener ((int)msgcmd.ModifyDifficulty_RESPONSE, new CallBackFunctionWithObject (Response_ModifyDifficulty_Handler));
-		GameMain.Instance.evt.RemoveListener ((int)msgcmd.ResetTower_RESPONSE, new CallBackFunctionWithObject (Response_ResetTower_Handler));
+		GameMain.Instance.evt.RemoveListener (Opcodes.Response_ModifyDifficulty, new CallBackFunctionWithObject (Response_ModifyDifficulty_Handler));
+		GameMain.Instance.evt.RemoveListener (Opcodes.Response_ResetTower, new CallBackFunctionWithObject (Response_ResetTower_Handler));
 	}
 
 	public void ShowTowerChangeDifficultyPanel(){

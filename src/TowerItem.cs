@@ -56,9 +56,9 @@ public class TowerItem : DragItemPanel {
 		GameTools.ShowHeadFrame (transform.Find ("TowerState/kuang").GetComponent<UI2DSprite> (), towerNodeModel.arenaUnit.headframe);
 		var towerTrans = transform.Find ("TowerState");
 		towerTrans.Find ("passSign").gameObject.SetActive (false);
-		// The comparisons rely on the order of CurState values: anything up to isLock is drawn
+		// The comparisons rely on the order of CurState values: anything up to islock is drawn
 		// black, and any state past isUnlock_NoPass shows the pass mark.
-		if (towerNodeModel.curState <= TowerNodeModel.CurState.isLock) {
+		if (towerNodeModel.curState <= TowerNodeModel.CurState.islock) {
 			towerTrans.GetComponentsInChildren<UIWidget> ().ToList ().ForEach (t => {
 				t.color=Color.black;
 			});

@@ -541,6 +541,7 @@ public enum BossMainType
 	EnterScence = 0,
 	UpdateScence = 1,
 	none = 2,
+	ExitBattle = 3,
 }
 
 public enum BossRoleOptType
@@ -575,6 +576,14 @@ public enum BoxRewardType
 	soul = 5,
 	ship = 6,
 	item = 7,
+	/// <summary>Rewards up to here are currencies (amount in args[1]); above, drops (an ItemDrop).</summary>
+	BOX_TABLE_DECORATION = arenaScore,
+	equip = item,
+	/// <summary>ItemDrop.type of a drop: an item, a hero (soul), a ship, a ship equipment.</summary>
+	BOX_TYPE_ITEM = 0,
+	BOX_TYPE_HERO = 1,
+	BOX_TYPE_SHIP = 2,
+	BOX_TABLE_SHIP_EQUIP = 3,
 }
 
 public enum Countries_Version

@@ -697,23 +697,23 @@ public class UI
     public static int   GetLayer(PANEL_ID panelId)
     {
         // Ranges are checked in ascending PANEL_ID order, so each branch relies on the earlier
-        // ones having failed. Ids below JiNiangStart take the bottom entry, ids below
-        // PopPanelStart take Layer[1], ids below zhuzhan take Layer[2], and ids up to and
-        // including AppBond take the EUILayer.Extra entry. Reordering the enum or these checks
+        // ones having failed. Ids below Layer200 take the bottom entry, ids below
+        // Layer250 take Layer[1], ids below Layer300 take Layer[2], and ids up to and
+        // including StartFightPanel take the EUILayer.Extra entry. Reordering the enum or these checks
         // moves panels between layers.
-        if (panelId < PANEL_ID.JiNiangStart)
+        if (panelId < PANEL_ID.Layer200)
            return Layer[(int)EUILayer.Bottom];
 
-        else if (panelId < PANEL_ID.PopPanelStart)
+        else if (panelId < PANEL_ID.Layer250)
             return Layer[1];
 
-        else if (panelId < PANEL_ID.zhuzhan)
+        else if (panelId < PANEL_ID.Layer300)
             return Layer[2];
 
-        else if (panelId <= PANEL_ID.AppBond)
+        else if (panelId <= PANEL_ID.StartFightPanel)
             return Layer[(int)EUILayer.Extra];
 
-        // Any id above AppBond gets no layer and returns int.MinValue. Callers such as IsSameLayer
+        // Any id above StartFightPanel gets no layer and returns int.MinValue. Callers such as IsSameLayer
         // treat that value as the "no layer" marker.
         return int.MinValue;
     }

@@ -68,7 +68,7 @@ public class UILiHuiManager:Singleton<UILiHuiManager>
     /// <param name="root"></param>
     /// <param name="soulId"></param>
     /// <param name="ui_lihui_source"></param>
-    public void SpawnJiNiangLiHui(GameObject root, int soulId, UI_LiHui_Source ui_lihui_source, bool isBreak)
+    public void SpawnJiNiangLiHui(GameObject root, int soulId, UI_LiHui_Source ui_lihui_source, bool isBreak = false)
     {
         // The MorraPkPanel source keeps the previous unit's objects alive, but showUnit is still
         // overwritten below, so the earlier unit can no longer be removed through this manager.

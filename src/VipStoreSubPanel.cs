@@ -4,6 +4,7 @@ using ProtoBuf;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using static UI;
 using UnityEngine;
 
 

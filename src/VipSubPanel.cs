@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using static UI;
 using UnityEngine;
 using ProtoBuf;
 using com.torlebex.xxjn.proto;

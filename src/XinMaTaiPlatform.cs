@@ -29,6 +29,9 @@ public class XinMaTaiPlatform : AndroidPlatform
     {
         wallet = 0,
         card = 1,
+        /// <summary>The store's in-app purchase, priced in dollars.</summary>
+        iapPay = 2,
+        Dollar = iapPay,
     }
     public PayPlatform payPlatform;
     public PayType payType;

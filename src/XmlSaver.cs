@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 /// </summary>
 public class XmlSaver
 {
-    public string SerializeObject(object pObject, Type ty)
+    public string SerializeObject(object pObject, System.Type ty)
     {
         using (StringWriter writer = new StringWriter())
         {
@@ -18,7 +18,7 @@ public class XmlSaver
         }
     }
 
-    public object DeserializeObject(string pXmlizedString, Type ty)
+    public object DeserializeObject(string pXmlizedString, System.Type ty)
     {
         using (StringReader reader = new StringReader(pXmlizedString))
         {

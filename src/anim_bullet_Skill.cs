@@ -21,7 +21,7 @@ public class anim_bullet_Skill : anim_Skill
         var aMainGoal = mainGoal as NormalControl;
         // Damage is held back until the bullet lands; OnBulletAttack then sends the stored
         // commands.
-        FightSceneLogic.NormalShotBullet(true, curSkillData.skillIndex, bulletId, aInvoker, aMainGoal, commands, OnBulletAttack);
+        Util.FightSceneLogic.NormalShotBullet(true, curSkillData.skillIndex, bulletId, aInvoker, aMainGoal, commands, OnBulletAttack);
     }
 
     /// <summary>

@@ -490,7 +490,16 @@ public enum PLATFORM_TYPE
 	PLT_IOS_CH_SFRZ_HXZJ = 24,
 	PLT_R2G_IOS = 26,
 	PLT_RENLEVEL_IOS = 27,
-	PLT_SAMSUNG = 28
+	PLT_SAMSUNG = 28,
+	/// <summary>The plain account login (name and password on the game's own login server).</summary>
+	PLATFORM_NORMAL = PLATFORM_NONE,
+	// Names the code compares against with no number given. On these the client sends purchase
+	// packets without a payment, so they are kept apart from every platform a build selects.
+	NONE = 100,
+	PLATFORM_NULL = 101,
+	PLATFORM_DEBUG = 102,
+	PLT_DEBUG_NOPAY = 103,
+	PLATFORM_TORLEBEX = 104,
 }
 /// <summary>
 /// None is last, so its implicit value is 2 and default(PeekType) is PkBoss, not None.

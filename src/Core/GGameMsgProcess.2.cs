@@ -215,7 +215,7 @@ namespace Core
         /// </summary>
         public void SendOneKeyRemovePacket(long soulDbId)
         {
-            Core.OneKeyRemoveEquipPacket mOneKeyRemoveEquipPacket = new OneKeyRemoveEquipPacket();
+            OneKeyRemoveEquipPacket mOneKeyRemoveEquipPacket = new OneKeyRemoveEquipPacket();
             mOneKeyRemoveEquipPacket.data.soulDbId = soulDbId;
             GameMain.Instance.Send(mOneKeyRemoveEquipPacket);
         }

@@ -425,7 +425,7 @@ namespace Core
                     rewards.item.Add(
                         new ItemDrop()
                         {
-                            type = (int)DropType.ITEM_DATA,
+                            type = (int)CommonReward.Drop_Type.Drop_Item,
                             itemId = res.item[i],
                             num = res.item_num[i] >= 0 ? res.item_num[i] : 0
                         }
@@ -442,7 +442,7 @@ namespace Core
                     rewards.item.Add(
                         new ItemDrop()
                         {
-                            type = (int)DropType.SPIRIT_EQUIP,
+                            type = (int)CommonReward.Drop_Type.Drop_Equip,
                             itemId = res.ship_equip[i],
                             num = res.ship_equip_num[i] >= 0 ? res.ship_equip_num[i] : 0
                         }

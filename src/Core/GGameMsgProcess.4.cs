@@ -342,7 +342,7 @@ namespace Core
                 }
                 // State is re-requested after a successful claim even when the panel is closed, so
                 // the stored status never shows the card as still claimable.
-                this.GetInstance().SendGetWeekMonthCardState();
+                GetInstance().SendGetWeekMonthCardState();
             }
         }
 
@@ -419,7 +419,7 @@ namespace Core
                 }
                 // A successful claim refreshes the fund status, which goes back through the status
                 // handler and its role_buy check.
-                this.GetInstance().SendGetGrowUpFundStatesPacket();
+                GetInstance().SendGetGrowUpFundStatesPacket();
             }
         }
 
@@ -461,7 +461,7 @@ namespace Core
                     // other reward tips here, which take no argument.
                     Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Luck_Gift].mRoot.SendMessage("showRewardTip", true);
                 }
-                this.GetInstance().SendGetLuckPackageStatusPacket();
+                GetInstance().SendGetLuckPackageStatusPacket();
             }
         }
 
@@ -502,7 +502,7 @@ namespace Core
                 }
                 // Re-requesting the gift list after a claim keeps LimitRecharge in step with the
                 // server. The refresh is sent even if the panel is closed.
-                this.GetInstance().SendRechargeGiftMessage();
+                GetInstance().SendRechargeGiftMessage();
             }
         }
         public void OnResponseGetRechargeGiftItemDiamond(object arg)
@@ -518,7 +518,7 @@ namespace Core
                 }
                 // Pairs with the diamond claim. It refreshes the diamond gift list, not the plain
                 // one.
-                this.GetInstance().SendRechargeGiftDiamondMessage();
+                GetInstance().SendRechargeGiftDiamondMessage();
             }
         }
 
@@ -604,7 +604,7 @@ namespace Core
                 }
                 // The state request sent here comes back through OnResponseGetDailyRechargeState,
                 // which redraws the panel.
-                this.GetInstance().SendGetDailyRechargeStatePacket();
+                GetInstance().SendGetDailyRechargeStatePacket();
             }
         }
 
@@ -621,7 +621,7 @@ namespace Core
                 }
                 // Uses the diamond state request, so the reply comes back through the diamond
                 // handler above.
-                this.GetInstance().SendGetDailyRechargeStateDiamondPacket();
+                GetInstance().SendGetDailyRechargeStateDiamondPacket();
             }
         }
         public void OnResponseCarnival(object arg)

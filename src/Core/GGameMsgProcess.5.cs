@@ -487,7 +487,7 @@ namespace Core
             if (msgBody.result == 0)
             {
                 Singleton<DataPool>.Instance.mGuildManager.mGuildModel.searchedGuild = msgBody.unit;
-                GameTools.OpenPanelID(PANEL_ID.Guild_Search_Result_Panel, (object)null);
+                GameTools.OpenPanelID(PANEL_ID.Guild_Search_Result_Panel, null);
             }
             else
             {
@@ -702,7 +702,7 @@ namespace Core
                 }
                 else
                 {
-                    GameTools.OpenPanelID(PANEL_ID.Guild_RandomList_Panel, (object) null);
+                    GameTools.OpenPanelID(PANEL_ID.Guild_RandomList_Panel, null);
                 }
 
    

@@ -512,8 +512,8 @@ namespace Core
             com.torlebex.xxjn.proto.BuyEnergyResponse buyEnengyItem = ProtoBuf.Serializer.Deserialize<com.torlebex.xxjn.proto.BuyEnergyResponse>(stream);
             // The energy value broadcast is the num field from the reply. A purchase buff effect
             // is played after it.
-            Messenger.Broadcast<int>((int)MsgId.MainScene_UiElementController_RefreshEnergyValue, buyEnengyItem.num);
-            Messenger.Broadcast((int)MsgId.MainScene_UiElementController_PlayPurchaseBuff);
+            Messenger.Broadcast<int>(NotiConst.gameModel_BuyEnergy, buyEnengyItem.num);
+            Messenger.Broadcast(NotiConst.gameModel_energy_change_ruby_signal);
         }
 #endregion
 

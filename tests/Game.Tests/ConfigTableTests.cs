@@ -1,3 +1,6 @@
+using System.Linq;
+using com.lorlatra.battlemodule;
+using UnityEngine;
 using Xunit;
 
 public class ConfigTableTests
@@ -18,5 +21,57 @@ public class ConfigTableTests
         Assert.Equal(2, pool.GetLevelByCost(2, 1, 599));
         Assert.Equal(3, pool.GetEquipStrenthVo(2, 1, 3).strenthLv);
         Assert.Null(pool.GetEquipStrenthVo(3, 1, 1));
+    }
+
+    // The tables of src/Resources, loaded as GameMain.Awake (LoadLoginDataText) and
+    // GameStateManager.OnUpdateComplete (mStart) load them.
+    static StaticDataPool LoadTables()
+    {
+        EngineLoop.Reset();
+        var game = new GameObject("GameMain");
+        game.SetActive(false);
+        GameMain.Instance = game.AddComponent<GameMain>();
+        var tables = Singleton<StaticDataPool>.Instance;
+        tables.LoadLoginDataText();
+        tables.mStart();
+        GameMain.Instance.staticDataPool = tables;
+        return tables;
+    }
+
+    [Fact]
+    public void TheStartLoadsEveryTableAndJobsFindTheirItemVipLevelShopEntryAndSkills()
+    {
+        var tables = LoadTables();
+        Assert.Equal("正在检查版本", GameTools.GetGameStartText(1));
+
+        ConfigItemVo chip = tables.configItemPool.GetConfigItemVo(2001);
+        Assert.Equal("经验芯片", chip.name);
+        Assert.Equal(60, tables.configVipPool.GetConfigVipVo(1).exp);
+        CfgJadeStoreVo entry = tables.configBlackMarketPool.GetConfigBlackMarketVo(1);
+        Assert.Equal(chip.id, entry.item_id);
+
+        // Every soul's skills resolve at level 1 (view id * 100 + level).
+        foreach (ConfigHeroVo hero in tables.configHeroPool._datapool)
+            foreach (string view in hero.skill_ids.Split(','))
+                Assert.False(string.IsNullOrEmpty(new HeroSkillDataV2(int.Parse(view) % 10, int.Parse(view), 1).skillName));
+
+        // The tables loaded on first use.
+        Assert.Equal(3, cfg_ship_const.Instacne.curMaxShipLevel);
+        Assert.InRange(StaticInitThreatDataPool.Instatnce.ReRandomThreat(BingZhongType.gedou, BingZhongType.juji), 10, 19);
+        Assert.Equal(1, StaticSkillAniationInfoDataPool.Instatnce.skillAnimationInfos.Find(t => t.id == 101).bulletId);
+        Assert.Single(StaticFuYouPaoDataPool.Instatnce.fuYouPaos);
+    }
+
+    [Fact]
+    public void TextsFillTheirArgumentsAndMissingIdsGiveEmptyTextOrMinusOne()
+    {
+        var tables = LoadTables();
+        Assert.Equal("改名需要100钻石", GameTools.GetErrCodeText(8116, "100"));
+        Assert.Equal(string.Empty, GameTools.GetErrCodeText(1));
+        Assert.Equal(2003, GameTools.GetConstForClientValue(14));
+        Assert.Equal(-1, GameTools.GetConstForClientValue(999));
+        // The recharge list leaves out the week and month cards (constants 38 and 84).
+        Assert.Equal(new[] { 1, 2 }, tables.configRechargeStorePool.GetCfgRechargeStoreList().Select(t => t.id));
+        Assert.Equal(7, tables.configRechargeStorePool.GetCfgRechargeStoreVo(GameTools.GetConstForClientValue(38)).days);
     }
 }

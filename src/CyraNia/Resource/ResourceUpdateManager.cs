@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using System.Xml;
+using JNDebugger;
 
 namespace CyraNia.Resource
 {

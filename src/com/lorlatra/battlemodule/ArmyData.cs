@@ -150,7 +150,7 @@ namespace com.lorlatra.battlemodule
 
             this.searching_Area = BINGZHONG_CELL.searching_Area;
             this.fight_Area = BINGZHONG_CELL.fight_Area;
-            this.max_attack_Area = heroCell.fire_range;
+            this.max_attack_Area = (float)heroCell.fire_range;
 
             this.isCreateByZhaoHuanSkill = false;
         }
@@ -178,7 +178,7 @@ namespace com.lorlatra.battlemodule
             this.fight_Area = BINGZHONG_CELL.fight_Area;
             // Range comes from the server unit, not from the config's fire_range.
             // isCreateByZhaoHuanSkill keeps its default false.
-            this.max_attack_Area = battleUnit.fireRange;
+            this.max_attack_Area = (float)battleUnit.fireRange;
         }
 
 

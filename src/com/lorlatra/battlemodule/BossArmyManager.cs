@@ -1238,7 +1238,7 @@ namespace com.lorlatra.battlemodule
             if (data == null && listCacheSoul.Count > 0)
             {
                 liHui.SetActive(true);
-                Singleton<UILiHuiManager>.Instance.SpawnJiNiangLiHui(liHui, listCacheSoul[0].soulId, UI_LiHui_Source.Battle_Use_Skill);
+                Singleton<UILiHuiManager>.Instance.SpawnJiNiangLiHui(liHui, listCacheSoul[0].soulId, UI_LiHui_Source.Battle_Use_Skill, false);
                 //播放立绘动画
                 data = UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(lihuiDelayedTime, SetDisable);
             }

@@ -30,8 +30,8 @@ namespace com.lorlatra.battlemodule
 
         void Awake()
         {
-            // None is replaced so that later boss state handling always has a scene to update.
-            if (Singleton<DataPool>.Instance.armyMgr.mBossMainType == BossMainType.None)
+            // none is replaced so that later boss state handling always has a scene to update.
+            if (Singleton<DataPool>.Instance.armyMgr.mBossMainType == BossMainType.none)
             {
                 Singleton<DataPool>.Instance.armyMgr.mBossMainType = BossMainType.UpdateScence;
             }

@@ -360,7 +360,7 @@ namespace com.lorlatra.battlemodule
                     animationMgr.playAnimation(AnimationClipNameEnum.normalAttack, new Spine.AnimationState.CompleteDelegate(this.OnNormalAttackAnimFinished));
                     // Melee damage is applied right away with arg_1 as damage and arg_2 == 1 as
                     // crit; ranged damage is handled by the projectile.
-                    if (heroVo.ai_Type == HeroType.jinZhan)
+                    if (heroVo.ai_Type == AIType.JinZhang)
                     {
                         curAttakeTarget.PopEntry(float.Parse(act.arg_1), int.Parse(act.arg_2)==1);
                     }
@@ -486,7 +486,7 @@ namespace com.lorlatra.battlemodule
             // The cursor wraps round the sequence; for example a 3-entry sequence with cursor 4
             // uses entry 1.
             int curCursor = this.curNormalAttack_Cursor % anim_sequence.Length;
-            string animName = ((heroVo.ai_Type == HeroType.jinZhan) ? "jinZhan_normalAttack" : "yuanCheng_normalAttack") + anim_sequence[curCursor];
+            string animName = ((heroVo.ai_Type == AIType.JinZhang) ? "jinZhan_normalAttack" : "yuanCheng_normalAttack") + anim_sequence[curCursor];
             return animName;
         }
         public void OnNormalAttackAnimFinished(Spine.AnimationState state, int trackIndex, int loopCount)

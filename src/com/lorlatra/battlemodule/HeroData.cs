@@ -25,21 +25,21 @@ namespace com.lorlatra.battlemodule
             AddProp(BaseFightProp.side_Type, side_type);
             JNDebugger.Debugger.Log(" .................... " + GetProp<SideType>(BaseFightProp.side_Type).Value);
             AddProp(BaseFightProp.shuXing_Type, (ShuXingType)heroVo.damage_type);
-            AddProp<float>(FightProp.hp, heroVo.hp);
-            AddProp<float>(FightProp.hpLimit, heroVo.hp);
+            AddProp<float>(FightProp.hp, (float)heroVo.hp);
+            AddProp<float>(FightProp.hpLimit, (float)heroVo.hp);
             AddProp(FightProp.aiType, heroVo.ai_Type);
             AddProp<int>(FightProp.daoYaoNum, 10);
           
 
-            AddProp<float>(FightProp.atk, heroVo.atk);
-            AddProp<float>(FightProp.def, heroVo.def);
-            AddProp<float>(FightProp.crit, heroVo.crit);
-            AddProp<float>(FightProp.crit_multi, heroVo.crit_multi);
-            AddProp<float>(FightProp.dodge, heroVo.dodge);
-            AddProp<float>(FightProp.lightResist, heroVo.light_resist);
-            AddProp<float>(FightProp.fire_range, heroVo.fire_range);
-            AddProp<float>(FightProp.move_speed, heroVo.move_speed);
-            AddProp<float>(FightProp.atk_speed, heroVo.atk_speed);
+            AddProp<float>(FightProp.atk, (float)heroVo.atk);
+            AddProp<float>(FightProp.def, (float)heroVo.def);
+            AddProp<float>(FightProp.crit, (float)heroVo.crit);
+            AddProp<float>(FightProp.crit_multi, (float)heroVo.crit_multi);
+            AddProp<float>(FightProp.dodge, (float)heroVo.dodge);
+            AddProp<float>(FightProp.lightResist, (float)heroVo.light_resist);
+            AddProp<float>(FightProp.fire_range, (float)heroVo.fire_range);
+            AddProp<float>(FightProp.move_speed, (float)heroVo.move_speed);
+            AddProp<float>(FightProp.atk_speed, (float)heroVo.atk_speed);
             AddProp<float>(FightProp.huiFuAdd, 0f);
             int[] skillIds = heroVo.skill_ids.Split(',').Select(t => int.Parse(t)).ToArray();
             // Ids whose last two digits are 51 or higher return here with skills left null, so the
@@ -68,8 +68,8 @@ namespace com.lorlatra.battlemodule
             AddProp(BaseFightProp.shuXing_Type, (ShuXingType)heroVo.damage_type);
             // Current health comes from the server and may be below the limit, unlike the config
             // constructor, which starts at full health.
-            AddProp<float>(FightProp.hp, curUnit.curHp);
-            AddProp<float>(FightProp.hpLimit, curUnit.hp);
+            AddProp<float>(FightProp.hp, (float)curUnit.curHp);
+            AddProp<float>(FightProp.hpLimit, (float)curUnit.hp);
             AddProp(FightProp.aiType, heroVo.ai_Type);
             AddProp<int>(FightProp.daoYaoNum, 10);
             // bingZhong_Type is set here and copied in CopyOne, but the config constructor leaves
@@ -77,15 +77,15 @@ namespace com.lorlatra.battlemodule
             bingZhong_Type = (BingZhongType)heroVo.type;
 
 
-            AddProp<float>(FightProp.atk, curUnit.atk);
-            AddProp<float>(FightProp.def, curUnit.defense);
-            AddProp<float>(FightProp.crit, curUnit.crit);
-            AddProp<float>(FightProp.crit_multi, curUnit.critMulti);
-            AddProp<float>(FightProp.dodge, curUnit.dodge);
-            AddProp<float>(FightProp.lightResist, curUnit.lightResist);
-            AddProp<float>(FightProp.fire_range, curUnit.fireRange);
-            AddProp<float>(FightProp.move_speed, curUnit.moveSpeed);
-            AddProp<float>(FightProp.atk_speed, curUnit.atkSpeed);
+            AddProp<float>(FightProp.atk, (float)curUnit.atk);
+            AddProp<float>(FightProp.def, (float)curUnit.defense);
+            AddProp<float>(FightProp.crit, (float)curUnit.crit);
+            AddProp<float>(FightProp.crit_multi, (float)curUnit.critMulti);
+            AddProp<float>(FightProp.dodge, (float)curUnit.dodge);
+            AddProp<float>(FightProp.lightResist, (float)curUnit.lightResist);
+            AddProp<float>(FightProp.fire_range, (float)curUnit.fireRange);
+            AddProp<float>(FightProp.move_speed, (float)curUnit.moveSpeed);
+            AddProp<float>(FightProp.atk_speed, (float)curUnit.atkSpeed);
             AddProp<float>(FightProp.huiFuAdd, 0f);
           
             // Skill count follows the server list, so it can differ from the four slots the config

@@ -20,17 +20,17 @@ namespace com.lorlatra.battlemodule
             {
                 CacheSoul cacheSoul = GameMain.Instance.dataPool.herosDic[dbId];
                 // Heroes already in battle, rank or fair PK get a tip instead of a drag model.
-                if (cacheSoul.battleState == (int)DBEnumCom.battle)
+                if (cacheSoul.battleState == (int)SoulBattleState.EXPEDITION)
                 {
                     GameTools.CreateTip(2165);
                     return;
                 }
-                else if (cacheSoul.battleState == (int)DBEnumCom.rank)
+                else if (cacheSoul.battleState == (int)SoulBattleState.GUILDRESDEF)
                 {
                     GameTools.CreateTip(2166);
                     return;
                 }
-                else if (cacheSoul.battleState == (int)DBEnumCom.fairPK)
+                else if (cacheSoul.battleState == (int)SoulBattleState.ARENADEFENSE)
                 {
                     GameTools.CreateTip(3206);
                     return;
@@ -39,7 +39,7 @@ namespace com.lorlatra.battlemodule
 
                 // This runs on release too. A hero in any state other than normal gets no model.
                 CacheSoul soul = GameMain.Instance.dataPool.herosDic[dbId];
-                if (soul.battleState != (int) DBEnumCom.normal)
+                if (soul.battleState != (int) SoulBattleState.NORMAL)
                 {
                     return;
                 }
@@ -59,7 +59,7 @@ namespace com.lorlatra.battlemodule
         private void OnDragStart()
         {
             CacheSoul soul = GameMain.Instance.dataPool.herosDic[dbId];
-            if (soul.battleState != (int)DBEnumCom.normal)
+            if (soul.battleState != (int)SoulBattleState.NORMAL)
             {
                 return;
             }

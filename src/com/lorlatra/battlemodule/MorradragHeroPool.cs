@@ -63,7 +63,7 @@ namespace com.lorlatra.battlemodule
 
 			// Builds from the drag-hero prefab, then removes its ReadyFightScene_DragHeroGrid and
 			// adds MorraScene_DragHeroGrid so the morra scene owns the drag behaviour.
-			GameObject go = Instantiate(HeroResUnitPool.Instance.LoadDragHeroRes(info.heroID).Asset)as GameObject;
+			GameObject go = UnityEngine.Object.Instantiate(HeroResUnitPool.Instance.LoadDragHeroRes(info.heroID).Asset)as GameObject;
             
             Transform shadow = go.transform.FindChild("shadow");
             Transform topHUD_bg = go.transform.FindChild("topHUD_bg");
@@ -76,7 +76,7 @@ namespace com.lorlatra.battlemodule
             go.transform.localPosition = new Vector3(0f, 0, 0);
             go.layer = GameObject.Find("2DUI").layer;
             ReadyFightScene_DragHeroGrid readyFightScene_DragHeroGrid=go.GetComponent<ReadyFightScene_DragHeroGrid>();
-            Destroy(readyFightScene_DragHeroGrid);
+            UnityEngine.Object.Destroy(readyFightScene_DragHeroGrid);
             go.AddComponent<MorraScene_DragHeroGrid>();
             MorraScene_DragHeroGrid MorraGrid = go.GetComponent<MorraScene_DragHeroGrid>();
             MorraGrid.dbId = info.dbID;

@@ -108,7 +108,7 @@ namespace com.lorlatra.battlemodule
             AddProp(ShipProp.ecm, Formula.GetECM(shipId, shipLevel, shipEquips.Select(t => t.shipEquipId).ToList()));
             AddProp(ShipProp.resistEcm, Formula.GetResistECM(shipId, shipLevel, shipEquips.Select(t => t.shipEquipId).ToList()));
 
-            curMoralLimit = motherShipVo.morale_max;
+            curMoralLimit = (float)motherShipVo.morale_max;
             // Morale must be set after curMoralLimit, because the curMorale setter clamps to the
             // limit, and the limit is still zero before this point.
             curMorale = shipUnit.morale;
@@ -169,9 +169,9 @@ namespace com.lorlatra.battlemodule
             AddProp<float>(FightProp.atk, (float)motherShipVo.atk * GameMain.Instance.dataPool.roleInfo.level);
             // The limit is set before morale so the setter can clamp against it.
             curMoralLimit = SystemDataContant.curMotherShipMoraleLimit;
-            curMorale = motherShipVo.morale;
-            curMoralRecover = motherShipVo.morale_recover;
-            moralRecover = motherShipVo.morale_recover;
+            curMorale = (float)motherShipVo.morale;
+            curMoralRecover = (float)motherShipVo.morale_recover;
+            moralRecover = (float)motherShipVo.morale_recover;
             skills = new MotherShipSkillDataV2[skill_ids.Length];
             for (int i = 0; i < skill_ids.Length; i++)
             {

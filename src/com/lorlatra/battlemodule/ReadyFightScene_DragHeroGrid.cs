@@ -201,7 +201,7 @@ namespace com.lorlatra.battlemodule
 
                     float curHp = Singleton<TowerModel>.Instance.tower_getCurHpFromJson(heroInfo.dbId);
 
-                    float maxHp = GameMain.Instance.dataPool.getHeroAttribute(heroInfo.dbId, true)[((int)com.torlebex.xxjn.proto.HumanAttr.ATTR_DURABLE)] + GameMain.Instance.dataPool.getHeroEquipExternAttribute(heroInfo.dbId, true)[((int)com.torlebex.xxjn.proto.HumanAttr.ATTR_DURABLE)];
+                    float maxHp = (float)(GameMain.Instance.dataPool.getHeroAttribute(heroInfo.dbId, true)[((int)com.torlebex.xxjn.proto.HumanAttr.ATTR_DURABLE)] + GameMain.Instance.dataPool.getHeroEquipExternAttribute(heroInfo.dbId, true)[((int)com.torlebex.xxjn.proto.HumanAttr.ATTR_DURABLE)]);
                     // For example, 300 current out of 1200 max gives 0.25, and the bar sprite is
                     // scaled to a quarter width on x.
                     float _rate = curHp / maxHp;

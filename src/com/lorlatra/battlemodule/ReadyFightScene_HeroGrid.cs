@@ -59,13 +59,13 @@ public class ReadyFightScene_HeroGrid : MonoBehaviour
             if (GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType != com.torlebex.xxjn.proto.BattleType.BATTLE_ECTYPE)
             {
 
-                if (heroInfo.soul.battleState == (int)battle.BATTLE_STATE.NOW)
+                if (heroInfo.soul.battleState == (int)SoulBattleState.EXPEDITION)
                 {
                     GameTools.CreateTip(2165); //英灵已经在出战中...
 
                     return;
                 }
-                else if (heroInfo.soul.battleState == (int)battle.BATTLE_STATE.ONGUARD)
+                else if (heroInfo.soul.battleState == (int)SoulBattleState.GUILDRESDEF)
                 {
 
                     GameTools.CreateTip(2166); //"英灵已经在助战中...";
@@ -166,13 +166,13 @@ public class ReadyFightScene_HeroGrid : MonoBehaviour
         if (GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType != com.torlebex.xxjn.proto.BattleType.BATTLE_ECTYPE)
         {
 
-            if (heroInfo.soul.battleState == (int)battle.BATTLE_STATE.NOW)
+            if (heroInfo.soul.battleState == (int)SoulBattleState.EXPEDITION)
             {
                 GameTools.CreateTip(2165); //英灵已经在出战中...
 
                 return;
             }
-            else if (heroInfo.soul.battleState == (int)battle.BATTLE_STATE.ONGUARD)
+            else if (heroInfo.soul.battleState == (int)SoulBattleState.GUILDRESDEF)
             {
                
                 GameTools.CreateTip(2166); //"英灵已经在助战中...";

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using static UI;
 using com.torlebex.xxjn.proto;
 
 namespace com.lorlatra.battlemodule{

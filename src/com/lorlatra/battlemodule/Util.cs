@@ -942,8 +942,8 @@ namespace com.lorlatra.battlemodule
      {
        com.torlebex.xxjn.proto.CacheItem cacheItem = GameMain.Instance.dataPool.itemsDic[ item ];
        ConfigItemVo configItemVo = GameMain.Instance.dataPool.getItemVo( cacheItem.itemId );
-       // Sums the num of every stack whose config type is SAODANG, so split stacks add up.
-       if ( configItemVo.type == (int)ItemType.SAODANG )
+       // Sums the num of every stack whose config type is SaoDangJuan, so split stacks add up.
+       if ( configItemVo.type == (int)ItemType.SaoDangJuan )
        {
          val += GameMain.Instance.dataPool.itemsDic[ item ].num;
        }
@@ -1145,7 +1145,7 @@ namespace com.lorlatra.battlemodule
 
             public static T GetAttribute<T>(object curEnum) where T : System.Attribute
             {
-                Type enumType = curEnum.GetType();
+                System.Type enumType = curEnum.GetType();
                 System.Reflection.FieldInfo[] fieldinfos = enumType.GetFields();
 
                 foreach (var item in fieldinfos)
@@ -1317,7 +1317,7 @@ namespace com.lorlatra.battlemodule
             /// <returns></returns>
             public static T GetAttribute<T>(object curEnum) where T : System.Attribute
             {
-                Type enumType = curEnum.GetType();
+                System.Type enumType = curEnum.GetType();
                 System.Reflection.FieldInfo[] fieldinfos = enumType.GetFields();
 
                 foreach (var item in fieldinfos)

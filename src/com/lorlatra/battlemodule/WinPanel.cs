@@ -79,12 +79,12 @@ namespace com.lorlatra.battlemodule
 
         protected override void OnAddListener()
         {
-            GameMain.Instance.evt.AddListener((int)ActionEvent.Response_GetTowerMain, Response_GetTowerMain_Handler);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_GetTowerMain, Response_GetTowerMain_Handler);
         }
 
         protected override void OnRemoveListener()
         {
-            GameMain.Instance.evt.RemoveListener((int)ActionEvent.Response_GetTowerMain, Response_GetTowerMain_Handler);
+            GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetTowerMain, Response_GetTowerMain_Handler);
         }
 
         // 守心塔对应的打开该界面的网络，目的：以获取结果前最新的是否挑战过标志为依据来显示解锁英雄相关数据

@@ -30,7 +30,7 @@ namespace com.lorlatra.battlemodule
             // True for the left side; this flag picks which side's shared hp bar loses this unit's
             // hp limit.
             var len = fightData.GetProp<SideType>(BaseFightProp.side_Type).Value == SideType.Left ? true : false;
-            var bothProgrees = mDataPool.Instance.battleBothHpModel.SetHpLimit(len, this, -fightData.hpLimit);
+            mDataPool.Instance.battleBothHpModel.SetHpLimit(len, this, -fightData.hpLimit);
             // Zeroes current hp by subtracting it from itself, so an expired summon ends at 0 hp.
             fightData.curhp -= fightData.curhp;
         }

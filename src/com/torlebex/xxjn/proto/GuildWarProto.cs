@@ -356,6 +356,11 @@ namespace com.torlebex.xxjn.proto
     [DefaultValue("")]
     public string name { get { return _name; } set { _name = value; } }
 
+    private long _id = default(long);
+    [ProtoMember(5, IsRequired = false, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(default(long))]
+    public long id { get { return _id; } set { _id = value; } }
+
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

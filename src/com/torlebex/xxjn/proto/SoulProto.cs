@@ -129,6 +129,11 @@ namespace com.torlebex.xxjn.proto
   {
     public OneKeyUninstallRequest() {}
 
+    private long _soulDbId = default(long);
+    [ProtoMember(1, IsRequired = false, Name=@"soulDbId", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(default(long))]
+    public long soulDbId { get { return _soulDbId; } set { _soulDbId = value; } }
+
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing)
       { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
