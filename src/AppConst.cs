@@ -29,6 +29,11 @@ public class AppConst
 	public static string ptServerIp = GameMain.Instance.isUsingHK?"203.0.113.10":GameMain.Instance.isUsingRENLEVEL?"203.0.113.11":"203.0.113.12";
 	public static int ptServerListPort = 2017;
 
+	/// <summary>
+	/// The activation report's host (GameStateManager), chosen by the same flags as ptIp.
+	/// </summary>
+	public static string collectIp = GameMain.Instance.isUsingHK?"203.0.113.3":GameMain.Instance.isUsingRENLEVEL?"203.0.113.2":"203.0.113.1";
+
 	public static bool isTestGM = false; //true 表示不弹激活码对话框 直接可以使用 GM 临时功能
 
 

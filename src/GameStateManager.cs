@@ -85,13 +85,7 @@ public class GameStateManager : Singleton<GameStateManager>
     /// </summary>
     IEnumerator knowNothing()
     {
-        string ip;
-        if(GameMain.Instance.isUsingHK)
-            ip="http://203.0.113.3:12306/collect.php?";
-        else if(GameMain.Instance.isUsingRENLEVEL)
-            ip="http://203.0.113.2:12306/collect.php?";
-        else
-             ip="http://203.0.113.1:12306/collect.php?";
+        string ip = "http://" + AppConst.collectIp + ":12306/collect.php?";
         string url = GameTools.GetArrStringToString(ip, "device=", SystemInfo.deviceUniqueIdentifier, "&activation=1", "&channel=", ((int)PlatformManager.platform_type).ToString());
         JNDebugger.Debugger.Log(GameTools.GetArrStringToString(" url :", url));
         WWW www = new WWW(url);

@@ -22,9 +22,15 @@ public static class Program
         if (opt.TryGetValue("data", out var d)) EngineLoop.PersistentDataPath = d;
 
         Start(server);
+        string state = null, level = null;
         for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
         {
             EngineLoop.RunFrame();
+            // The player's own log of what it sees: the game state and the level asked for. No scene
+            // is here, so a level's objects (its TriggerGameState, its panels) are not created.
+            string s2 = Singleton<GameStateManager>.Instance.fsm.curStateName;
+            if (s2 != state) Console.WriteLine("player: game state " + (state = s2));
+            if (Application.loadedLevelName != (level ?? "")) Console.WriteLine("player: level " + (level = Application.loadedLevelName) + " asked for; no scene here");
             System.Threading.Thread.Sleep((int)(EngineLoop.FrameDelta * 1000));
         }
         Console.WriteLine("player: stopped after " + Time.frameCount + " frames");
@@ -32,17 +38,23 @@ public static class Program
     }
 
     /// <summary>
-    /// The start scene's object: DebugManager first, as GameMain.Awake looks it up; then the servers'
-    /// address, which AppConst reads from GameMain.Instance once Awake has set it.
+    /// The start scene's object: DebugManager first, as GameMain.Awake looks it up, and GameMain's
+    /// inspector value set before Awake as a scene sets it (no asset bundles here: resources load from
+    /// the resources folder); then the servers' address, which AppConst reads from GameMain.Instance
+    /// once Awake has set it.
     /// </summary>
     public static GameMain Start(string server)
     {
         var go = new GameObject("GameMain");
+        go.SetActive(false);
         go.AddComponent<JNDebugger.DebugManager>();
         var main = go.AddComponent<GameMain>();
+        main.useAssetBundle = false;
+        go.SetActive(true);
         AppConst.ptIp = server;
         AppConst.ptServerIp = server;
         AppConst.chatIp = server;
+        AppConst.collectIp = server;
         return main;
     }
 }

@@ -6,8 +6,12 @@ namespace UnityEngine
     public class AndroidJavaObject : IDisposable
     {
         protected AndroidJavaObject() { }
-        // An object asked for is a blank one, so that calls on it answer defaults too.
-        static T Default<T>() { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject() : default(T); }
+        // An object asked for is a blank one, so that calls on it answer defaults too; a string is empty.
+        static T Default<T>()
+        {
+            if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject();
+            return typeof(T) == typeof(string) ? (T)(object)string.Empty : default(T);
+        }
         public void Call(string methodName, params object[] args) { }
         public T Call<T>(string methodName, params object[] args) { return Default<T>(); }
         public void CallStatic(string methodName, params object[] args) { }
