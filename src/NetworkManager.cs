@@ -17,9 +17,9 @@ using com.torlebex.xxjn.proto;
 /// connection reads frames; Deserializer turns each into a DESIALIZE_FINISH event of its channel,
 /// and Update hands them on the main thread to LoginNetLogicHandler or ChatNetLogicHandler.
 /// Login handshake: on connect the login request (1) with the platform token; on 2001 the reply
-/// becomes dataPool.loginVo and the role list is shown; on 2010 the cache requests (15), one per
-/// CacheDataType, are queued in dataPool.cachePackerVec and the first is sent (DataPool.handleCache
-/// sends the rest).
+/// becomes dataPool.loginVo and the role list is shown; on 2010 the account (a Roler) becomes
+/// dataPool.acountInfo, and the cache requests (15), one per CacheDataType, are queued in
+/// dataPool.cachePackerVec and the first is sent (DataPool.handleCache sends the rest).
 /// </summary>
 public class NetworkManager : UnitySingleton<NetworkManager>
 {
@@ -180,6 +180,7 @@ public class NetworkManager : UnitySingleton<NetworkManager>
         }
         else if (pktType == Opcodes.RESPONSE_ROLE_INFO)
         {
+            pool.acountInfo = Parse<Roler>(body);
             pool.cachePackerVec.Clear();
             foreach (CacheDataType type in Enum.GetValues(typeof(CacheDataType)))
             {
