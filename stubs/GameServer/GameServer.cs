@@ -11,7 +11,8 @@ using System.Web;
 using com.torlebex.xxjn.proto;
 
 /// <summary>
-/// HTTP (GET, one request a connection): /ptregist and /ptlogin on the platform port
+/// HTTP (GET, one request a connection): /ptregist (every activation code refused) and /ptlogin
+/// on the platform port
 /// (AppConst.ptPort), /getservers2, /getservers and /getauditflag on the server-list port
 /// (AppConst.ptServerListPort), whose list announces 127.0.0.1 and the game port.
 /// The game socket in NetworkManager's framing, both ways: a 4-byte big-endian length counting the
@@ -48,6 +49,15 @@ public class GameServer
         server.GamePort = server.Listen(gamePort, server.ServeGame);
         Log("listening on " + Host + ": platform " + server.PtPort + ", server list " + server.ServerListPort + ", game " + server.GamePort);
         return server;
+    }
+
+    /// <summary>An account of the platform, as one registered earlier would be.</summary>
+    public void AddAccount(string user, string password)
+    {
+        lock (this)
+        {
+            passwords[user] = password;
+        }
     }
 
     public void Stop()
@@ -131,12 +141,9 @@ public class GameServer
             switch (platform ? path : "list:" + path)
             {
                 case "/ptregist":
-                    if (passwords.ContainsKey(user))
-                    {
-                        return Result(LandResult.LAND_USER_EXIST);
-                    }
-                    passwords[user] = query["pwd"] ?? "";
-                    return Result(LandResult.LAND_SUCCESS);
+                    // Registering needs an activation code, and this stand-in holds none: every code
+                    // is refused. Accounts come from AddAccount.
+                    return Result(LandResult.LAND_ACTCODE_INVALID);
                 case "/ptlogin":
                     if (!passwords.TryGetValue(user, out string password))
                     {

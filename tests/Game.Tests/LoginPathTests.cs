@@ -47,9 +47,10 @@ public class LoginPathTests
             update.OnUpdateComplete(UnitySingleton<CyraNia.Resource.ResourceUpdateManager>.Instance);
             Assert.Equal(GameStateManager.LevelState.readyLinkPt.ToString(), State());
 
-            // The platform login panel's register button (registerPanel): /ptregist, then /ptlogin
+            // The platform login panel's login button, for an account the platform holds: /ptlogin
             // for the token, then the server list (/getservers2).
-            Singleton<LoginCtrl>.Instance.Register("tester", "secret", "secret", "code");
+            server.AddAccount("tester", "secret");
+            Singleton<LoginCtrl>.Instance.PtLogin("tester", "secret");
             RunFramesUntil(() => Singleton<SelectServerData>.Instance.curSelectServer != null, "the server list");
             Assert.Equal(server.GamePort, Singleton<SelectServerData>.Instance.curSelectServer.port);
             Assert.Empty(Singleton<NoticeData>.Instance.notices);
