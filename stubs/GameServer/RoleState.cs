@@ -41,6 +41,9 @@ public class RoleState
         new CacheSoul { id = 102, soulId = 102, level = 1, quality = 2 },
     };
 
+    /// <summary>The role's mothership, a row of Data/cfg_ship.txt.</summary>
+    public readonly CacheShip ship = new CacheShip { id = 1, shipId = 1, level = 1, durable = 100, onBattle = 1 };
+
     /// <summary>The login reply (2001): the account and its role list.</summary>
     public LoginResponse LoginResponse(string token, string user)
     {
@@ -57,7 +60,7 @@ public class RoleState
 
     /// <summary>
     /// The cache reply (2015) of one CacheDataType, all added (optType 1): ITEM carries the role
-    /// (level, gold, diamonds), its items and its souls; the server keeps nothing of other types.
+    /// (level, gold, diamonds), its items, its souls and its ship; the server keeps nothing of other types.
     /// </summary>
     public CacheResponse CacheResponse(int type)
     {
@@ -71,6 +74,7 @@ public class RoleState
             });
             items.ForEach(item => response.cache.Add(new CacheUnit { optType = 1, item = item }));
             souls.ForEach(soul => response.cache.Add(new CacheUnit { optType = 1, soul = soul }));
+            response.cache.Add(new CacheUnit { optType = 1, ship = ship });
         }
         return response;
     }

@@ -76,6 +76,12 @@ public class LoginPathTests
             Assert.Equal(server.role.diamond, pool.roleModel.diamond);
             Assert.Equal(server.role.items.Select(i => i.itemId).OrderBy(i => i), pool.itemsDic.Values.Select(i => i.itemId).OrderBy(i => i));
             Assert.Equal(server.role.souls.Select(s => s.soulId).OrderBy(i => i), pool.herosDic.Values.Select(s => s.soulId).OrderBy(i => i));
+
+            // The Main scene's TriggerGameState, when that scene loads: the main city's models start
+            // from the cached role. The scene's panels live on prefabs, which are not here, so the
+            // scene switch after them stops at the first panel's widgets.
+            Assert.Throws<NullReferenceException>(() => Messenger.Broadcast(EventID.TriggerStart, "Main"));
+            Assert.Equal(server.role.ship.id, Singleton<ShipModel>.Instance.defaultShipDBid);
         }
         finally
         {
