@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
+using JNDebugger;
 
 /// <summary>
 /// Owns the running scene (current): SwitchingScene builds the BaseScene of a SceneId, whose Init
@@ -120,8 +121,14 @@ public class SceneMgr : Singleton<SceneMgr>
                 Object.Destroy(old.gameObject);
             }
         }
+        Debugger.Log("tip: " + desc);
         GameObject go = AddPopup(login ? UI.TipsPanelLogin : UI.TipsPanel);
-        go.GetComponent<TipsPanel>().Create(desc, time);
+        // The prefab carries the panel's script; a blank placeholder (no prefab here) has none.
+        TipsPanel tip = go.GetComponent<TipsPanel>();
+        if (tip != null)
+        {
+            tip.Create(desc, time);
+        }
     }
 
     /// <summary>
@@ -130,8 +137,13 @@ public class SceneMgr : Singleton<SceneMgr>
     public GameObject CreateConfirmPanel(string desc, CallBackFunctionWithObject OK = null, object paramOK = null,
         CallBackFunctionWithObject Cancel = null, object paramCancel = null, int type = 0)
     {
+        Debugger.Log("confirm: " + desc);
         GameObject go = AddPopup(UI.ConfirmPanelV2);
-        go.GetComponent<ConfirmPanel>().Create(desc, OK, paramOK, Cancel, paramCancel, type);
+        ConfirmPanel confirm = go.GetComponent<ConfirmPanel>();
+        if (confirm != null)
+        {
+            confirm.Create(desc, OK, paramOK, Cancel, paramCancel, type);
+        }
         return go;
     }
 

@@ -9,6 +9,8 @@ namespace UnityEngine
 {
     public enum RuntimePlatform { OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, LinuxPlayer = 13 }
 
+    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+
     public static class Application
     {
         public static string persistentDataPath { get { Directory.CreateDirectory(EngineLoop.PersistentDataPath); return EngineLoop.PersistentDataPath; } }
@@ -38,6 +40,12 @@ namespace UnityEngine
             pendingOp = null;
         }
 
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+        // Each line that Debug writes, as it writes it.
+        public static event LogCallback logMessageReceived;
+        internal static void Logged(string text, LogType type) { logMessageReceived?.Invoke(text, "", type); }
+
         public static void Quit() { EngineLoop.QuitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
     }
@@ -64,10 +72,10 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) { Console.Out.WriteLine(message?.ToString() ?? "Null"); }
-        public static void LogWarning(object message) { Console.Error.WriteLine("Warning: " + message); }
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
-        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
+        public static void Log(object message) { Console.Out.WriteLine(message?.ToString() ?? "Null"); Application.Logged(message?.ToString() ?? "Null", LogType.Log); }
+        public static void LogWarning(object message) { Console.Error.WriteLine("Warning: " + message); Application.Logged("" + message, LogType.Warning); }
+        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); Application.Logged("" + message, LogType.Error); }
+        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); Application.Logged("" + exception, LogType.Exception); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
