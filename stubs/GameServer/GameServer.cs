@@ -19,6 +19,9 @@ using com.torlebex.xxjn.proto;
 /// bytes after it, then int16 opcode, int32 0, int16 error code (big-endian) and the protobuf body.
 /// A reply's opcode is the request's + 2000; the heartbeat (999) gets none; a request it has no
 /// answer for gets error UNKNOWN_ERR and no body. Port 0 binds a free port (see PtPort etc.).
+/// By itself it answers the login (1), role info (10), the cache sync (15), rename (36) and the
+/// heartbeat (999); a caller sets the answer to any other request code with Answer, and reads the
+/// requests it received, decoded, in received.
 /// </summary>
 public class GameServer
 {
@@ -40,6 +43,37 @@ public class GameServer
     private readonly List<TcpListener> listeners = new List<TcpListener>();
 
     private readonly List<TcpClient> clients = new List<TcpClient>();
+
+    private readonly Dictionary<int, Func<Stream, ServerAnswer>> answers = new Dictionary<int, Func<Stream, ServerAnswer>>();
+
+    /// <summary>The requests received on the game socket, in order: their code and decoded message.</summary>
+    public readonly List<(int code, object request)> received = new List<(int code, object request)>();
+
+    /// <summary>
+    /// Sets the answer to a request code: the request's body is decoded as TRequest (the message
+    /// the client's packet sends) and the function gives the reply. Replaces an answer set before.
+    /// </summary>
+    public void Answer<TRequest>(int code, Func<TRequest, ServerAnswer> answer)
+    {
+        lock (this)
+        {
+            answers[code] = body =>
+            {
+                TRequest request = Read<TRequest>(body);
+                received.Add((code, request));
+                return answer(request);
+            };
+        }
+    }
+
+    /// <summary>The last request of a code that was received, decoded.</summary>
+    public T Received<T>(int code)
+    {
+        lock (this)
+        {
+            return (T)received.FindLast(r => r.code == code).request;
+        }
+    }
 
     public static GameServer Start(int ptPort = 2016, int serverListPort = 2017, int gamePort = 9001)
     {
@@ -240,6 +274,15 @@ public class GameServer
         return frame;
     }
 
+    private static void Add(List<Reply> replies, int request, ServerAnswer answer)
+    {
+        replies.Add(new Reply { code = request + 2000, error = answer.error, body = answer.error != 0 ? null : answer.body });
+        foreach (var push in answer.pushes)
+        {
+            replies.Add(new Reply { code = push.code, body = push.body });
+        }
+    }
+
     private static T Read<T>(Stream body)
     {
         return ProtoBuf.Serializer.Deserialize<T>(body);
@@ -277,6 +320,11 @@ public class GameServer
                 replies.Add(Ok(Opcodes.REQUEST_CACHE, role.NameChange()));
                 break;
             default:
+                if (answers.TryGetValue(code, out Func<Stream, ServerAnswer> answer))
+                {
+                    Add(replies, code, answer(body));
+                    break;
+                }
                 replies.Add(Error(code, Errcode.UNKNOWN_ERR));
                 break;
         }

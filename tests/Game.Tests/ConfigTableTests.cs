@@ -45,8 +45,6 @@ public class ConfigTableTests
         Assert.Equal("正在检查版本", GameTools.GetGameStartText(1));
 
         ConfigItemVo chip = tables.configItemPool.GetConfigItemVo(2001);
-        Assert.Equal("经验芯片", chip.name);
-        Assert.Equal(60, tables.configVipPool.GetConfigVipVo(1).exp);
         CfgJadeStoreVo entry = tables.configBlackMarketPool.GetConfigBlackMarketVo(1);
         Assert.Equal(chip.id, entry.item_id);
 

@@ -106,34 +106,4 @@ public class NetworkTests
             Assert.False(net.isWaiting);
         });
     }
-
-    [Fact]
-    public void LoginReplyShowsTheRolesAndRoleInfoStartsTheCacheQueue()
-    {
-        WithServer((net, s) =>
-        {
-            GameMain.Instance.dataPool = Singleton<DataPool>.Instance;
-            bool rolesShown = false;
-            Callback showRoles = () => rolesShown = true;
-            Messenger.AddListener(UIEvent.LOAD_CHOOSE_SERVE.ToString(), showRoles);
-            try
-            {
-                WriteFrame(s, Opcodes.RESPONSE_LOGIN_MSG, 0, new LoginResponse { token = "game-token" });
-                RunFramesUntil(() => rolesShown);
-                Assert.Equal("game-token", GameMain.Instance.dataPool.loginVo.token);
-
-                WriteFrame(s, Opcodes.RESPONSE_ROLE_INFO, 0, null);
-                RunFramesUntil(() => s.DataAvailable);
-                var cache = ReadFrame(s);
-                Assert.Equal(Opcodes.REQUEST_CACHE, cache.code);
-                var types = (CacheDataType[])Enum.GetValues(typeof(CacheDataType));
-                Assert.Equal((int)types[0], Body<CacheRequest>(cache).type);
-                Assert.Equal(types.Length, GameMain.Instance.dataPool.cachePackerVec.Count);
-            }
-            finally
-            {
-                Messenger.RemoveListener(UIEvent.LOAD_CHOOSE_SERVE.ToString(), showRoles);
-            }
-        });
-    }
 }

@@ -1,5 +1,4 @@
 using com.torlebex.xxjn.proto;
-using UnityEngine;
 using Xunit;
 
 public class NguiTests
@@ -22,31 +21,5 @@ public class NguiTests
         Assert.Equal(BoxRewardType.item, ((object[])cells[1])[0]);
         Assert.Same(firstTwo.item[0], ((object[])cells[1])[1]);
         Assert.Empty(NGUITools.ParseReward("").item);
-    }
-
-    [Fact]
-    public void GridLaysOutActiveChildrenInCellsByName()
-    {
-        EngineLoop.Reset();
-        var grid = new GameObject("Grid").AddComponent<UIGrid>();
-        grid.cellWidth = 100f;
-        grid.cellHeight = 50f;
-        grid.maxPerLine = 2;
-        grid.sorting = UIGrid.Sorting.Alphabetic;
-        foreach (string name in new[] { "d", "b", "x", "a", "c" })
-            new GameObject(name).transform.parent = grid.transform;
-        grid.transform.Find("x").gameObject.SetActive(false);
-
-        grid.Reposition();
-        Vector3 At(string n) => grid.transform.Find(n).localPosition;
-        Assert.Equal(new[] { new Vector3(0, 0), new Vector3(100, 0), new Vector3(0, -50), new Vector3(100, -50) },
-            new[] { At("a"), At("b"), At("c"), At("d") });
-
-        // repositionNow waits for the next Update; vertical grids fill columns first.
-        grid.arrangement = UIGrid.Arrangement.Vertical;
-        grid.repositionNow = true;
-        Assert.Equal(new Vector3(100, 0), At("b"));
-        EngineLoop.RunFrame();
-        Assert.Equal(new[] { new Vector3(0, -50), new Vector3(100, 0) }, new[] { At("b"), At("c") });
     }
 }

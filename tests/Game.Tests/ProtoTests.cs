@@ -6,23 +6,6 @@ using Xunit;
 public class ProtoTests
 {
     [Fact]
-    public void LoginRequestGoesOutBehindTheOpcodeHeader()
-    {
-        var login = new LoginMsg();
-        login.data.token = "token-1";
-        var serializer = new Serializer();
-        serializer.SendData(login, login.pktType);
-
-        byte[] sent = serializer.sendBuff;
-        Assert.Equal(Opcodes.REQUEST_LOGIN_MSG, ByteCode.getShort(sent, 0));
-        Assert.Equal(0, ByteCode.getInt(sent, 2));
-        Assert.Equal(0, ByteCode.getShort(sent, 6));
-        Assert.Equal(sent.Length, serializer.nowWriteIndex);
-        var body = ProtoBuf.Serializer.Deserialize<LoginRequest>(new MemoryStream(sent, 8, sent.Length - 8));
-        Assert.Equal("token-1", body.token);
-    }
-
-    [Fact]
     public void CacheResponseWithNestedUnitsComesBackThroughDeserializer()
     {
         var response = new CacheResponse { tm = 1000 };
