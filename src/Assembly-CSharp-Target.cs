@@ -551,7 +551,7 @@ public class ActLoginRewardPanel : MonoBehaviour
 			commonReward.item.Add(new ItemDrop
 			{
 				itemId = item_id,
-				type = (int)BoxRewardType.BOX_TYPE_ITEM,
+				type = (int)BoxRewardType.BOX_TABLE_SHIP_EQUIP,
 				num = item_num
 			});
 			break;

@@ -60,7 +60,7 @@ public class LoadingPanelV2 : MonoBehaviour
         JNDebugger.Debugger.Log(" LoadingPanelV2 Start");
         // No tip is picked when the previous state is start; desc keeps whatever text it already
         // had.
-        if (Singleton<GameStateManager>.Instance.preState != GameStateManager.LevelState.gamsStart)
+        if (Singleton<GameStateManager>.Instance.preState != GameStateManager.LevelState.none)
         {
             // Random.Range with int arguments excludes the upper bound, so tip ids run from 1 to
             // 17.

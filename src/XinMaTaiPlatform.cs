@@ -29,9 +29,10 @@ public class XinMaTaiPlatform : AndroidPlatform
     {
         wallet = 0,
         card = 1,
-        /// <summary>The store's in-app purchase, priced in dollars.</summary>
+        /// <summary>The store's in-app purchase (RENLEVELPay shows Google Pay for it).</summary>
         iapPay = 2,
-        Dollar = iapPay,
+        /// <summary>A purchase priced in dollars (reported to AppsFlyer in USD).</summary>
+        Dollar = 3,
     }
     public PayPlatform payPlatform;
     public PayType payType;
