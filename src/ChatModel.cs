@@ -39,11 +39,15 @@ public class ChatModel
 
     /// <summary>
     /// On entering the main scene the chat window opens on the world channel; the messages are
-    /// kept.
+    /// kept. The chat channel is linked once, so others' messages (2042) arrive from the start.
     /// </summary>
     public void Init()
     {
         curChat = ChatType.CHAT_WORLD;
+        if (!UnitySingleton<NetworkManager>.Instance.chat_channel_unit.linked)
+        {
+            UnitySingleton<NetworkManager>.Instance.LinkServer(NetType.chat);
+        }
     }
 
     public void EqueueNotReadyReadMsg(ChatUnit chat)

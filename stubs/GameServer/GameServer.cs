@@ -19,9 +19,13 @@ using com.torlebex.xxjn.proto;
 /// bytes after it, then int16 opcode, int32 0, int16 error code (big-endian) and the protobuf body.
 /// A reply's opcode is the request's + 2000; the heartbeat (999) gets none; a request it has no
 /// answer for gets error UNKNOWN_ERR and no body. Port 0 binds a free port (see PtPort etc.).
-/// By itself it answers the login (1), role info (10), the cache sync (15), rename (36) and the
+/// By itself it answers the login (1), role info (10), the cache sync (15), rename (17) and the
 /// heartbeat (999); a caller sets the answer to any other request code with Answer, and reads the
-/// requests it received, decoded, in received.
+/// requests it received, decoded, in received. An answer's cache pushes (2015) go before its reply,
+/// as the client's reply handlers read the pool they patch; its other pushes follow the reply.
+/// The chat socket (AppConst.chatPort), in the same framing: every connection speaks for the role;
+/// a chat message (41) gets 2041 and goes out as 2042 to the connections on its channel (world and
+/// guild: all; private: the named role's and the sender's). PushChat sends another role's message.
 /// </summary>
 public class GameServer
 {
@@ -32,6 +36,14 @@ public class GameServer
     public int ServerListPort { get; private set; }
 
     public int GamePort { get; private set; }
+
+    public int ChatPort { get; private set; }
+
+    /// <summary>The chat connections open now.</summary>
+    public int ChatConnections
+    {
+        get { lock (this) return chatters.Count; }
+    }
 
     /// <summary>The one role every account plays: its name, level, money, items and souls.</summary>
     public readonly RoleState role = new RoleState();
@@ -44,9 +56,12 @@ public class GameServer
 
     private readonly List<TcpClient> clients = new List<TcpClient>();
 
+    /// <summary>The open chat connections and the role each speaks for.</summary>
+    private readonly Dictionary<NetworkStream, long> chatters = new Dictionary<NetworkStream, long>();
+
     private readonly Dictionary<int, Func<Stream, ServerAnswer>> answers = new Dictionary<int, Func<Stream, ServerAnswer>>();
 
-    /// <summary>The requests received on the game socket, in order: their code and decoded message.</summary>
+    /// <summary>The requests received on the game and chat sockets, in order: their code and decoded message.</summary>
     public readonly List<(int code, object request)> received = new List<(int code, object request)>();
 
     /// <summary>
@@ -57,12 +72,7 @@ public class GameServer
     {
         lock (this)
         {
-            answers[code] = body =>
-            {
-                TRequest request = Read<TRequest>(body);
-                received.Add((code, request));
-                return answer(request);
-            };
+            answers[code] = body => answer(Take<TRequest>(code, body));
         }
     }
 
@@ -75,13 +85,14 @@ public class GameServer
         }
     }
 
-    public static GameServer Start(int ptPort = 2016, int serverListPort = 2017, int gamePort = 9001)
+    public static GameServer Start(int ptPort = 2016, int serverListPort = 2017, int gamePort = 9001, int chatPort = 9002)
     {
         GameServer server = new GameServer();
         server.PtPort = server.Listen(ptPort, c => server.ServeHttp(c, true));
         server.ServerListPort = server.Listen(serverListPort, c => server.ServeHttp(c, false));
-        server.GamePort = server.Listen(gamePort, server.ServeGame);
-        Log("listening on " + Host + ": platform " + server.PtPort + ", server list " + server.ServerListPort + ", game " + server.GamePort);
+        server.GamePort = server.Listen(gamePort, c => server.ServeGame(c, false));
+        server.ChatPort = server.Listen(chatPort, c => server.ServeGame(c, true));
+        Log("listening on " + Host + ": platform " + server.PtPort + ", server list " + server.ServerListPort + ", game " + server.GamePort + ", chat " + server.ChatPort);
         return server;
     }
 
@@ -209,13 +220,18 @@ public class GameServer
 
     // ---------------------------------------------------------------- game socket
 
-    private async System.Threading.Tasks.Task ServeGame(TcpClient client)
+    private async System.Threading.Tasks.Task ServeGame(TcpClient client, bool chat)
     {
         using (client)
         {
+            NetworkStream s = null;
             try
             {
-                NetworkStream s = client.GetStream();
+                s = client.GetStream();
+                if (chat)
+                {
+                    lock (this) chatters[s] = role.id;
+                }
                 byte[] length = new byte[4];
                 while (true)
                 {
@@ -223,15 +239,23 @@ public class GameServer
                     byte[] frame = new byte[BinaryPrimitives.ReadInt32BigEndian(length)];
                     await s.ReadExactlyAsync(frame);
                     int code = BinaryPrimitives.ReadInt16BigEndian(frame);
-                    List<Reply> replies;
+                    List<(NetworkStream to, Reply reply)> replies = new List<(NetworkStream, Reply)>();
                     lock (this)
                     {
-                        replies = Answer(code, new MemoryStream(frame, 8, frame.Length - 8));
+                        MemoryStream body = new MemoryStream(frame, 8, frame.Length - 8);
+                        if (chat)
+                        {
+                            AnswerChat(s, code, body, replies);
+                        }
+                        else
+                        {
+                            Answer(code, body).ForEach(r => replies.Add((s, r)));
+                        }
                     }
-                    foreach (Reply reply in replies)
+                    foreach (var (to, reply) in replies)
                     {
-                        Log("game " + code + " -> " + reply.code + (reply.error != 0 ? " error " + reply.error : ""));
-                        await s.WriteAsync(Frame(reply));
+                        Log((chat ? "chat " : "game ") + code + " -> " + reply.code + (reply.error != 0 ? " error " + reply.error : ""));
+                        Write(to, reply);
                     }
                 }
             }
@@ -239,7 +263,69 @@ public class GameServer
             {
                 // The client closed the connection.
             }
+            finally
+            {
+                lock (this) if (s != null) chatters.Remove(s);
+            }
         }
+    }
+
+    /// <summary>Writes one frame; frames to one connection from two of its peers' threads don't interleave.</summary>
+    private static void Write(NetworkStream to, Reply reply)
+    {
+        byte[] frame = Frame(reply);
+        try
+        {
+            lock (to) to.Write(frame, 0, frame.Length);
+        }
+        catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+        {
+            // That connection closed; its own thread ends it.
+        }
+    }
+
+    /// <summary>The chat request (41): 2041 to the sender, the message as 2042 to its channel.</summary>
+    private void AnswerChat(NetworkStream from, int code, Stream body, List<(NetworkStream, Reply)> replies)
+    {
+        if (code == Opcodes.REQUEST_CONNECT)
+        {
+            return;
+        }
+        if (code != Opcodes.REQUEST_CHATMSG)
+        {
+            replies.Add((from, Error(code, Errcode.UNKNOWN_ERR)));
+            return;
+        }
+        ChatRequest request = Take<ChatRequest>(code, body);
+        replies.Add((from, Ok(code, null)));
+        ChatUnit chat = new ChatUnit { fromRole = role.ChatRole(), message = request.message, type = request.type, toRole = request.toRole };
+        Chat(chat, from).ForEach(to => replies.Add((to, new Reply { code = Opcodes.NOTIFY_CHAT, body = chat })));
+    }
+
+    /// <summary>
+    /// The connections a message goes to (world and guild: all; private: the named role's and
+    /// the sender's), after stamping its time and, for a private one, whether the named role is
+    /// offline (toRoleOnline not 0: the sender's client shows that instead of the message).
+    /// </summary>
+    private List<NetworkStream> Chat(ChatUnit chat, NetworkStream from)
+    {
+        chat.tm = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        List<NetworkStream> to = new List<NetworkStream>(chatters.Keys);
+        if (chat.type == ChatType.CHAT_PRIVATE)
+        {
+            to = to.FindAll(c => chatters[c] == chat.toRole.rid);
+            chat.toRoleOnline = to.Count > 0 ? 0 : 1;
+            if (from != null && !to.Contains(from)) to.Add(from);
+        }
+        return to;
+    }
+
+    /// <summary>Another role's chat message, pushed (2042) to the connections on its channel.</summary>
+    public void PushChat(ChatUnit chat)
+    {
+        List<NetworkStream> to;
+        lock (this) to = Chat(chat, null);
+        to.ForEach(s => Write(s, new Reply { code = Opcodes.NOTIFY_CHAT, body = chat }));
     }
 
     private struct Reply
@@ -276,16 +362,23 @@ public class GameServer
 
     private static void Add(List<Reply> replies, int request, ServerAnswer answer)
     {
+        foreach (var push in answer.pushes.FindAll(p => p.code == Opcodes.RESPONSE_CACHE))
+        {
+            replies.Add(new Reply { code = push.code, body = push.body });
+        }
         replies.Add(new Reply { code = request + 2000, error = answer.error, body = answer.error != 0 ? null : answer.body });
-        foreach (var push in answer.pushes)
+        foreach (var push in answer.pushes.FindAll(p => p.code != Opcodes.RESPONSE_CACHE))
         {
             replies.Add(new Reply { code = push.code, body = push.body });
         }
     }
 
-    private static T Read<T>(Stream body)
+    /// <summary>Decodes a request's body and keeps it in received.</summary>
+    private T Take<T>(int code, Stream body)
     {
-        return ProtoBuf.Serializer.Deserialize<T>(body);
+        T request = ProtoBuf.Serializer.Deserialize<T>(body);
+        received.Add((code, request));
+        return request;
     }
 
     /// <summary>The replies to one request, built from the server's state.</summary>
@@ -298,7 +391,7 @@ public class GameServer
                 // The heartbeat has no reply.
                 break;
             case Opcodes.REQUEST_LOGIN_MSG:
-                LoginRequest login = Read<LoginRequest>(body);
+                LoginRequest login = Take<LoginRequest>(code, body);
                 if (login.token == null || !tokens.TryGetValue(login.token, out string user))
                 {
                     replies.Add(Error(code, Errcode.USER_NOT_EXSIT));
@@ -307,17 +400,16 @@ public class GameServer
                 replies.Add(Ok(code, role.LoginResponse(login.token, user)));
                 break;
             case Opcodes.REQUEST_ROLE_INFO:
-                RoleRequest roleRequest = Read<RoleRequest>(body);
+                RoleRequest roleRequest = Take<RoleRequest>(code, body);
                 replies.Add(roleRequest.rolerId == role.id ? Ok(code, role.RoleInfo()) : Error(code, Errcode.ROLE_NOT_EXSIT));
                 break;
             case Opcodes.REQUEST_CACHE:
-                replies.Add(Ok(code, role.CacheResponse(Read<CacheRequest>(body).type)));
+                replies.Add(Ok(code, role.CacheResponse(Take<CacheRequest>(code, body).type)));
                 break;
             case Opcodes.REQUEST_CHANGENAME:
-                role.name = Read<ChangeNameRequest>(body).nickname;
-                replies.Add(Ok(code, new ChangeNameResponse { result = 0 }));
-                // The new name reaches the client's DataPool as a cache change (optType 2).
-                replies.Add(Ok(Opcodes.REQUEST_CACHE, role.NameChange()));
+                Errcode refused = role.Rename(Take<ChangeNameRequest>(code, body).nickname, out CacheResponse change);
+                Add(replies, code, refused != 0 ? ServerAnswer.Refuse((int)refused)
+                    : ServerAnswer.Reply(new ChangeNameResponse { result = 0 }).Push(Opcodes.RESPONSE_CACHE, change));
                 break;
             default:
                 if (answers.TryGetValue(code, out Func<Stream, ServerAnswer> answer))

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the console program; it runs until Enter or Ctrl+C.
-//   dotnet run --project stubs/GameServer -- [--pt-port 2016] [--list-port 2017] [--game-port 9001]
+//   dotnet run --project stubs/GameServer -- [--pt-port 2016] [--list-port 2017] [--game-port 9001] [--chat-port 9002]
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -16,7 +16,8 @@ public static class Program
         GameServer server = GameServer.Start(
             opt.TryGetValue("pt-port", out var pt) ? int.Parse(pt) : 2016,
             opt.TryGetValue("list-port", out var list) ? int.Parse(list) : 2017,
-            opt.TryGetValue("game-port", out var game) ? int.Parse(game) : 9001);
+            opt.TryGetValue("game-port", out var game) ? int.Parse(game) : 9001,
+            opt.TryGetValue("chat-port", out var chat) ? int.Parse(chat) : 9002);
         var stop = new ManualResetEventSlim();
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
         // A closed stdin (a background run) is no Enter.

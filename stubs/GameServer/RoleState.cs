@@ -28,6 +28,20 @@ public class RoleState
 
     public int energy = 60;
 
+    /// <summary>Buys of gold and of energy left today: cfg_vip's gold_buy_num and energy_buy_num at VIP 0.</summary>
+    public int goldBuyNum = 3, energyBuyNum = 3;
+
+    /// <summary>Renames done; SetNamePanel counts a rename free while it is 2 or less.</summary>
+    public int changeNames = 0;
+
+    /// <summary>The diamonds a rename costs once it is not free: cfg_const_client id 85, the sum SetNamePanel checks.</summary>
+    public int renameCost = 100;
+
+    /// <summary>The login reward: the rows of Data/cfg_login_reward.txt received, and the login days.</summary>
+    public readonly List<int> loginRewardReceived = new List<int>();
+
+    public int loginDays = 1;
+
     public readonly List<CacheItem> items = new List<CacheItem>
     {
         new CacheItem { id = 1, itemId = 1001, num = 1, level = 1 },
@@ -37,12 +51,22 @@ public class RoleState
 
     public readonly List<CacheSoul> souls = new List<CacheSoul>
     {
-        new CacheSoul { id = 101, soulId = 101, level = 1, quality = 2 },
-        new CacheSoul { id = 102, soulId = 102, level = 1, quality = 2 },
+        new CacheSoul { id = 101, soulId = 101, level = 1, quality = 2, equips = "0,0,0,0,0,0" },
+        new CacheSoul { id = 102, soulId = 102, level = 1, quality = 2, equips = "0,0,0,0,0,0" },
     };
 
-    /// <summary>The role's mothership, a row of Data/cfg_ship.txt.</summary>
+    /// <summary>
+    /// The role's mothership, a row of Data/cfg_ship.txt, with empty slots: 8 equipment slots and 4
+    /// skill slots (cfg_ship_const), of which level 1 unlocks the first (cfg_ship_unlock).
+    /// </summary>
     public readonly CacheShip ship = new CacheShip { id = 1, shipId = 1, level = 1, durable = 100, onBattle = 1 };
+
+    public RoleState()
+    {
+        ship.equipId.AddRange(new long[8]);
+        ship.skillFieldUnlock.AddRange(new[] { 1, 0, 0, 0 });
+        ship.skillId.AddRange(new long[4]);
+    }
 
     /// <summary>The login reply (2001): the account and its role list.</summary>
     public LoginResponse LoginResponse(string token, string user)
@@ -70,7 +94,13 @@ public class RoleState
             response.cache.Add(new CacheUnit
             {
                 optType = 1,
-                roler = new CacheRoler { nickname = name, level = level, exp = exp, gold = gold, diamond = diamond, energy = energy },
+                roler = new CacheRoler
+                {
+                    nickname = name, level = level, exp = exp, gold = gold, diamond = diamond, energy = energy,
+                    goldBuyNum = goldBuyNum, energyBuyNum = energyBuyNum, change_names = changeNames,
+                    exchange_code_is_open = new ExchangeCodeState { exchange_code_state = true },
+                    login_reward_can_receive_id = loginRewardReceived.Count + 1,
+                },
             });
             items.ForEach(item => response.cache.Add(new CacheUnit { optType = 1, item = item }));
             souls.ForEach(soul => response.cache.Add(new CacheUnit { optType = 1, soul = soul }));
@@ -79,11 +109,40 @@ public class RoleState
         return response;
     }
 
-    /// <summary>The change of the role's name, pushed as a cache reply that patches it (optType 2).</summary>
-    public CacheResponse NameChange()
+    /// <summary>
+    /// A rename (17): an empty name is refused; the renames SetNamePanel counts free (change_names
+    /// 2 or less) cost nothing, the others cost renameCost diamonds and are refused when the role
+    /// has fewer. Gives the error, or 0 and the cache change (optType 2) of name, count and diamonds.
+    /// </summary>
+    public Errcode Rename(string nickname, out CacheResponse change)
     {
-        CacheResponse response = new CacheResponse { tm = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
-        response.cache.Add(new CacheUnit { optType = 2, roler = new CacheRoler { nickname = name } });
-        return response;
+        change = null;
+        int cost = changeNames > 2 ? renameCost : 0;
+        if (string.IsNullOrWhiteSpace(nickname))
+        {
+            return Errcode.ROLE_NICKNAME_ILLEGAL;
+        }
+        if (diamond < cost)
+        {
+            return Errcode.ROLE_DIAMOND_NOT_ENOUGH;
+        }
+        name = nickname;
+        changeNames++;
+        diamond -= cost;
+        change = new CacheResponse { tm = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+        change.cache.Add(new CacheUnit { optType = 2, roler = new CacheRoler { nickname = name, change_names = changeNames, diamond = diamond } });
+        return 0;
+    }
+
+    /// <summary>The login reward's state (reply 2359): the ids received, as the JSON array the client parses.</summary>
+    public GetLoginRewardInfoResponse LoginRewardInfo()
+    {
+        return new GetLoginRewardInfoResponse { received_ids = "[" + string.Join(",", loginRewardReceived) + "]", state = 1, login_day = loginDays };
+    }
+
+    /// <summary>The role as a chat message names it: name, server and id.</summary>
+    public ChatRole ChatRole()
+    {
+        return new ChatRole { name = name, region = serverId, rid = id };
     }
 }

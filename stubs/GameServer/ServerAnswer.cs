@@ -4,8 +4,9 @@ using com.torlebex.xxjn.proto;
 
 /// <summary>
 /// The reply to one request (its code + 2000): the reply message, or an error code in its header
-/// and no body; then the messages the server pushes after it, each with its own code, such as the
-/// cache changes (2015) that the client's DataPool applies.
+/// and no body; and the messages the server pushes with it, each with its own code: the cache
+/// changes (2015) that the client's DataPool applies go just before the reply, as the client's
+/// reply handlers read what they patch; the others (2042, 2180 ...) follow the reply.
 /// </summary>
 public class ServerAnswer
 {

@@ -2,9 +2,10 @@
 // that the start scene would hold (a GameObject with JNDebugger.DebugManager and GameMain), points the
 // resources folder, persistentDataPath and the servers' address at its settings, and runs frames on the
 // engine stand-in until a frame count is reached or the game calls Application.Quit.
-//   dotnet run --project stubs/Player -- [--frames N] [--server 127.0.0.1] [--resources DIR] [--data DIR]
+//   dotnet run --project stubs/Player -- [--frames N] [--server 127.0.0.1] [--chat-port 9002] [--resources DIR] [--data DIR]
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 public static class Program
@@ -19,9 +20,12 @@ public static class Program
         string server = opt.TryGetValue("server", out var s) ? s : "127.0.0.1";
         int frames = opt.TryGetValue("frames", out var f) ? int.Parse(f) : 900;
         if (opt.TryGetValue("resources", out var r)) EngineLoop.ResourcesFolder = r;
-        if (opt.TryGetValue("data", out var d)) EngineLoop.PersistentDataPath = d;
+        // A fresh folder per run unless --data: a saved roleData would set the servers' address.
+        EngineLoop.PersistentDataPath = opt.TryGetValue("data", out var d) ? d : Directory.CreateTempSubdirectory("player-").FullName;
 
         Start(server);
+        // The chat server's port, which the game leaves unset (the server stand-in's --chat-port).
+        AppConst.chatPort = opt.TryGetValue("chat-port", out var c) ? int.Parse(c) : 9002;
         string state = null, level = null;
         for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
         {

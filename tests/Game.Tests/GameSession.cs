@@ -38,7 +38,7 @@ public sealed class GameSession : IDisposable
         GameMain.Instance = null;
         dataFolder = Path.Combine(Path.GetTempPath(), "game-session-" + Guid.NewGuid().ToString("N"));
         EngineLoop.PersistentDataPath = dataFolder;
-        server = GameServer.Start(0, 0, 0);
+        server = GameServer.Start(0, 0, 0, 0);
         server.AddAccount("tester", "secret");
         Application.logMessageReceived += OnLog;
     }
@@ -69,6 +69,7 @@ public sealed class GameSession : IDisposable
         Player::Program.Start("127.0.0.1");
         AppConst.ptPort = server.PtPort;
         AppConst.ptServerListPort = server.ServerListPort;
+        AppConst.chatPort = server.ChatPort;
         RunFramesUntil(() => State() == GameStateManager.LevelState.resourceUpdate.ToString(), "resourceUpdate");
         return this;
     }
