@@ -4,6 +4,9 @@
 /// </summary>
 public static class Const
 {
+    /// <summary>Const table id of the level that opens the mothership's auto mode.</summary>
+    public const int MOTHERSHIP_AUTO = ConstForClient.BATTLE_AUTO_OPEN_LEVEL;
+
     /// <summary>
     /// BattleExp.type: the role's experience or a soul's. The code gives no numbers; 0 (a type
     /// left unset) is neither.

@@ -65,7 +65,7 @@ namespace com.lorlatra.battlemodule
         /// </summary>
         public void ShowOrHideTips()
         {
-            if (Singleton<DataPool>.Instance.roleModel.level >= GameTools.GetConstForClientValue(ConstForClient.BATTLE_AUTO_OPEN_LEVEL))
+            if (Singleton<DataPool>.Instance.roleModel.level >= GameTools.GetConstForClientValue((int)Const_For_Client.AUTO_PLAY_LEVEL))
             {
                 tipsLabel.gameObject.SetActive(false);
                 return;
@@ -150,10 +150,10 @@ namespace com.lorlatra.battlemodule
 
         public void SwitchBtnClick(GameObject btn)
         {
-            CfgConstVo data = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.BATTLE_AUTO_OPEN_LEVEL);
+            CfgConstVo data = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo((int)Const.MOTHERSHIP_AUTO);
 
-	        // The level gate here reads roleInfo.level against BATTLE_AUTO_OPEN_LEVEL.
-	        // ShowOrHideTips reads the level from roleModel instead.
+	        // The level gate here reads roleInfo.level against Const.MOTHERSHIP_AUTO.
+	        // ShowOrHideTips uses a different level source and constant.
 	        if(GameMain.Instance.dataPool.roleInfo.level < data.value)
 	        {
 		        Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetReplaceStriing(GameTools.GetErrCodeText((int)Error_code.OPEN_MOTHER_SHIP_AUTO),
@@ -207,7 +207,7 @@ namespace com.lorlatra.battlemodule
             basePanel.btns[0].GetComponent<selectManager>().SetStar((int)motherShipData.curMotherShipMode);
 
             var info =
-                GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.BATTLE_AUTO_OPEN_LEVEL);
+                GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo((int) Const.MOTHERSHIP_AUTO);
             
             // In arena battles the switch's collider is turned off and overlay view[0] is shown.
             if (GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType == com.torlebex.xxjn.proto.BattleType.BATTLE_ARENA)//竞技场
