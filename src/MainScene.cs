@@ -72,7 +72,7 @@ public class MainScene : BaseScene
             sceneObj = this
         });
         //WEALPANEL
-        this.panels.Add(PANEL_ID.WEALPANEL_QianDao, new PanelUnit
+        this.panels.Add(PANEL_ID.WEALPANEL_QianDao, new QianDaoPanel
         {
             panelId = PANEL_ID.WEALPANEL_QianDao,
             mResPath = UI.WEALPANEL_QianDao,
@@ -90,7 +90,7 @@ public class MainScene : BaseScene
             sceneObj = this
         });
         // Fund panels have their own classes: JiJinPanel here and JiJinBuyPanel for the purchase
-        // popup. The daily sign-in panel above is a plain PanelUnit.
+        // popup.
         this.panels.Add(PANEL_ID.WEALPANEL_JiJin, new JiJinPanel
         {
             panelId = PANEL_ID.WEALPANEL_JiJin,

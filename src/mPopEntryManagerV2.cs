@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Battle popups (damage numbers, crit, dodge, immunity...): each AddEntry shows one popup at a
-/// world position for entryLifeTime seconds.
+/// Battle popups (damage numbers, crit, dodge, immunity...): each AddEntry records one popup (its
+/// world position, facing, type and number) in entries, where it stays for entryLifeTime seconds;
+/// nothing here draws it.
 /// </summary>
 public class mPopEntryManagerV2 : UnityNormalSingleton<mPopEntryManagerV2>
 {

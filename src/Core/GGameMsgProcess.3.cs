@@ -393,8 +393,9 @@ namespace Core
             byte[] buff = (byte[])arg;
             Stream stream = new MemoryStream(buff);
 
-            // The response is decoded and nothing else is done with it.
             SignInResponse res = Serializer.Deserialize<SignInResponse>(stream);
+            // The sign-in panel, the only sender of 130, shows what the chosen day gave.
+            (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.WEALPANEL_QianDao] as QianDaoPanel).OnSignIn();
         }
         public void OnResposeRechargeSuccess(object arg)
         {
