@@ -50,11 +50,12 @@ public class SignInAndFundTests
         day.indexDay = (int)second[2];
         day.OnBtnClick(day.gameObject);
         panel.OnBtnClick(new GameObject("qiandaoB"));
-        GameSession.RunFramesUntil(() => game.pool.roleModel.signIned, "the sign-in's cache");
+        var rewardPanel = (Vip_QianDaoPanel)scene.panels[PANEL_ID.WEALPANEL_VipQianDao];
+        GameSession.RunFramesUntil(() => rewardPanel.reward != null, "the sign-in's reply");
 
         Assert.Equal(2, game.server.Received<SignInRequest>(130).type);
+        Assert.True(game.pool.roleModel.signIned);
         Assert.Equal(2, game.pool.roleModel.signInDays);
-        var rewardPanel = (Vip_QianDaoPanel)scene.panels[PANEL_ID.WEALPANEL_VipQianDao];
         Assert.Same(day.model.reward, rewardPanel.reward);
         Assert.Equal(day.model.cfgSign.vip_lv, rewardPanel.needVipLevel);
         Assert.Equal(QianDao_HuoDeState.signNoVip, rewardPanel.state);
