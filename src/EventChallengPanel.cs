@@ -253,7 +253,7 @@ public class EventChallengPanel : PanelUnit {
 		for (int i = 0; i < Singleton<EventModel>.Instance.units.Count && i < SystemDataContant.curChapterEventsLimit; i ++)
 		{
 			var item = mRoot.transform.Find("bg/Levels/" + i).GetComponent<EventItem>();
-			if(item) { item.InitModel(Singleton<EventModel>.Instance.units[i]);}
+			if(item) { item.InitModel(new object[] { Singleton<EventModel>.Instance.units[i] });}
 		}
 	}
 

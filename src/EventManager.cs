@@ -15,11 +15,6 @@ public class EventManager
         listeners[id] = cur + listener;
     }
 
-    public void AddListener(EventID_Info id, CallBackFunctionWithObject listener)
-    {
-        AddListener((int)id, listener);
-    }
-
     public void RemoveListener(int id, CallBackFunctionWithObject listener)
     {
         CallBackFunctionWithObject cur;
@@ -35,11 +30,6 @@ public class EventManager
                 listeners[id] = cur;
             }
         }
-    }
-
-    public void RemoveListener(EventID_Info id, CallBackFunctionWithObject listener)
-    {
-        RemoveListener((int)id, listener);
     }
 
     public void RemoveAllListener()

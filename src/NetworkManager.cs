@@ -18,8 +18,9 @@ using com.torlebex.xxjn.proto;
 /// and Update hands them on the main thread to LoginNetLogicHandler or ChatNetLogicHandler.
 /// Login handshake: on connect the login request (1) with the platform token; on 2001 the reply
 /// becomes dataPool.loginVo and the role list is shown; on 2010 the account (a Roler) becomes
-/// dataPool.acountInfo, and the cache requests (15), one per CacheDataType, are queued in
-/// dataPool.cachePackerVec and the first is sent (DataPool.handleCache sends the rest).
+/// dataPool.acountInfo (its id dataPool.roleId), and the cache requests (15), one per
+/// CacheDataType, are queued in dataPool.cachePackerVec and the first is sent (DataPool.handleCache
+/// sends the rest). On a new connection the login goes out before what was sent without one.
 /// </summary>
 public class NetworkManager : UnitySingleton<NetworkManager>
 {
@@ -139,12 +140,15 @@ public class NetworkManager : UnitySingleton<NetworkManager>
             switch ((ConstServer)(int)evt[0])
             {
                 case ConstServer.CONNECT_SUCCESS:
+                    LoginMsg login = null;
                     if (unit.netType == NetType.login)
                     {
-                        LoginMsg login = new LoginMsg();
+                        login = new LoginMsg();
                         login.data.token = Singleton<RoleModel>.Instance.token;
-                        SendMessage(NetType.login, login);
+                        unit.preCode = login.pktType;
+                        isWaiting = true;
                     }
+                    unit.Open((NetworkStream)((object[])evt[1])[1], login);
                     break;
                 case ConstServer.CONNECT_LOST:
                     GameMain.Instance.evt.CallEvent(NotiConst.NetError, unit.netType);
@@ -181,6 +185,7 @@ public class NetworkManager : UnitySingleton<NetworkManager>
         else if (pktType == Opcodes.RESPONSE_ROLE_INFO)
         {
             pool.acountInfo = Parse<Roler>(body);
+            pool.roleId = pool.acountInfo.rolerId;
             pool.cachePackerVec.Clear();
             foreach (CacheDataType type in Enum.GetValues(typeof(CacheDataType)))
             {
@@ -289,6 +294,26 @@ public class NetworkManager : UnitySingleton<NetworkManager>
             }
         }
 
+        /// <summary>
+        /// On the main thread, once connected: first (the login, on the login channel) goes out
+        /// before what was sent while there was no connection.
+        /// </summary>
+        public void Open(NetworkStream s, BasePacket first)
+        {
+            List<byte[]> queued;
+            lock (pending)
+            {
+                queued = new List<byte[]>(pending);
+                pending.Clear();
+                stream = s;
+            }
+            if (first != null)
+            {
+                Send(first);
+            }
+            queued.ForEach(Write);
+        }
+
         /// <summary>Writes the packet as one frame, or keeps it until the connection opens.</summary>
         public void Send(BasePacket pkt)
         {
@@ -297,6 +322,11 @@ public class NetworkManager : UnitySingleton<NetworkManager>
             byte[] frame = new byte[serializer.sendBuff.Length + 4];
             ByteCode.putInt(frame, serializer.sendBuff.Length, 0);
             ByteCode.copyByte(serializer.sendBuff, 0, frame, 4, serializer.sendBuff.Length);
+            Write(frame);
+        }
+
+        private void Write(byte[] frame)
+        {
             lock (pending)
             {
                 if (stream == null)
@@ -311,7 +341,7 @@ public class NetworkManager : UnitySingleton<NetworkManager>
                 catch (Exception e)
                 {
                     // The reading thread reports the broken connection.
-                    Debugger.LogWarning(netType + " send " + pkt.pktType + " failed: " + e.Message);
+                    Debugger.LogWarning(netType + " send failed: " + e.Message);
                 }
             }
         }
@@ -328,14 +358,8 @@ public class NetworkManager : UnitySingleton<NetworkManager>
                     {
                         return;
                     }
-                    stream = s;
-                    foreach (byte[] frame in pending)
-                    {
-                        s.Write(frame, 0, frame.Length);
-                    }
-                    pending.Clear();
                 }
-                AddEvent((int)ConstServer.CONNECT_SUCCESS, new object[] { netType });
+                AddEvent((int)ConstServer.CONNECT_SUCCESS, new object[] { netType, s });
                 byte[] length = new byte[4];
                 while (true)
                 {

@@ -1,7 +1,7 @@
 /// <summary>
-/// Messenger event sent when a game server has been chosen in the server list.
+/// Messenger event sent when a game server has been chosen in the server list (LoginCtrl).
 /// </summary>
 public static class Protocal
 {
-    public const string GS_SELECT_SEVER = "GS_SELECT_SEVER";
+    public const int GS_SELECT_SEVER = NotiConst.gameState_select_loginServer;
 }

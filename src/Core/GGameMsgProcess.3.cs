@@ -261,6 +261,14 @@ namespace Core
             //累计充值送好礼
             GameMain.Instance.evt.AddListener(2375, OnResponseGetActRechargeCumulativeServer);
             #endregion
+            GameMain.Instance.evt.AddListener(Opcodes.SocketMsgError, OnResponseSocketMsgError);
+        }
+        /// <summary>
+        /// A refused request (an error code in the reply's header) shows the code's text.
+        /// </summary>
+        private void OnResponseSocketMsgError(object param)
+        {
+            Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText((int)param));
         }
         private void OnResponseExchangeCodeState(object param)
         {

@@ -741,6 +741,7 @@ namespace com.lorlatra.battlemodule
         //分类添加监听
         public void ListenAtkResponse()
         {
+            GameMain.Instance.evt.AddListener(Opcodes.SocketMsgError, Response_Atk_ErrorHandler);
             // Each battle type has its own reply code; this mapping must match the one in
             // RemoveListenAtkResponse.
             switch (readyFightModel.battleType)
@@ -769,6 +770,7 @@ namespace com.lorlatra.battlemodule
 
         public void RemoveListenAtkResponse()
         {
+            GameMain.Instance.evt.RemoveListener(Opcodes.SocketMsgError, Response_Atk_ErrorHandler);
             switch (readyFightModel.battleType)
             {
                 case BattleType.BATTLE_ECTYPE:
