@@ -1,7 +1,7 @@
 /// <summary>
 /// Id of the "level required" text of the stages in cfg_errcode (GameTools.GetErrCodeText).
-/// The code names these rows but gives no numbers: the numbers below are placeholders in a range
-/// the table leaves free (an id with no row reads as empty text) and are to be set to the rows' ids.
+/// The code names these rows but gives no numbers: the rows are at the numbers below, in a range
+/// the table's other rows leave free.
 /// </summary>
 public enum CommandId
 {

@@ -1,0 +1,88 @@
+using System.Linq;
+using com.torlebex.xxjn.proto;
+using Core;
+using Xunit;
+
+public class ActivityTests
+{
+    static CacheUnit Gold(RoleState role, int add)
+    {
+        role.gold += add;
+        return new CacheUnit { optType = 2, roler = new CacheRoler { gold = role.gold } };
+    }
+
+    [Fact]
+    public void OnlineGiftSevenDaysAndLoginRewardAreTakenFromTheServersState()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var role = game.server.role;
+        var tables = Singleton<StaticDataPool>.Instance;
+        int tier = 1, received = 0;
+        game.server.Answer<RecOnlineGiftRequest>(Opcodes.REQUEST_ONLINE_GIFT, req => ServerAnswer.Reply(new RecOnlineGiftResponse())
+            .Cache(Gold(role, tables.config_Online_Gift_pool.GetStateDataVoById(tier++).gold),
+                new CacheUnit { optType = 2, roler = new CacheRoler { onlineId = tier, onlineLeftSecs = 600 } }));
+        game.server.Answer<GetSevenLandRewardRequest>(Opcodes.REQUEST_GETSEVENLANDREWARD, req => ServerAnswer.Reply(
+            new GetSevenLandRewardResponse { land_days = 2, role_buy = { new RoleBuy { entry_id = 2 }, new RoleBuy { entry_id = 1 } } }));
+        game.server.Answer<SevenLandRewardRequest>(Opcodes.REQUEST_SEVENLANDREWARD, req => ServerAnswer.Reply(new SevenLandRewardResponse())
+            .Cache(Gold(role, tables.config_Seven_Days_pool.GetStateDataVoById((int)req.entry_id).gold)));
+        game.server.Answer<GetLoginRewardInfoRequest>(Opcodes.REQUEST_GET_LOGIN_REWARD_INFO, req => ServerAnswer.Reply(
+            new GetLoginRewardInfoResponse { received_ids = "[]", state = 1, login_day = 2 }));
+        game.server.Answer<ReceiveLoginRewardRequest>(Opcodes.REQUEST_RECEIVE_LOGIN_REWARD, req =>
+            ServerAnswer.Reply(new ReceiveLoginRewardResponse { reward_id = req.reward_id }).Cache(Gold(role, 2000)));
+        GGameMsgProcess msg = GGameMsgProcess.GetInstance();
+
+        // Online gift: the tier's gold, then the next tier and its wait.
+        msg.SendOnlineGift();
+        GameSession.RunFramesUntil(() => game.pool.roleModel.onlineId == 2, "the next online tier");
+        Assert.Equal(600, game.pool.roleModel.onlineLeftSecs);
+        Assert.Equal(role.gold, game.pool.roleModel.gold);
+
+        // Seven days: the bought list by entry id and the days; day 1's row is taken.
+        msg.SendGetSevenLandReward();
+        GameSession.RunFramesUntil(() => game.pool.sevenLandRewardModel.landDays == 2, "the seven days");
+        Assert.Equal(new long[] { 1, 2 }, game.pool.sevenLandRewardModel.listSevenLandReward.Select(b => b.entry_id));
+        int gold = role.gold + tables.config_Seven_Days_pool.GetStateDataVoById(1).gold;
+        msg.SendSevenLandReward(1);
+        GameSession.RunFramesUntil(() => game.pool.roleModel.gold == gold, "day 1's gold");
+        Assert.Equal(1, game.server.Received<SevenLandRewardRequest>(Opcodes.REQUEST_SEVENLANDREWARD).entry_id);
+
+        // Login reward: the screen asks for the row of the day shown (day 2).
+        msg.SendGetLoginRewardInfo();
+        var model = Singleton<ActivityGameModel>.Instance;
+        GameSession.RunFramesUntil(() => model.loginDaysLoginReward == 2, "the login reward info");
+        int id = tables.configLoginRewardPool.GetLoginRewardVoByDay(2).id;
+        gold = role.gold + 2000;
+        msg.SendReceiveLoginReward(id);
+        GameSession.RunFramesUntil(() => model.listReceivedIdLoginReward.Count == 1, "the login reward");
+        Assert.Equal(id, game.server.Received<ReceiveLoginRewardRequest>(Opcodes.REQUEST_RECEIVE_LOGIN_REWARD).reward_id);
+        Assert.Equal(new[] { id }, model.listReceivedIdLoginReward);
+        GameSession.RunFramesUntil(() => game.pool.roleModel.gold == gold, "the login reward's gold");
+    }
+
+    [Fact]
+    public void CarnivalAsksForTheTitlesStateAndTakesARowsRewardWhichClearsItsRedDot()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var role = game.server.role;
+        var rows = Singleton<StaticDataPool>.Instance.config_carnival_role_level_Pool;
+        long dot = 1L << ((int)RubyType.CARNIVAL_ROLE_LEVEL - 1);
+        game.server.Answer<CarnivalRoleLevelRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL, req => ServerAnswer.Reply(
+            new CarnivalRoleLevelResponse { role_lv = role.level }).Cache(new CacheUnit { optType = 2, reddot = new CacheReddot { type = dot } }));
+        game.server.Answer<CarnivalRoleLevelRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL_REWARD, req => ServerAnswer.Reply(
+            new CarnivalRoleLevelRewardResponse()).Cache(Gold(role, rows.GetStaticDataVoById(req.id).gold),
+                new CacheUnit { optType = 2, reddot = new CacheReddot { type = 0 } }));
+
+        // The title "role level" (carnival 1, title 1) asks for its state.
+        GGameMsgProcess.GetInstance().SendCarnivalAll(ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_RoleLevel);
+        GameSession.RunFramesUntil(() => GameTools.GetRubyView(RubyType.CARNIVAL_ROLE_LEVEL), "the title's red dot");
+
+        // A row's button sends its table id.
+        int gold = role.gold + rows._datapool[0].gold;
+        GGameMsgProcess.GetInstance().Send_Get_Carnival_Role_Level_Reward_Packet(rows._datapool[0].id);
+        GameSession.RunFramesUntil(() => !GameTools.GetRubyView(RubyType.CARNIVAL_ROLE_LEVEL), "the reward");
+        Assert.Equal(rows._datapool[0].id, game.server.Received<CarnivalRoleLevelRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL_REWARD).id);
+        GameSession.RunFramesUntil(() => game.pool.roleModel.gold == gold, "the row's gold");
+    }
+}
