@@ -4,6 +4,7 @@ using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -255,7 +256,11 @@ public class GameServer
                     foreach (var (to, reply) in replies)
                     {
                         Log((chat ? "chat " : "game ") + code + " -> " + reply.code + (reply.error != 0 ? " error " + reply.error : ""));
-                        Write(to, reply);
+                    }
+                    // One write a connection: a reply and its cache push arrive together.
+                    foreach (var to in replies.Select(r => r.to).Distinct())
+                    {
+                        Write(to, replies.Where(r => r.to == to).SelectMany(r => Frame(r.reply)).ToArray());
                     }
                 }
             }
@@ -270,10 +275,9 @@ public class GameServer
         }
     }
 
-    /// <summary>Writes one frame; frames to one connection from two of its peers' threads don't interleave.</summary>
-    private static void Write(NetworkStream to, Reply reply)
+    /// <summary>Writes frames; frames to one connection from two of its peers' threads don't interleave.</summary>
+    private static void Write(NetworkStream to, byte[] frame)
     {
-        byte[] frame = Frame(reply);
         try
         {
             lock (to) to.Write(frame, 0, frame.Length);
@@ -325,7 +329,7 @@ public class GameServer
     {
         List<NetworkStream> to;
         lock (this) to = Chat(chat, null);
-        to.ForEach(s => Write(s, new Reply { code = Opcodes.NOTIFY_CHAT, body = chat }));
+        to.ForEach(s => Write(s, Frame(new Reply { code = Opcodes.NOTIFY_CHAT, body = chat })));
     }
 
     private struct Reply
