@@ -41,7 +41,8 @@ public class FightTests
     // (its queued art loads left out), the fight scene's data pool, the managers that
     // CurLevelManager.mStart starts (its ready state shows SelectHeroPanel, a prefab), the battle as
     // SelectHeroPanel.Response_Atk_Handler takes it, and the scene that StartShipFight switches to.
-    // Each army's hero model is a prefab carrying HeroControl: a blank object with it stands in.
+    // Each army's hero model is a prefab carrying HeroControl: a blank object with it stands in,
+    // placed as SpawnHeroControl places it and started as ArmyControlV2.Init starts it.
     static GlobalShareFightData StartFight(GameSession game, Battle battle)
     {
         new fightStart_loadRes_manager(new List<CallbackArg>(), new List<object[]>()).mStart();
@@ -66,21 +67,23 @@ public class FightTests
                 new GameObject("hpChangeSpawnPos").transform.parent = model.transform;
                 HeroControl hero = model.AddComponent<HeroControl>();
                 hero.armyControlV2 = army;
-                hero.heroData = (left ? data.leftHeros : data.rightHeros)[armyData.index];
-                hero.heroData.owner = hero;
-                hero.fsm = new FsmMgr();
-                hero.fsm.AddInitState(new NoneState(NormalControlStateID.attackState.ToString()));
-                hero.fsm.AddState(new NoneState(NormalControlStateID.deadState.ToString()));
                 army.heroControl = hero;
                 army.nomalControlList.Add(hero);
+                HeroData heroData = (left ? data.leftHeros : data.rightHeros)[armyData.index];
+                hero.Init(army, heroData);
+                heroData.owner = hero;
             }
         }
         ArmyManager.Current.SpawnShip(new[] { data.leftMotherShip, data.rightMotherShip });
         mDataPool.Instance.SwitchState(CurDataPoolState.fight);
         ArmyManager.Current.StartShipLogic();
         ArmyManager.Current.CanDirverArmy = true;
-        // The level's states from ready on show the fight's panels: its state machine stays empty.
-        Singleton<CurLevelStateManagerV2>.Instance.fsm = new FsmMgr();
+        // The level's ready and shipFight states show SelectHeroPanel and the fight panels (prefabs),
+        // and its fight state spawns the armies from their models: the machine starts in a fight
+        // state whose entry is the set-up above.
+        var level = Singleton<CurLevelStateManagerV2>.Instance.fsm = new FsmMgr();
+        level.AddInitState(new NoneState(CurLevelState.fight.ToString()));
+        level.AddState(new CurLevelEndState { stateName = CurLevelState.end.ToString() });
         CurLevelManager.current.start = true;
         return data;
     }
@@ -155,19 +158,53 @@ public class FightTests
     }
 
     [Fact]
-    public void AFightWhoseLineUpHasLessHpLeftIsLost()
+    public void TheTimeLimitEndsTheFightAndALineUpWithLessHpLeftLoses()
     {
         using var game = new GameSession();
         GlobalShareFightData fight = FightOfTheAttackReply(game, mlevel.easy);
         game.server.Answer<BattleFinishRequest>(Opcodes.Request_BattleFinish, req => Finish(game, req));
-        GameSession.RunFramesUntil(() => fight.leftHeros.Values.All(h => h.curhp < h.hpLimit), "the enemy ship's skill");
+        // The carrier result popup (CarrierBattleResultsPanel, a prefab) hands the fight on to the
+        // fight panel's ShowPlayFight, which runs without the panel's prefab and starts the time limit.
+        float start = Time.time;
+        ((FightControlPanel)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.FightControlPanel]).ShowPlayFight();
+        GameSession.RunFramesUntil(() => CurLevelManager.current.curLevelState == CurLevelState.end, "the fight's end");
+        Assert.Equal(CurLevelManager.ToEndSource.timeOut, CurLevelManager.current.curToEndSource);
+        Assert.True(Time.time - start >= fight.fightTimeLimit);
+        Assert.All(fight.leftHeros.Values, h => Assert.True(h.curhp < h.hpLimit));
 
-        Singleton<SceneMgr>.Instance.SwitchingScene(SceneId.EndScene);
+        // The end state's scene reports the fight, which the server decides.
         var end = (EndScene)Singleton<SceneMgr>.Instance.current;
         GameSession.RunFramesUntil(() => end.vo != null, "the result reply");
         Assert.False(end.isWin);
         Assert.Contains(end.panels[PANEL_ID.LosePanel], GameTools.listOpenPanels);
         Assert.DoesNotContain(end.panels[PANEL_ID.WinPanel], GameTools.listOpenPanels);
+    }
+
+    [Fact]
+    public void AnAttackingHeroUsesItsFirstActiveSkillOnTheNearestEnemyAndPausesTheFightForItsPortrait()
+    {
+        using var game = new GameSession();
+        GlobalShareFightData fight = FightOfTheAttackReply(game, mlevel.normal);
+        var hero = (HeroControl)fight.leftHeros.Values.Single().owner;
+        // An army's attack puts its units in their attack state (SkillManager.SetAttackFunc); the
+        // attack sub-state comes from the map's attack nodes and the model's clips (prefabs), so the
+        // hero's attack step is run here, on its first attack timer.
+        hero.SwitchState(NormalControlStateID.attackState);
+        var attack = (AttackHeroStateV4)hero.fsm.curState;
+        attack.OnAttack();
+
+        Assert.Equal(AttackSubState.useSkill, attack.curAttackSubState);
+        Assert.Same(hero.heroData.skills.First(s => s.activeType == (int)ActiveType.active), attack.skillData);
+        Assert.IsType<anim_Skill>(attack.curUseSkill);
+        Assert.Same(fight.rightHeros.Values.Select(h => h.owner).OrderBy(u => Vector3.Distance(u.transform.position, hero.transform.position)).First(), attack.curUseSkill.mainGoal);
+        // The skill waits for the hero's portrait (LiHuiSpawnMgr's prefab), whose end would start the
+        // skill's clip and cooldown; meanwhile the fight is paused: the enemy ship holds its skill.
+        EngineLoop.RunFrames(300);
+        Assert.True(CurLevelManager.current.isStop);
+        Assert.Equal(AttackSubState.useSkill, attack.curAttackSubState);
+        Assert.False(attack.curUseSkill.IsFinish);
+        Assert.False(attack.skillData.isCD);
+        Assert.All(fight.leftHeros.Values, h => Assert.Equal(h.hpLimit, h.curhp));
     }
 
     [Fact]
