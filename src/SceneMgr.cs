@@ -171,7 +171,12 @@ public class SceneMgr : Singleton<SceneMgr>
     public void CreateCommandPanel(CommonReward reward, Callback onClose = null)
     {
         GameObject go = AddPopup(UI.systemCommonPanelPath + "/" + UI.RewardPanel);
-        NGUITools.ShowCommonReward(go.GetComponentInChildren<UIGrid>(), reward);
+        // The prefab holds the reward grid; a blank placeholder (no prefab here) has none.
+        UIGrid grid = go.GetComponentInChildren<UIGrid>();
+        if (grid != null)
+        {
+            NGUITools.ShowCommonReward(grid, reward);
+        }
         UIEventListener.Get(go).onClick += (obj) =>
         {
             Object.Destroy(go);

@@ -87,7 +87,7 @@ public sealed class GameSession : IDisposable
     /// <summary>
     /// From resourceUpdate: the step after the update (the PreLoadScene/Platform scenes' part), the
     /// platform login and server list, the Login panel's AskLogin, and the role list's choice (10),
-    /// whose cache queue ends in gamsStart.
+    /// whose cache queue ends in gamsStart; then the server's list of received requests starts empty.
     /// </summary>
     public GameSession LogIn(string user = "tester", string password = "secret")
     {
@@ -103,6 +103,8 @@ public sealed class GameSession : IDisposable
         pak.data.rolerId = pool.loginVo.player.roler_lst[0].role_id;
         GameMain.Instance.Send(pak);
         RunFramesUntil(() => State() == GameStateManager.LevelState.gamsStart.ToString(), "gamsStart");
+        // From here the server's received requests are the job's.
+        lock (server) server.received.Clear();
         return this;
     }
 
