@@ -79,7 +79,7 @@ namespace com.torlebex.xxjn.proto
     /// amounts read as 0.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CommonReward")]
-    public partial class CommonReward : global::ProtoBuf.IExtensible
+    public class CommonReward : global::ProtoBuf.IExtensible
     {
         /// <summary>
         /// Each of the optional numbers in this class is kept as a nullable. Null means absent on
@@ -233,6 +233,16 @@ namespace com.torlebex.xxjn.proto
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+
+        [global::ProtoBuf.ProtoContract(Name=@"Drop_Type")]
+        public enum Drop_Type
+        {
+            [global::ProtoBuf.ProtoEnum(Name=@"Drop_Item", Value=0)]
+            Drop_Item = 0,
+
+            [global::ProtoBuf.ProtoEnum(Name=@"Drop_Equip", Value=3)]
+            Drop_Equip = 3
+        }
     }
 
     /// <summary>

@@ -1,0 +1,39 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"AtkArenaRequest")]
+    public class AtkArenaRequest : global::ProtoBuf.IExtensible
+    {
+        public AtkArenaRequest() {}
+
+        private int _defRank = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"defRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int defRank { get { return _defRank; } set { _defRank = value; } }
+
+        private int _forceAtk = default(int);
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"forceAtk", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int forceAtk { get { return _forceAtk; } set { _forceAtk = value; } }
+
+        private long _id = default(long);
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long id { get { return _id; } set { _id = value; } }
+
+        private string _matrix = "";
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"matrix", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string matrix { get { return _matrix; } set { _matrix = value; } }
+
+        private long _rsId = default(long);
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"rsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long rsId { get { return _rsId; } set { _rsId = value; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

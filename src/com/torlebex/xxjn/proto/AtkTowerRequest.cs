@@ -1,0 +1,29 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"AtkTowerRequest")]
+    public class AtkTowerRequest : global::ProtoBuf.IExtensible
+    {
+        public AtkTowerRequest() {}
+
+        private long _cheerRid = default(long);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"cheerRid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long cheerRid { get { return _cheerRid; } set { _cheerRid = value; } }
+
+        private string _matrix = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"matrix", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string matrix { get { return _matrix; } set { _matrix = value; } }
+
+        private long _rsId = default(long);
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long rsId { get { return _rsId; } set { _rsId = value; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,23 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CarnivalEquipQualityResponse")]
+    public class CarnivalEquipQualityResponse : global::ProtoBuf.IExtensible
+    {
+        public CarnivalEquipQualityResponse() {}
+
+        private readonly global::System.Collections.Generic.List<EquipQuality> _equip_quality = new global::System.Collections.Generic.List<EquipQuality>();
+        [global::ProtoBuf.ProtoMember(1, Name=@"equip_quality", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<EquipQuality> equip_quality { get { return _equip_quality; } }
+
+        private int _has_reward = default(int);
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"has_reward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int has_reward { get { return _has_reward; } set { _has_reward = value; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,19 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetRoleInfoRequest")]
+    public class GetRoleInfoRequest : global::ProtoBuf.IExtensible
+    {
+        public GetRoleInfoRequest() {}
+
+        private long _id = default(long);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long id { get { return _id; } set { _id = value; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,23 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetUnionListReponse")]
+    public class GetUnionListReponse : global::ProtoBuf.IExtensible
+    {
+        public GetUnionListReponse() {}
+
+        private int _page = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"page", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int page { get { return _page; } set { _page = value; } }
+
+        private readonly global::System.Collections.Generic.List<SimpleUnionUnit> _unit = new global::System.Collections.Generic.List<SimpleUnionUnit>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"unit", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<SimpleUnionUnit> unit { get { return _unit; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,24 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace com.torlebex.xxjn.proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SoulSkillUnlock")]
+    public class SoulSkillUnlock : global::ProtoBuf.IExtensible
+    {
+        public SoulSkillUnlock() {}
+
+        private int _soul_num = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"soul_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int soul_num { get { return _soul_num; } set { _soul_num = value; } }
+
+        private int _unlock_num = default(int);
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"unlock_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int unlock_num { get { return _unlock_num; } set { _unlock_num = value; } }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006
