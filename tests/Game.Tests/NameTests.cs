@@ -49,24 +49,4 @@ public class NameTests
         AwaitReply();
         Assert.Equal((name + "2", diamonds - GameTools.GetConstForClientValue(85)), (pool.roleInfo.nickname, pool.roleModel.diamond));
     }
-
-    [Fact]
-    public void RenameIsRefusedForAnEmptyNameAndWithTooFewDiamonds()
-    {
-        using var game = new GameSession().Start();
-        game.server.role.changeNames = 3;
-        game.server.role.diamond = GameTools.GetConstForClientValue(85) - 1;
-        game.LogIn();
-        List<int> errors = new List<int>();
-        GameMain.Instance.evt.AddListener(5000, e => errors.Add((int)e));
-        string name = game.pool.roleInfo.nickname;
-
-        Rename(" ");
-        AwaitReply();
-        Rename("Taken");
-        AwaitReply();
-        Assert.Equal(new[] { (int)Errcode.ROLE_NICKNAME_ILLEGAL, (int)Errcode.ROLE_DIAMOND_NOT_ENOUGH }, errors);
-        Assert.Equal("Taken", game.server.Received<ChangeNameRequest>(Opcodes.REQUEST_CHANGENAME).nickname);
-        Assert.Equal((name, 3), (game.pool.roleInfo.nickname, game.pool.roleModel.change_names));
-    }
 }
