@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -8,12 +7,6 @@ using SelectHeroPanel = com.lorlatra.battlemodule.SelectHeroPanel;
 
 public class ArenaAndTowerTests
 {
-    /// <summary>A panel's own non-public method (its listeners' registration, which Show runs after its missing widgets).</summary>
-    static void Call(object target, string method, params object[] args)
-    {
-        target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
     static T Panel<T>(PANEL_ID id) where T : PanelUnit
     {
         return (T)Singleton<SceneMgr>.Instance.current.panels[id];
@@ -38,13 +31,13 @@ public class ArenaAndTowerTests
 
         // The arena screen's refresh asks for new rivals (type 1) and keeps the rank and title (capped) for its rules page.
         var arena = Panel<MainScene_ArenaInitShowPanel>(PANEL_ID.MainScene_ArenaPanel);
-        Call(arena, "OnAddListener");
+        GameSession.Call(arena, "OnAddListener");
         arena.OnFreshBtnClick(null);
         GameSession.RunFramesUntil(() => arena.rankNoValue == 20, "the arena's reply");
         Assert.Equal(1, server.Received<GetArenaMainRequest>(Opcodes.Request_GetArenaMain).type);
         Assert.Equal(SystemDataContant.maxArenaTitle, arena.titleValue);
         // What hiding the screen does (its VIP listener is on the role, which outlives this run).
-        Call(arena, "OnRemoveListener");
+        GameSession.Call(arena, "OnRemoveListener");
 
         // A rival's challenge button sets up an arena fight against its line-up.
         var row = new GameObject("rival");
@@ -97,7 +90,7 @@ public class ArenaAndTowerTests
 
         // The tower screen asks for its state: the floors below the current one are passed, those above locked.
         var nodes = model.nodes;
-        Call(tower, "OnAddListener");
+        GameSession.Call(tower, "OnAddListener");
         tower.RreshMainViewRequest();
         GameSession.RunFramesUntil(() => model.nodes != nodes && game.pool.roleInfo.tower.Count == 3, "the tower's state");
         Assert.Equal((1, TowerModel.Cur_Difficulty.simple, true), (model.leftResetNum, model.cur_Difficulty, model.canResetDiff));
@@ -116,7 +109,7 @@ public class ArenaAndTowerTests
         // The current floor's report dialog starts a tower fight against that floor's line-up; the ready scene's start button attacks.
         var report = Panel<BatteleScene_AreanUnitReport>(PANEL_ID.BatteleScene_AreanUnitReport);
         report.nodeModel = model.nodes[1];
-        Call(tower, "OnTowerChanllengClick", report);
+        GameSession.Call(tower, "OnTowerChanllengClick", report);
         var fight = game.pool.shareFightData.readyFightModel;
         Assert.Equal((BattleType.BATTLE_TOWER, "floor2"), (fight.battleType, fight.enemyName));
         Assert.Equal((102, 2), (fight.enemyMatrix.Single().soulId, fight.enemyMatrix.Single().pos));
@@ -139,7 +132,7 @@ public class ArenaAndTowerTests
         var model = Singleton<TowerModel>.Instance;
 
         var nodes = model.nodes;
-        Call(tower, "OnAddListener");
+        GameSession.Call(tower, "OnAddListener");
         tower.RreshMainViewRequest();
         GameSession.RunFramesUntil(() => model.nodes != nodes, "the tower's state");
         Assert.Equal(TowerNodeModel.CurState.isUnlock_Pass_OpenBox_HasEvent, model.nodes[1].curState);

@@ -56,7 +56,6 @@ public class BagAndEquipTests
         using var game = new GameSession();
         var role = game.server.role;
         CacheSoul soul = role.souls[0];
-        soul.equips = "0,0,0,0,0,0";
         role.items.Add(new CacheItem { id = 4, itemId = 7001, num = 3 });
         game.Start().LogIn();
         game.EnterMainCity();
@@ -166,7 +165,7 @@ public class BagAndEquipTests
         var view = viewObject.AddComponent<EquipInfoView>();
 
         // Suit 1's pieces: the better weapon not worn by another hero, and the armour.
-        var pieces = (System.Collections.Generic.List<long>)HeroTests.Press(view, "GetListEquipDbIdByOneKeyInstall", soul.id);
+        var pieces = (System.Collections.Generic.List<long>)GameSession.Call(view, "GetListEquipDbIdByOneKeyInstall", soul.id);
         Assert.Equal(new[] { 6L, 7L }, pieces);
         Core.GGameMsgProcess.GetInstance().SendOneKeyEquipPacket(soul.id, pieces);
         GameSession.RunFramesUntil(() => pool.herosDic[soul.id].equips == "6,7,0,0,0,0", "the dress's cache push");

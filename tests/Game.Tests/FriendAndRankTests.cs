@@ -1,17 +1,10 @@
 using System.Linq;
-using System.Reflection;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
 
 public class FriendAndRankTests
 {
-    /// <summary>A panel's own non-public method (a button's handler, or its listeners' registration, which Show runs after its missing widgets).</summary>
-    static void Call(object target, string method, params object[] args)
-    {
-        target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-    }
-
     static FriendBar Bar(int type, long id, string name)
     {
         var go = new GameObject("bar");
@@ -35,20 +28,20 @@ public class FriendAndRankTests
         var scene = Singleton<SceneMgr>.Instance.current;
 
         // A suggested player's apply button, a request's pass button, a friend's delete button.
-        Call(Bar(3, 31, "Bob"), "BtnClick", new GameObject("apply"));
-        Call(Bar(2, 32, "Cid"), "BtnClick", new GameObject("pass"));
+        GameSession.Call(Bar(3, 31, "Bob"), "BtnClick", new GameObject("apply"));
+        GameSession.Call(Bar(2, 32, "Cid"), "BtnClick", new GameObject("pass"));
         var list = (FriendPanel_FriendListPanel)scene.panels[PANEL_ID.FriendPanel_FriendListPanel];
         var friend = Bar(1, 33, "Ann");
         friend.model.friendPanel = list;
-        Call(friend, "BtnClick", new GameObject("delete"));
+        GameSession.Call(friend, "BtnClick", new GameObject("delete"));
         Assert.Equal("Ann", list.strNameDeleteChildFriendBar);
 
         // The search dialog sends the typed name; its reply shows the state's text.
         var search = (FriendPanel_SearchFriendPanel)scene.panels[PANEL_ID.FriendPanel_SearchFriendPanel];
-        Call(search, "OnAddListener");
+        GameSession.Call(search, "OnAddListener");
         search.contentLabel = new GameObject("input").AddComponent<UILabel>();
         search.contentLabel.text = "Eve";
-        Call(search, "BtnClick", new GameObject("confirm"));
+        GameSession.Call(search, "BtnClick", new GameObject("confirm"));
         GameSession.RunFramesUntil(() => game.tips.Any(), "the search's tip");
         Assert.Equal(31, server.Received<AddFriendRequest>(Opcodes.REQUEST_FRIEND_ADD_FRIEND).id);
         Assert.Equal(32, server.Received<PassApplyForFriendRequest>(Opcodes.REQUEST_FRIEND_PASS_APPLY_FOR_FRIEND).id);
@@ -92,18 +85,18 @@ public class FriendAndRankTests
 
         // While a one-key pass or apply runs, the rows' own buttons send nothing; nor does the search with its prompt text.
         friends.isOneKeyPass = friends.isOneKeyApply = true;
-        Call(Bar(2, 32, "Cid"), "BtnClick", new GameObject("pass"));
-        Call(Bar(3, 31, "Bob"), "BtnClick", new GameObject("apply"));
+        GameSession.Call(Bar(2, 32, "Cid"), "BtnClick", new GameObject("pass"));
+        GameSession.Call(Bar(3, 31, "Bob"), "BtnClick", new GameObject("apply"));
         friends.isOneKeyPass = friends.isOneKeyApply = false;
         var search = (FriendPanel_SearchFriendPanel)panels[PANEL_ID.FriendPanel_SearchFriendPanel];
         search.contentLabel = new GameObject("input").AddComponent<UILabel>();
         search.contentLabel.text = GameTools.GetErrCodeText((int)KXSGErrorCode.ERROR_FRIEND_PLEASE_INPUT);
-        Call(search, "BtnClick", new GameObject("confirm"));
+        GameSession.Call(search, "BtnClick", new GameObject("confirm"));
 
         // The suggestions reload at most every 3 seconds.
         var add = (FriendPanel_AddFriendPanel)panels[PANEL_ID.FriendPanel_AddFriendPanel];
-        Call(add, "BtnClick", new GameObject("reload"));
-        Call(add, "BtnClick", new GameObject("reload"));
+        GameSession.Call(add, "BtnClick", new GameObject("reload"));
+        GameSession.Call(add, "BtnClick", new GameObject("reload"));
         GameSession.RunFramesUntil(() => server.received.Any(r => r.code == Opcodes.REQUEST_FRIEND_GET_ADD_FRIEND_LIST), "the reload");
         Assert.Equal(new[] { Opcodes.REQUEST_FRIEND_GET_ADD_FRIEND_LIST }, server.received.Select(r => r.code));
         Assert.Equal(GameTools.GetErrCodeText((int)KXSGErrorCode.ERROR_FRIEND_REFRESH_ADD_FRIEND_TIME), game.tips.Single());

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -56,6 +57,15 @@ public sealed class GameSession : IDisposable
             Thread.Sleep(5);
         }
         Assert.True(done(), "the run never reached: " + what);
+    }
+
+    /// <summary>
+    /// A screen's own non-public method, run as its prefab's button, confirm dialog or Show (after
+    /// the widgets that are missing here) would run it.
+    /// </summary>
+    public static object Call(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
     }
 
     public static string State()

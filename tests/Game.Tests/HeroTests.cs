@@ -1,17 +1,10 @@
 using System.Linq;
-using System.Reflection;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
 
 public class HeroTests
 {
-    /// <summary>A screen's private handler, run as its prefab's button or confirm dialog would run it.</summary>
-    internal static object Press(object screen, string handler, params object[] args)
-    {
-        return screen.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
-    }
-
     static ServerAnswer Patch(CacheSoul soul)
     {
         return ServerAnswer.Reply(null).Cache(new CacheUnit { optType = 2, soul = soul });
@@ -23,7 +16,6 @@ public class HeroTests
         using var game = new GameSession();
         var role = game.server.role;
         CacheSoul soul = role.souls[0];
-        soul.equips = "0,0,0,0,0,0";
         soul.level = 10;
         role.items.Find(i => i.itemId == 3001).num = 20;
         game.Start().LogIn();
@@ -60,7 +52,7 @@ public class HeroTests
         SoulCtrl.Instance.AskGaiZao();
         ConfigHeroVo heroVo = cfg.configHeroPool.GetConfigHeroVo(hero.soulId);
         Assert.Contains("confirm: " + GameTools.GetErrCodeText(8037, heroVo.name, heroVo.remould_gold.Split(',')[1]), game.log);
-        Press(SoulCtrl.Instance, "request_reform", new object[] { null });
+        GameSession.Call(SoulCtrl.Instance, "request_reform", new object[] { null });
         GameSession.RunFramesUntil(() => hero.quality == 3, "the quality's cache push");
         Assert.Equal(soul.id, game.server.Received<RemouldSoulRequest>(Opcodes.REQUEST_REMOULDSOUL).id);
 
@@ -68,12 +60,12 @@ public class HeroTests
         var viewObject = new GameObject("HeroRefactorView");
         viewObject.SetActive(false);
         var view = viewObject.AddComponent<HeroRefactorView>();
-        Press(view, "InitData");
-        Press(view, "BtnOnClick", new GameObject("refactoringBtn"));
+        GameSession.Call(view, "InitData");
+        GameSession.Call(view, "BtnOnClick", new GameObject("refactoringBtn"));
         GameSession.RunFramesUntil(() => hero.refactor_num == 1, "the roll's cache push");
         Assert.Equal(soul.id, game.server.Received<RefactorPreparedRequest>(Opcodes.REQUEST_REFACTOR_PREPARED).soulDbId);
-        Press(view, "InitData");
-        Press(view, "BtnOnClick", new GameObject("lifeUpNum"));
+        GameSession.Call(view, "InitData");
+        GameSession.Call(view, "BtnOnClick", new GameObject("lifeUpNum"));
         GameSession.RunFramesUntil(() => hero.refactor_hp_prepared == 0, "the kept roll's cache push");
         var kept = game.server.Received<RefactorRequest>(Opcodes.REQUEST_REFACTOR);
         Assert.Equal((soul.id, (int)SoulRefactorAttributeType.Refactor_Left), (kept.soulDbId, kept.type));
@@ -124,11 +116,11 @@ public class HeroTests
         string Refused(long soul, System.Action ask)
         {
             AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(game.pool.herosDic[soul]);
-            Press(view, "InitData");
+            GameSession.Call(view, "InitData");
             ask();
             return game.log.Last(l => l.StartsWith("tip: ") || l.StartsWith("confirm: "));
         }
-        System.Action refactor = () => Press(view, "BtnOnClick", new GameObject("refactoringBtn"));
+        System.Action refactor = () => GameSession.Call(view, "BtnOnClick", new GameObject("refactoringBtn"));
 
         // Quality: 10 of the 20 fragments; already at the top quality.
         Assert.Equal("tip: " + GameTools.GetErrCodeText(8036), Refused(101, SoulCtrl.Instance.AskGaiZao));

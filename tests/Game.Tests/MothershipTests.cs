@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -80,8 +79,7 @@ public class MothershipTests
 
         // The slot machine's one-draw button (the JianZao screen is open).
         JianZaoPanel.instance = new JianZaoPanel();
-        typeof(SlotMachinePanel).GetMethod("BtnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(new GameObject("SlotMachine").AddComponent<SlotMachinePanel>(), new object[] { new GameObject("btnCommonBuyOne") });
+        GameSession.Call(new GameObject("SlotMachine").AddComponent<SlotMachinePanel>(), "BtnClick", new GameObject("btnCommonBuyOne"));
         GameSession.RunFramesUntil(() => Singleton<ShipSkillMgr>.Instance.GetByDBID(200) != null, "the draw's cache push");
         var draw = game.server.Received<ManuRequest>(Opcodes.REQUEST_MANU);
         Assert.Equal((1, 1), (draw.manuId, draw.num));

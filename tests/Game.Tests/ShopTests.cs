@@ -41,7 +41,7 @@ public class ShopTests
         // The panel's Show after its widgets: OnEnable, then its listeners.
         var shop = (MainScene_BlackShopPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_BlackShopPanel];
         shop.OnEnable();
-        HeroTests.Press(shop, "OnAddListener");
+        GameSession.Call(shop, "OnAddListener");
         GameSession.RunFramesUntil(() => shop.curStoreModel != null, "the stock");
         Assert.Equal(0, game.server.Received<GetBlackStoreRequest>(Opcodes.REQUEST_GETBLACKSTORE).type);
         Assert.Equal(stock.item.Select(i => (i.pos, market.GetConfigBlackMarketVo(i.id).item_id, market.GetConfigBlackMarketVo(i.id).cost, 1)),
@@ -52,7 +52,7 @@ public class ShopTests
         shop.ManualFreshQuest();
         Assert.Equal("confirm: " + GameTools.GetErrCodeText(8002, new[] { "40" }), game.log.Last(l => l.StartsWith("confirm: ")));
         StoreModel listed = shop.curStoreModel;
-        HeroTests.Press(shop, "BlackFresh", new object[] { null });
+        GameSession.Call(shop, "BlackFresh", new object[] { null });
         GameSession.RunFramesUntil(() => shop.curStoreModel != listed && pool.roleInfo.diamond == role.diamond, "the refreshed stock");
         Assert.Equal(1, game.server.Received<GetBlackStoreRequest>(Opcodes.REQUEST_GETBLACKSTORE).type);
         Assert.Equal((1, 80), (shop.curStoreModel.refreshNum, shop.curStoreModel.cost));
@@ -89,7 +89,7 @@ public class ShopTests
         // VIP 0's one refresh is used: the card is still offered; once it is gone, no refresh is left.
         shop.ManualFreshQuest();
         Assert.Equal("confirm: " + GameTools.GetErrCodeText(8001, "1"), game.log.Last(l => l.StartsWith("confirm: ")));
-        HeroTests.Press(shop, "BlackFresh", new object[] { null });
+        GameSession.Call(shop, "BlackFresh", new object[] { null });
         GameSession.RunFramesUntil(() => !game.pool.itemsDic.ContainsKey(9), "the card used");
         shop.ManualFreshQuest();
         Assert.Equal(GameTools.GetErrCodeText(8003), game.tips.Last());

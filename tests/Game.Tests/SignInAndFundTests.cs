@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
@@ -73,7 +72,7 @@ public class SignInAndFundTests
         var buy = (JiJinBuyPanel)scene.panels[PANEL_ID.WEALPANEL_JiJin_Buy];
         // The fund screen as its OnEnable leaves it, short of the prefab's widgets: its model and handlers.
         fund.model = new JinModel();
-        typeof(JiJinPanel).GetMethod("OnAddListener", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fund, null);
+        GameSession.Call(fund, "OnAddListener");
         game.server.Answer<BuyGrowFundRequest>(133, req => ServerAnswer.Reply(new BuyGrowFundResponse { growFundBought = req.id })
             .Cache(new CacheUnit { optType = 2, roler = new CacheRoler { diamond = game.server.role.diamond -= GameMain.Instance.staticDataPool.configGrowFundPool._datapool.Find(f => f.id == req.id).diamond } }));
         game.server.Answer<RecGrowFundRequest>(134, req => ServerAnswer.Reply(null));

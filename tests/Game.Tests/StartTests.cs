@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -36,7 +35,7 @@ public class StartTests
 
         // The login panel's listeners, as its Show adds them once its widgets are set up.
         PanelUnit login = panels[PANEL_ID.ServerListUI];
-        login.GetType().GetMethod("OnAddListener", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, null);
+        GameSession.Call(login, "OnAddListener");
         const string shown = "SelectServerData.Instance.gameSever.Count";
         Assert.DoesNotContain(game.log, l => l.Contains(shown));
         var server = Singleton<SelectServerData>.Instance.wsServers[0];
