@@ -134,6 +134,13 @@ public class RoleState
         return 0;
     }
 
+    /// <summary>Adds to the role's gold (a negative sum spends it): the cache change (optType 2) that tells the client.</summary>
+    public CacheUnit GoldChange(int add)
+    {
+        gold += add;
+        return new CacheUnit { optType = 2, roler = new CacheRoler { gold = gold } };
+    }
+
     /// <summary>The login reward's state (reply 2359): the ids received, as the JSON array the client parses.</summary>
     public GetLoginRewardInfoResponse LoginRewardInfo()
     {

@@ -5,12 +5,6 @@ using Xunit;
 
 public class ActivityTests
 {
-    static CacheUnit Gold(RoleState role, int add)
-    {
-        role.gold += add;
-        return new CacheUnit { optType = 2, roler = new CacheRoler { gold = role.gold } };
-    }
-
     [Fact]
     public void OnlineGiftSevenDaysAndLoginRewardAreTakenFromTheServersState()
     {
@@ -20,16 +14,16 @@ public class ActivityTests
         var tables = Singleton<StaticDataPool>.Instance;
         int tier = 1, received = 0;
         game.server.Answer<RecOnlineGiftRequest>(Opcodes.REQUEST_ONLINE_GIFT, req => ServerAnswer.Reply(new RecOnlineGiftResponse())
-            .Cache(Gold(role, tables.config_Online_Gift_pool.GetStateDataVoById(tier++).gold),
+            .Cache(role.GoldChange(tables.config_Online_Gift_pool.GetStateDataVoById(tier++).gold),
                 new CacheUnit { optType = 2, roler = new CacheRoler { onlineId = tier, onlineLeftSecs = 600 } }));
         game.server.Answer<GetSevenLandRewardRequest>(Opcodes.REQUEST_GETSEVENLANDREWARD, req => ServerAnswer.Reply(
             new GetSevenLandRewardResponse { land_days = 2, role_buy = { new RoleBuy { entry_id = 2 }, new RoleBuy { entry_id = 1 } } }));
         game.server.Answer<SevenLandRewardRequest>(Opcodes.REQUEST_SEVENLANDREWARD, req => ServerAnswer.Reply(new SevenLandRewardResponse())
-            .Cache(Gold(role, tables.config_Seven_Days_pool.GetStateDataVoById((int)req.entry_id).gold)));
+            .Cache(role.GoldChange(tables.config_Seven_Days_pool.GetStateDataVoById((int)req.entry_id).gold)));
         game.server.Answer<GetLoginRewardInfoRequest>(Opcodes.REQUEST_GET_LOGIN_REWARD_INFO, req => ServerAnswer.Reply(
             new GetLoginRewardInfoResponse { received_ids = "[]", state = 1, login_day = 2 }));
         game.server.Answer<ReceiveLoginRewardRequest>(Opcodes.REQUEST_RECEIVE_LOGIN_REWARD, req =>
-            ServerAnswer.Reply(new ReceiveLoginRewardResponse { reward_id = req.reward_id }).Cache(Gold(role, 2000)));
+            ServerAnswer.Reply(new ReceiveLoginRewardResponse { reward_id = req.reward_id }).Cache(role.GoldChange(2000)));
         GGameMsgProcess msg = GGameMsgProcess.GetInstance();
 
         // Online gift: the tier's gold, then the next tier and its wait.
@@ -71,7 +65,7 @@ public class ActivityTests
         game.server.Answer<CarnivalRoleLevelRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL, req => ServerAnswer.Reply(
             new CarnivalRoleLevelResponse { role_lv = role.level }).Cache(new CacheUnit { optType = 2, reddot = new CacheReddot { type = dot } }));
         game.server.Answer<CarnivalRoleLevelRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL_REWARD, req => ServerAnswer.Reply(
-            new CarnivalRoleLevelRewardResponse()).Cache(Gold(role, rows.GetStaticDataVoById(req.id).gold),
+            new CarnivalRoleLevelRewardResponse()).Cache(role.GoldChange(rows.GetStaticDataVoById(req.id).gold),
                 new CacheUnit { optType = 2, reddot = new CacheReddot { type = 0 } }));
 
         // The title "role level" (carnival 1, title 1) asks for its state.

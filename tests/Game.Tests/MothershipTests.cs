@@ -18,11 +18,6 @@ public class MothershipTests
         return game;
     }
 
-    static CacheUnit Gold(GameSession game, int change)
-    {
-        return new CacheUnit { optType = 2, roler = new CacheRoler { gold = game.server.role.gold += change } };
-    }
-
     [Fact]
     public void TheShipIsRepairedLevelledUpAndANewShipBuilt()
     {
@@ -31,7 +26,7 @@ public class MothershipTests
         Ship ship = Singleton<ShipMgr>.Instance.GetByDBID(cached.id);
         int price = (ship.vo.durable - ship.durable) * ship.vo.money;
         game.server.Answer<RepairShipDurableRequest>(Opcodes.Request_RepairShipDurable, req => ServerAnswer.Reply(new RepairShipDurableResponse())
-            .Cache(new CacheUnit { optType = 2, ship = new CacheShip { id = req.shipDbId, durable = ship.vo.durable } }, Gold(game, -price)));
+            .Cache(new CacheUnit { optType = 2, ship = new CacheShip { id = req.shipDbId, durable = ship.vo.durable } }, game.server.role.GoldChange(-price)));
         game.server.Answer<UpgradeShipRequest>(Opcodes.REQUEST_UpdateShip, req => ServerAnswer.Reply(new UpgradeShipResponse())
             .Cache(new CacheUnit { optType = 2, ship = new CacheShip { id = req.shipDbId, level = 2 } }));
         game.server.Answer<CreateShipRequest>(Opcodes.REQUEST_CREATESHIP, req => ServerAnswer.Reply(new CreateShipResponse())
@@ -71,7 +66,7 @@ public class MothershipTests
     public void JianZaoDrawsAShipEquipmentAndASkillWhichTheShipTakesOn()
     {
         using var game = LogIn(new GameSession());
-        game.server.Answer<ManuRequest>(Opcodes.REQUEST_MANU, req => ServerAnswer.Reply(new ManuResponse()).Cache(Gold(game, -100),
+        game.server.Answer<ManuRequest>(Opcodes.REQUEST_MANU, req => ServerAnswer.Reply(new ManuResponse()).Cache(game.server.role.GoldChange(-100),
             new CacheUnit { optType = 1, shipEquipItem = new CacheItem { id = 100, itemId = 2, num = 1 } },
             new CacheUnit { optType = 1, shipskill = new CacheShipSkill { id = 200, skillId = 10101, skillLv = 1 } }));
         game.server.Answer<DressShipEquipRequest>(Opcodes.Request_DressShipEquip, req => ServerAnswer.Reply(null));
