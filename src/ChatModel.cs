@@ -20,9 +20,14 @@ public class ChatModel
 
     public ChatType curChat = ChatType.CHAT_WORLD;
     /// <summary>
-    /// The role private messages are sent to.
+    /// The role private messages are sent to; setting it raises 3000003 for the partner's name.
     /// </summary>
-    public ChatRole privateVo;
+    public ChatRole privateVo
+    {
+        get { return _privateVo; }
+        set { _privateVo = value; Messenger.Broadcast(NotiConst.gameModel_chatModle_setPrivateRole_Signal); }
+    }
+    private ChatRole _privateVo;
 
     private Queue<ChatUnit> notReadPrivateMsg = new Queue<ChatUnit>();
     private Queue<ChatUnit> notReadGuildMsg = new Queue<ChatUnit>();

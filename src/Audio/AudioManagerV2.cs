@@ -46,6 +46,17 @@ namespace Audio
             }
         }
 
+        // GuildFightHeroAnimationMgr's p_music command arrives as this broadcast.
+        void OnEnable()
+        {
+            Messenger.AddListener<string[]>(NotiConst.p_music, OnPlayMusic);
+        }
+
+        void OnDisable()
+        {
+            Messenger.RemoveListener<string[]>(NotiConst.p_music, OnPlayMusic);
+        }
+
         /// <summary>
         /// Plays the track named after AudioDefine (e.g. "1") from the music folder bg_prePath.
         /// </summary>

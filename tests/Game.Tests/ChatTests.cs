@@ -40,8 +40,14 @@ public class ChatTests
         Assert.Equal(sent.message, chat.worldMsg[1].message);
         Assert.Equal(chat.worldMsg.ToArray(), chat.allMag.ToArray());
 
-        // A private message goes to the role the friend list chose, and comes back unread.
+        // A private message goes to the role the friend list chose (the private screen hears 3000003
+        // and shows the name), and comes back unread.
+        int partnerSignals = 0;
+        Callback onPartner = () => partnerSignals++;
+        Messenger.AddListener(NotiConst.gameModel_chatModle_setPrivateRole_Signal, onPartner);
         chat.privateVo = other;
+        Messenger.RemoveListener(NotiConst.gameModel_chatModle_setPrivateRole_Signal, onPartner);
+        Assert.Equal(1, partnerSignals);
         Send(ChatType.CHAT_PRIVATE, "psst", new ChatRole { rid = chat.privateVo.rid, region = chat.privateVo.region });
         GameSession.RunFramesUntil(() => chat.notReadPrivateMsgCount == 1, "the private message back as 2042");
         Assert.Equal(other.rid, game.server.Received<ChatRequest>(Opcodes.REQUEST_CHATMSG).toRole.rid);

@@ -141,8 +141,8 @@ public sealed class GameSession : IDisposable
         Application.logMessageReceived -= OnLog;
         UnitySingleton<NetworkManager>.Instance.Release();
         server.Stop();
-        GameMain.Instance = null;
         EngineLoop.Reset();
+        GameMain.Instance = null;
         if (Directory.Exists(dataFolder)) Directory.Delete(dataFolder, true);
     }
 }
