@@ -57,6 +57,7 @@ public class BagAndEquipTests
         var role = game.server.role;
         CacheSoul soul = role.souls[0];
         role.items.Add(new CacheItem { id = 4, itemId = 7001, num = 3 });
+        role.items.Find(i => i.id == 1).level = 3;
         game.Start().LogIn();
         game.EnterMainCity();
         var pool = game.pool;
@@ -105,14 +106,14 @@ public class BagAndEquipTests
         Assert.Same(pool.itemsDic[1], hero.equipDetails[0].item);
 
         // The strengthen panel opened on it (EquipInfoView's strengthBtn) builds its model up to its
-        // first widget; its one-level button.
+        // first widget; its one-level button, from level 3 to 4.
         var upgrade = (MainScene_UpgradeEquipPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_UpgradeEquipPanel];
         upgrade.itemdbId = 1;
         EngineLoop.Post(upgrade.OnEnable);
         EngineLoop.RunFrame();
         upgrade.type = strenthType.One;
         upgrade.upgradeEquip();
-        GameSession.RunFramesUntil(() => pool.itemsDic[1].level == 2, "the strengthening's cache push");
+        GameSession.RunFramesUntil(() => pool.itemsDic[1].level == 4, "the strengthening's cache push");
         var up = game.server.Received<UpEquipLvRequest>(Opcodes.REQUEST_UPEQUIPLVR);
         Assert.Equal((1L, 0), (up.id, up.type));
         Assert.Equal((2, role.gold), (pool.itemsDic[4].num, pool.roleInfo.gold));
