@@ -12,7 +12,7 @@ public class ActivityTests
         game.EnterMainCity();
         var role = game.server.role;
         var tables = Singleton<StaticDataPool>.Instance;
-        int tier = 1, received = 0;
+        int tier = 1;
         game.server.Answer<RecOnlineGiftRequest>(Opcodes.REQUEST_ONLINE_GIFT, req => ServerAnswer.Reply(new RecOnlineGiftResponse())
             .Cache(role.GoldChange(tables.config_Online_Gift_pool.GetStateDataVoById(tier++).gold),
                 new CacheUnit { optType = 2, roler = new CacheRoler { onlineId = tier, onlineLeftSecs = 600 } }));
