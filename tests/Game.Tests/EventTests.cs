@@ -108,4 +108,51 @@ public class EventTests
         Assert.Equal(1, sent.difficult);
         Assert.Same(model.units[0], model.currEventUnitInfo);
     }
+
+    [Fact]
+    public void AnEventChapterBoxIsClaimedWithItsPointsAndTheDoubleDropBuyIsSent()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var boxes = Singleton<StaticDataPool>.Instance.configEventBox.GetBoxsInfoByEventId(1);
+        game.server.Answer<GetEventMainRequest>(80, req => ServerAnswer.Reply(new GetEventMainResponse { point = boxes[0].open_condition, open_box = "[0,0,0]" }));
+        game.server.Answer<OpenBoxRequest>(85, req => ServerAnswer.Reply(new OpenBoxResponse { open_box = "[1,0,0]" }).Cache(new CacheUnit
+            { optType = 1, item = new CacheItem { id = 4, itemId = boxes[req.box_id - 1].item_id_1, num = boxes[req.box_id - 1].item_num_1 } }));
+        game.server.Answer<BuyEventDoubleDropNumRequest>(81, req => ServerAnswer.Reply(new BuyEventDoubleDropNumResponse())
+            .Cache(new CacheUnit { optType = 2, roler = new CacheRoler { event_double_drop_num = 1, event_double_drop_today_buy_num = 1 } }));
+        var model = Singleton<EventModel>.Instance;
+        model.eventId = 1;
+        model.openBoxs = null;
+        Core.GGameMsgProcess.GetInstance().SendEventChapterInfo(1);
+        GameSession.RunFramesUntil(() => model.openBoxs != null, "the chapter's boxes");
+
+        // The chapter panel's first two boxes, as InitBoxInfo hands each its row (each stops at its
+        // missing labels), then clicked: the first is reached and sends, the second is not and
+        // opens its reward tip (a blank prefab here).
+        var panel = (EventChallengPanel)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.EventChallengPanel1];
+        BoxRewardPanel Box(int index)
+        {
+            var go = new GameObject("box_" + index);
+            go.SetActive(false);
+            var box = go.AddComponent<BoxRewardPanel>();
+            box.btnTips = new GameObject("btnTips");
+            Record.Exception(() => box.InitEventView(index, boxes[index], 1, panel));
+            Record.Exception(() => UIEventListener.Get(box.btnTips).onClick(box.btnTips));
+            return box;
+        }
+        Assert.Equal(BoxRewardPanel.BoxState.boxOpenNo, Box(1).boxState);
+        Assert.Equal(BoxRewardPanel.BoxState.boxOpenIng, Box(0).boxState);
+        GameSession.RunFramesUntil(() => model.openBoxs[0] == 1 && game.pool.itemsDic.ContainsKey(4), "the opened box and its item");
+        var sent = Assert.Single(game.server.received, r => r.code == 85).request as OpenBoxRequest;
+        Assert.Equal((1, 1), (sent.event_id, sent.box_id));
+        Assert.Equal((boxes[0].item_id_1, boxes[0].item_num_1), (game.pool.itemsDic[4].itemId, game.pool.itemsDic[4].num));
+
+        // The double-drop buy: at VIP 0 the button only tips; its confirm's OK sends 81.
+        panel.OnBuyBtnClick(null);
+        Assert.Equal(GameTools.GetErrCodeText(3211), game.tips.Single());
+        Core.GGameMsgProcess.GetInstance().SendBuyEventDoubleDropNum();
+        GameSession.RunFramesUntil(() => game.pool.roleInfo.event_double_drop_num == 1, "the bought double drops");
+        Assert.NotNull(game.server.Received<BuyEventDoubleDropNumRequest>(81));
+        Assert.Equal(1, game.pool.roleInfo.event_double_drop_today_buy_num);
+    }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using com.torlebex.xxjn.proto;
 using Xunit;
 
@@ -98,22 +100,17 @@ public class ScreenTableTests
     {
         using var game = new GameSession();
         Tables(game);
-        // The tips, confirms and login failures' ids, written or built at their call sites.
-        int[] ids = { 505, 508, 601, 1005, 1006, 1008, 1010, 1026, 1028, 1033, 1039, 1045, 1046, 1047, 1053, 1054, 1066, 1067, 1068, 1073,
-            1074, 1078, 1080, 1081, 1082, 1083, 1086, 1087, 2003, 2011, 2012, 2013, 2014, 2015, 2016, 2017, 2022, 2023, 2026, 2040,
-            2042, 2043, 2046, 2047, 2058, 2059, 2061, 2063, 2064, 2071, 2072, 2073, 2074, 2082, 2096, 2097, 2098, 2099, 2100, 2101,
-            2108, 2109, 2114, 2115, 2116, 2121, 2122, 2135, 2137, 2138, 2139, 2140, 2142, 2143, 2164, 2165, 2166, 2168, 2169, 2181,
-            2182, 2196, 2203, 2205, 2206, 2210, 3029, 3034, 3035, 3036, 3037, 3038, 3039, 3042, 3043, 3044, 3045, 3048, 3068, 3073,
-            3074, 3075, 3076, 3077, 3082, 3084, 3090, 3092, 3093, 3111, 3112, 3113, 3114, 3115, 3119, 3120, 3128, 3129, 3138, 3183,
-            3184, 3189, 3190, 3191, 3192, 3193, 3194, 3195, 3196, 3197, 3198, 3206, 3207, 3210, 3211, 3212, 3213, 3222, 3224, 3225,
-            3226, 3227, 3228, 3232, 3236, 4001, 4002, 4003, 4004, 4013, 4023, 5000, 7001, 8010, 8011, 8014, 8016, 8019, 8020, 8021,
-            8022, 8023, 8030, 8031, 8034, 8038, 8054, 8055, 8056, 8057, 8058, 8059, 8060, 8061, 8084, 8085, 8086, 8091, 8092, 8094,
-            8095, 8099, 8100, 8101, 8104, 8119, 8128, 8131, 8134, 8135, 8136, 8141, 8142, 8147, 8150, 8151, 8152, 8155, 8161, 8162,
-            8163, 8164, 8170, 8173, 8181, CODE.FASHION_OPENTIPS, CODE.FASHION_CHANFGE_SUCCESS,
+        // Every id src/ passes to GetErrCodeText as a number, read from the code.
+        string src = Path.GetDirectoryName(UnityEngine.EngineLoop.ResourcesFolder.TrimEnd('/', '\\'));
+        var written = Directory.EnumerateFiles(src, "*.cs", SearchOption.AllDirectories)
+            .SelectMany(file => Regex.Matches(File.ReadAllText(file), @"GetErrCodeText\s*\(\s*(\d+)").Select(m => int.Parse(m.Groups[1].Value)));
+        // The ids that reach it through a variable (CreateTip, confirms, login failures) or a name.
+        int[] ids = { 1078, 1080, 1086, 1087, 2099, 2138, 2139, 2140, 2143, 2164, 2165, 2166, 2168, 2169, 2181, 2203, 2205, 2206, 3206,
+            CODE.FASHION_OPENTIPS, CODE.FASHION_CHANFGE_SUCCESS,
             (int)ERR_CODE.WAR_INT_RANK_TIP, (int)EtShow.Morra_Time, (int)CommandId.REQUIRE_LEVEL_OUT };
         // The server's refusals, shown by their code (GGameMsgProcess.3.cs).
         var named = Enum.GetValues<KXSGErrorCode>().Cast<int>().Concat(Enum.GetValues<Error_code>().Cast<int>())
             .Concat(Enum.GetValues<Errcode>().Where(code => code != Errcode.SUCCESS).Cast<int>());
-        Assert.All(ids.Concat(named), id => Assert.NotEqual(string.Empty, GameTools.GetErrCodeText(id)));
+        Assert.All(written.Concat(ids).Concat(named).Distinct().OrderBy(id => id), id => Assert.NotEqual(string.Empty, GameTools.GetErrCodeText(id)));
     }
 }

@@ -18,11 +18,11 @@ namespace com.torlebex.xxjn.proto
         [global::ProtoBuf.ProtoContract(Name=@"Operate")]
         public enum Operate
         {
-            [global::ProtoBuf.ProtoEnum(Name=@"GuildRemove", Value=0)]
-            GuildRemove = 0,
+            [global::ProtoBuf.ProtoEnum(Name=@"GuildRemove", Value=1)]
+            GuildRemove = 1,
 
-            [global::ProtoBuf.ProtoEnum(Name=@"GuildPromote", Value=1)]
-            GuildPromote = 1,
+            [global::ProtoBuf.ProtoEnum(Name=@"GuildPromote", Value=0)]
+            GuildPromote = 0,
 
             [global::ProtoBuf.ProtoEnum(Name=@"GuildDemote", Value=2)]
             GuildDemote = 2
