@@ -104,8 +104,10 @@ public class ScreenTableTests
         string src = Path.GetDirectoryName(UnityEngine.EngineLoop.ResourcesFolder.TrimEnd('/', '\\'));
         var written = Directory.EnumerateFiles(src, "*.cs", SearchOption.AllDirectories)
             .SelectMany(file => Regex.Matches(File.ReadAllText(file), @"GetErrCodeText\s*\(\s*(\d+)").Select(m => int.Parse(m.Groups[1].Value)));
-        // The ids that reach it through a variable (CreateTip, confirms, login failures) or a name.
+        // The ids that reach it through a variable (CreateTip, confirms, login failures), a sum, a ternary or a name.
         int[] ids = { 1078, 1080, 1086, 1087, 2099, 2138, 2139, 2140, 2143, 2164, 2165, 2166, 2168, 2169, 2181, 2203, 2205, 2206, 3206,
+            2126, 2127, 2128, 2129, 2130, 2131, 3021, 3022, 3023, 3024, 3025, 3063, 3064, 3140, 3141, 3150, 3151, 3152, 3153, 3154, 3155,
+            3096, 3097, 3098, 3099, 3100, 3101,
             CODE.FASHION_OPENTIPS, CODE.FASHION_CHANFGE_SUCCESS,
             (int)ERR_CODE.WAR_INT_RANK_TIP, (int)EtShow.Morra_Time, (int)CommandId.REQUIRE_LEVEL_OUT };
         // The server's refusals, shown by their code (GGameMsgProcess.3.cs).
