@@ -300,6 +300,7 @@ public class AKeyStrengthCostView : MonoBehaviour {
                 case 0:
                     // Records every slot's level before the request, with 0 for an empty slot, so
                     // the result can be compared with the levels after upgrading.
+                    Singleton<SoulCtrl>.Instance.oldEquipDetails.Clear();
                     for(int i = 0; i< heroModel.equipDetails.Length; i++)
                     {
                         if(heroModel.equipDetails[i].hasEquip)

@@ -186,6 +186,7 @@ public class NetworkManager : UnitySingleton<NetworkManager>
         {
             pool.acountInfo = Parse<Roler>(body);
             pool.roleId = pool.acountInfo.rolerId;
+            pool.roleCreateTime = pool.acountInfo.createTime;
             pool.cachePackerVec.Clear();
             foreach (CacheDataType type in Enum.GetValues(typeof(CacheDataType)))
             {

@@ -697,11 +697,11 @@ public class UI
     public static int   GetLayer(PANEL_ID panelId)
     {
         // Ranges are checked in ascending PANEL_ID order, so each branch relies on the earlier
-        // ones having failed. Ids below Layer200 take the bottom entry, ids below
-        // Layer250 take Layer[1], ids below Layer300 take Layer[2], and ids up to and
-        // including StartFightPanel take the EUILayer.Extra entry. Reordering the enum or these checks
-        // moves panels between layers.
-        if (panelId < PANEL_ID.Layer200)
+        // ones having failed. Ids below Layer100 (the screens) take the bottom entry, ids below
+        // Layer250 (their tabs, the money bar, VIP) take Layer[1], ids below Layer300 take Layer[2],
+        // and ids up to and including StartFightPanel take the EUILayer.Extra entry. Reordering the
+        // enum or these checks moves panels between layers.
+        if (panelId < PANEL_ID.Layer100)
            return Layer[(int)EUILayer.Bottom];
 
         else if (panelId < PANEL_ID.Layer250)

@@ -470,6 +470,7 @@ namespace Core
             byte[] mbArg = (byte[])arg;
             System.IO.Stream stream = new System.IO.MemoryStream(mbArg);
             com.torlebex.xxjn.proto.GetRechargeGiftResponse res = ProtoBuf.Serializer.Deserialize<com.torlebex.xxjn.proto.GetRechargeGiftResponse>(stream);
+            Singleton<DataPool>.Instance.mActiveManager.UpdateRechargeGiftView(res);
             if (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.LimitRecharge].isVisable)
             {
                 Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.LimitRecharge].mRoot.SendMessage("InitView", res);
@@ -494,6 +495,7 @@ namespace Core
             byte[] mbArg = (byte[])arg;
             System.IO.Stream stream = new System.IO.MemoryStream(mbArg);
             com.torlebex.xxjn.proto.RechargeGiftItemResponse res = ProtoBuf.Serializer.Deserialize<com.torlebex.xxjn.proto.RechargeGiftItemResponse>(stream);
+            Singleton<DataPool>.Instance.mActiveManager.UpdateRechargeGiftItemView(res);
             if (res.result == 0)
             {
                 if (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.LimitRecharge].isVisable)

@@ -42,6 +42,9 @@ public class RoleState
 
     public int loginDays = 1;
 
+    /// <summary>When the role was made, in the server's seconds (a new role: now).</summary>
+    public int createTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
     public readonly List<CacheItem> items = new List<CacheItem>
     {
         new CacheItem { id = 1, itemId = 1001, num = 1, level = 1 },
@@ -79,7 +82,7 @@ public class RoleState
     /// <summary>The role info reply (2010).</summary>
     public Roler RoleInfo()
     {
-        return new Roler { rolerId = id, guideStep = 1, chapterStarRec = "[]" };
+        return new Roler { rolerId = id, guideStep = 1, chapterStarRec = "[]", createTime = createTime };
     }
 
     /// <summary>

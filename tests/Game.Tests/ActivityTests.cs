@@ -1,6 +1,7 @@
 using System.Linq;
 using com.torlebex.xxjn.proto;
 using Core;
+using UnityEngine;
 using Xunit;
 
 public class ActivityTests
@@ -78,5 +79,55 @@ public class ActivityTests
         GameSession.RunFramesUntil(() => !GameTools.GetRubyView(RubyType.CARNIVAL_ROLE_LEVEL), "the reward");
         Assert.Equal(rows._datapool[0].id, game.server.Received<CarnivalRoleLevelRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_ROLE_LEVEL_REWARD).id);
         GameSession.RunFramesUntil(() => game.pool.roleModel.gold == gold, "the row's gold");
+    }
+
+    [Fact]
+    public void CarnivalCountsItsDaysFromTheRolesCreationAndGivesAFinalTierAndATowerTier()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var role = game.server.role;
+        var tables = Singleton<StaticDataPool>.Instance;
+        const int score = 60;
+        game.server.Answer<CarnivalFinalRequest>(Opcodes.REQUEST_GET_CARNIVAL_FINAL, req => ServerAnswer.Reply(new CarnivalFinalResponse { score = score }));
+        // A final tier is given once the score reaches it, and refused (1) before.
+        game.server.Answer<CarnivalFinalRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_FINAL_REWARD, req =>
+        {
+            Cfg_carnival_final tier = tables.config_carnival_final.GetStaticDataVoById(req.id);
+            return tier.score > score ? ServerAnswer.Reply(new CarnivalFinalRewardResponse { result = 1 })
+                : ServerAnswer.Reply(new CarnivalFinalRewardResponse()).Cache(role.GoldChange(tier.gold));
+        });
+        game.server.Answer<CarnivalTowerWinRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_TOWER_WIN_REWARD, req => ServerAnswer.Reply(
+            new CarnivalTowerWinRewardResponse()).Cache(role.GoldChange(tables.config_carnival_tower_win_Pool.GetStaticDataVoById(req.id).gold)));
+
+        // The creation time comes with the role at login; made today, the role is on day 1: MainUI
+        // keeps its carnival button (hidden from day 8), the final reward keeps its day lock (to day 5).
+        Assert.Equal(role.createTime, game.pool.roleCreateTime);
+        GameSession.Call(SceneMgr.Instance.current.panels[PANEL_ID.MainUI2], "closeCarnivalBtn");
+        Assert.Contains("-- silent -- main ui open day = 1", game.log);
+        var screen = new GameObject("CarnivalAct_finalreward");
+        screen.SetActive(false);
+        var final = screen.AddComponent<ActCarnivalFinalRewardPanel>();
+        Assert.Equal(1, final.getOpenDay());
+
+        // The final reward screen asks for the score (352); a tier the server gives brings the score
+        // asked again, one it refuses (above the score, a locked tier) sends nothing more.
+        GameSession.Call(final, "Start");
+        int gold = role.gold + tables.config_carnival_final.GetStaticDataVoById(1).gold;
+        GGameMsgProcess.GetInstance().Send_Get_Carnival_Final_Reward_packet(1);
+        GameSession.RunFramesUntil(() => game.server.received.Count(r => r.code == Opcodes.REQUEST_GET_CARNIVAL_FINAL) == 2, "the score asked again");
+        Assert.Equal(gold, game.pool.roleModel.gold);
+        GGameMsgProcess.GetInstance().Send_Get_Carnival_Final_Reward_packet(2);
+
+        // A tower tier's row, with its data as ActCarnivalItemPanel gives it, claims its table id.
+        var row = screen.AddComponent<ActCarnivalRewardItem>();
+        Record.Exception(() => row.InitModel(new ActCarnivalRewardItemInfo { actCarnivalParent = screen.AddComponent<ActCarnivalItemPanel>(),
+            carnivalTitleType = ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_TowerWin, btnState = ActCarnivalRewardItem.BtnState.Btn_get, tableIndex = 2, condition1 = 10 }));
+        gold += tables.config_carnival_tower_win_Pool.GetStaticDataVoById(2).gold;
+        GameSession.Call(row, "btnClickGet", (GameObject)null);
+        GameSession.RunFramesUntil(() => game.pool.roleModel.gold == gold, "the tower tier's gold");
+        Assert.Equal(2, game.server.Received<CarnivalTowerWinRewardRequest>(Opcodes.REQUEST_GET_CARNIVAL_TOWER_WIN_REWARD).id);
+        Assert.Equal(new[] { 1, 2 }, game.server.received.Where(r => r.code == Opcodes.REQUEST_GET_CARNIVAL_FINAL_REWARD).Select(r => ((CarnivalFinalRewardRequest)r.request).id));
+        Assert.Equal(2, game.server.received.Count(r => r.code == Opcodes.REQUEST_GET_CARNIVAL_FINAL));
     }
 }

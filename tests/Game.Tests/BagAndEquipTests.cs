@@ -179,4 +179,48 @@ public class BagAndEquipTests
         double hp = weapon.hp + 2 * weapon.hp_up_lv + armour.hp + armour.hp_up_lv + StaticDataPool.Instance.configSuitEquipProPool.GetStateDataVoById(1, 2).hp;
         Assert.Equal(hp, pool.getHeroEquipExternAttribute(soul.id)[0]);
     }
+
+    [Fact]
+    public void OneKeyStrengthenTwiceMeasuresEachRunFromItsOwnLevelsThenOneKeyRemoveTakesAllOff()
+    {
+        using var game = new GameSession();
+        var role = game.server.role;
+        CacheSoul soul = role.souls[0];
+        CacheItem weapon = role.items.Find(i => i.id == 1);
+        soul.equips = "1,0,0,0,0,0";
+        weapon.ownerId = soul.id;
+        weapon.level = 3;
+        game.Start().LogIn();
+        game.EnterMainCity();
+        var pool = game.pool;
+        // Each run raises the worn piece one level; the remove empties the slots.
+        game.server.Answer<OneKeyStrengthenRequest>(Opcodes.REQUEST_ONEKEYSTRENTH, req =>
+            ServerAnswer.Reply(null).Cache(new CacheUnit { optType = 2, item = new CacheItem { id = weapon.id, level = ++weapon.level } }));
+        game.server.Answer<OneKeyUninstallRequest>(Opcodes.REQUEST_ONEKEYREMOVE, req => ServerAnswer.Reply(new OneKeyUninstallResponse())
+            .Cache(new CacheUnit { optType = 2, item = new CacheItem { id = weapon.id, ownerId = 0 } },
+                new CacheUnit { optType = 2, soul = new CacheSoul { id = soul.id, equips = soul.equips = "0,0,0,0,0,0" } }));
+        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(pool.herosDic[soul.id]);
+        var viewObject = new GameObject("EquipInfoView");
+        viewObject.SetActive(false);
+        var cost = viewObject.AddComponent<AKeyStrengthCostView>();
+
+        // The cost dialog's OK, twice: each run's result popup (EquipInfoView.cs:1002) measures the
+        // gains against the six slots' levels that run started from.
+        foreach (int level in new[] { 4, 5 })
+        {
+            GameSession.Call(cost, "BtnClick", new GameObject("OkB"));
+            GameSession.RunFramesUntil(() => pool.itemsDic[1].level == level, "the strengthening's cache push");
+        }
+        Assert.Equal(new[] { 4, 0, 0, 0, 0, 0 }, SoulCtrl.Instance.oldEquipDetails);
+        Assert.Equal(soul.id, game.server.Received<OneKeyStrengthenRequest>(Opcodes.REQUEST_ONEKEYSTRENTH).soulDbId);
+
+        // One-key remove; with nothing worn the button sends nothing.
+        var view = viewObject.AddComponent<EquipInfoView>();
+        GameSession.Call(view, "BtnClick", new GameObject("OneKeyRemoveBtn"));
+        GameSession.RunFramesUntil(() => pool.herosDic[soul.id].equips == "0,0,0,0,0,0", "the remove's cache push");
+        Assert.Equal((soul.id, 0L), (game.server.Received<OneKeyUninstallRequest>(Opcodes.REQUEST_ONEKEYREMOVE).soulDbId, pool.itemsDic[1].ownerId));
+        AppFacade.Instance.m_modelMap["HeroDetailModel"] = new HeroDetailModel(pool.herosDic[soul.id]);
+        GameSession.Call(view, "BtnClick", new GameObject("OneKeyRemoveBtn"));
+        Assert.Single(game.server.received, r => r.code == Opcodes.REQUEST_ONEKEYREMOVE);
+    }
 }

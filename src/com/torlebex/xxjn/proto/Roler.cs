@@ -65,6 +65,11 @@ namespace com.torlebex.xxjn.proto
         [global::System.ComponentModel.DefaultValue("")]
         public string vipGiftBought { get { return _vipGiftBought; } set { _vipGiftBought = value; } }
 
+        private int _createTime = default(int);
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"createTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int createTime { get { return _createTime; } set { _createTime = value; } }
+
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
