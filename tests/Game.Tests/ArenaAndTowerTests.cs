@@ -2,7 +2,10 @@ using System.Linq;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
+using CurLevelManager = com.lorlatra.battlemodule.CurLevelManager;
 using JingjiWinPanel = com.lorlatra.battlemodule.JingjiWinPanel;
+using NoneState = com.lorlatra.battlemodule.NoneState;
+using PersistentModel = com.lorlatra.battlemodule.PersistentModel;
 using SelectHeroPanel = com.lorlatra.battlemodule.SelectHeroPanel;
 
 public class ArenaAndTowerTests
@@ -145,5 +148,41 @@ public class ArenaAndTowerTests
         // The hard mode button below constant 43's level shows that constant's text.
         tower.OnBtnClick(new GameObject("UpDidffBtn"));
         Assert.Equal(Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(43).desc, game.tips.Single());
+    }
+
+    [Fact]
+    public void ArenaDefenceLineUpIsSavedFromTheReadySceneAndAnEmptyOneShowsItsTip()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var server = game.server;
+        server.Answer<SaveDefMatrixRequest>(Opcodes.Request_SaveDefMatrix, req => ServerAnswer.Reply(null));
+        // The arena screen's line-up button, with the defence its main reply gave (kept by FreshView): none placed.
+        var arena = Panel<MainScene_ArenaInitShowPanel>(PANEL_ID.MainScene_ArenaPanel);
+        arena.curSaveDefendMatrix = new SaveDefMatrixRequest { matrix = "0,0,0,0,0,0,0,0,0", rsId = server.role.ship.id };
+        arena.OnAdjustFomationBtnClick(null);
+        EngineLoop.RunFrame();
+        // The fight level's manager with its end states (its ready state shows panels), then the ready scene.
+        new GameObject("CurLevelManagerV2").AddComponent<CurLevelManager>();
+        var level = Singleton<CurLevelStateManagerV2>.Instance.fsm = new FsmMgr();
+        level.AddInitState(new NoneState(CurLevelState.ready.ToString()));
+        level.AddState(new CurLevelEndState { stateName = CurLevelState.end.ToString() });
+        level.AddState(new CurLevelReallyEndState { stateName = CurLevelState.reallyEnd.ToString() });
+        Singleton<SceneMgr>.Instance.SwitchingScene(SceneId.ReadyFightScene);
+        var select = Singleton<SceneMgr>.Instance.current.panels.Values.OfType<SelectHeroPanel>().Single();
+
+        // Its save button: refused while empty; with a soul placed (before the panel's listeners,
+        // whose power label is a widget), saved, and the reply goes back to the arena.
+        select.OnSaveMatrixBtnClick(null);
+        Assert.Equal(GameTools.GetErrCodeText(1074, new string[0]), game.tips.Last());
+        PersistentModel defence = game.pool.shareFightData.persistentData;
+        defence.SetMatrixUnit(1, 2, 101, game.pool.herosDic[101].soulId);
+        GameSession.Call(select, "OnAddListener");
+        select.OnSaveMatrixBtnClick(null);
+        GameSession.RunFramesUntil(() => GameSession.State() == GameStateManager.LevelState.gamsStart.ToString(), "the main city");
+        var saved = server.Received<SaveDefMatrixRequest>(Opcodes.Request_SaveDefMatrix);
+        Assert.Equal((defence.matrix, server.role.ship.id), (saved.matrix, saved.rsId));
+        Assert.Contains("101", saved.matrix.Split(','));
+        Assert.Equal(MainScene_gamsStartState.ResumeMoudle._arena, ((MainScene_gamsStartState)Singleton<GameStateManager>.Instance.fsm.curState).resumeModule);
     }
 }
