@@ -1,6 +1,7 @@
 using System.Linq;
 using com.torlebex.xxjn.proto;
 using Core;
+using UnityEngine;
 using Xunit;
 
 public class BuyEnergyGoldTests
@@ -64,5 +65,50 @@ public class BuyEnergyGoldTests
         Assert.NotNull(game.server.Received<BuyGoldRequest>(Opcodes.REQUEST_BUYGOLD));
         Assert.Equal(25000, game.pool.roleModel.gold);
         Assert.Equal(1000 - third.cost - 10, game.pool.roleInfo.diamond);
+    }
+
+    [Fact]
+    public void SupplyStationGivesItsEnergyAndAnEnergyPotionIsUsedButNotOneNotHeld()
+    {
+        using var game = new GameSession();
+        var role = game.server.role;
+        role.items.Add(new CacheItem { id = 9, itemId = (int)EnergyId.SmallEnergy, num = 1 });
+        game.Start().LogIn();
+        game.EnterMainCity();
+        // The supply is open and not taken; taking it gives 50 energy, a small potion 30.
+        game.server.Answer<GetFreeEnergyRequest>(Opcodes.REQUEST_GETFREEENERGY, req => ServerAnswer.Reply(new GetFreeEnergyResponse { tmZone = 1, leftSeconds = 60 }));
+        game.server.Answer<RecFreeEnergyRequest>(Opcodes.REQUEST_RECFREEENERGY, req =>
+            ServerAnswer.Reply(null).Cache(new CacheUnit { optType = 2, roler = new CacheRoler { energy = role.energy += 50 } }));
+        game.server.Answer<UseEnergyDrugRequest>(Opcodes.REQUEST_USEENERGY, req =>
+            ServerAnswer.Reply(new UseEnergyDrugResponse { reward = new CommonReward { energy = 30 * req.num } }).Cache(
+                new CacheUnit { optType = 3, item = new CacheItem { id = req.id } },
+                new CacheUnit { optType = 2, roler = new CacheRoler { energy = role.energy += 30 * req.num } }));
+
+        // The supply window: its Show asks for the state (its reply stops at the missing views); its
+        // claim button, whose reply asks again.
+        var supply = (BuGeiPanel)SceneMgr.Instance.current.panels[PANEL_ID.WEALPANEL_BuGei];
+        supply.OnEnable();
+        GameSession.Call(supply, "OnAddListener");
+        supply.BtnClick(new GameObject("lingqubujiB"));
+        GameSession.RunFramesUntil(() => game.server.received.Count(r => r.code == Opcodes.REQUEST_GETFREEENERGY) == 2, "the state asked again");
+        Assert.Equal((110, GameTools.GetErrCodeText(8173)), (game.pool.roleInfo.energy, game.tips.Single()));
+        Assert.Single(game.server.received, r => r.code == Opcodes.REQUEST_RECFREEENERGY);
+
+        // The potion window (its three count labels left empty): a middle potion is not held; a small one is used.
+        var potionsObject = new GameObject("UseEneryPanel");
+        potionsObject.SetActive(false);
+        var potions = potionsObject.AddComponent<UseEneryPanel>();
+        potions.labEnerys = new UILabel[3];
+        GameSession.Call(potions, "InitEnergyItems");
+        GameSession.Call(potions, "OnEnable");
+        GameSession.Call(potions, "BtnsOnClick", new GameObject("middleEnery"));
+        Assert.Equal(GameTools.GetErrCodeText(3042), game.tips.Last());
+        GameSession.Call(potions, "BtnsOnClick", new GameObject("smallEnery"));
+        GameSession.RunFramesUntil(() => game.tips.Last() == GameTools.GetErrCodeText(3043, "30"), "the potion's reply");
+        var used = game.server.Received<UseEnergyDrugRequest>(Opcodes.REQUEST_USEENERGY);
+        Assert.Equal((9L, 1), (used.id, used.num));
+        Assert.Equal(140, game.pool.roleInfo.energy);
+        Assert.False(game.pool.itemsDic.ContainsKey(9));
+        Assert.Single(game.server.received, r => r.code == Opcodes.REQUEST_USEENERGY);
     }
 }

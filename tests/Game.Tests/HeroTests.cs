@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -170,5 +171,50 @@ public class HeroTests
         // A bonus row for each tier of 2 to 6 pieces of every suit (EquipInfoView.cs:858, 864).
         foreach (Cfg_Suit_Equip suit in cfg.configSuitEquipPool._datapool)
             Assert.All(Enumerable.Range(2, SystemDataContant.maxSoulEquipNum - 1), n => Assert.NotNull(cfg.configSuitEquipProPool.GetStateDataVoById(suit.id, n)));
+    }
+
+    [Fact]
+    public void RoleTakesAHerosAvatarAndAnEarnedHeadFrameButNotTheFrameInUse()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var role = game.server.role;
+        // Both frames of cfg_headframe earned; a change is the avatar's soul, or the frame.
+        var frames = StaticDataPool.Instance.staticHeadFramePool._datapool;
+        var earned = new GetHeadframesResponse();
+        earned.unit.AddRange(frames.Select(f => new TaskUnit { id = f.id, num = 1, max_num = 1 }));
+        game.server.Answer<GetHeadframesRequest>(Opcodes.REQUEST_HEADFRAME, req => ServerAnswer.Reply(earned));
+        game.server.Answer<ChangeAvatarRequest>(Opcodes.REQUEST_CHANGEAVATAR, req => ServerAnswer.Reply(null).Cache(new CacheUnit { optType = 2, roler = req.rsId != 0
+            ? new CacheRoler { avatarId = role.souls.Find(s => s.id == req.rsId).soulId } : new CacheRoler { headframe = req.headframe } }));
+
+        // The settings' frame screen (its close button stands in) asks for the frames; frame 2's row
+        // as ShowView makes it from the reply, clicked twice: the second time it is in use.
+        var screenObject = new GameObject("TouxiangtihuanPanel");
+        screenObject.SetActive(false);
+        var screen = screenObject.AddComponent<TouxiangtihuanPanel>();
+        screen.btnClose = new GameObject("btnClose");
+        GameSession.Call(screen, "Start");
+        FieldInfo reply = typeof(TouxiangtihuanPanel).GetField("res", BindingFlags.Instance | BindingFlags.NonPublic);
+        GameSession.RunFramesUntil(() => reply.GetValue(screen) != null, "the frames");
+        var rowObject = new GameObject("touxiangtiaoK");
+        rowObject.SetActive(false);
+        var row = rowObject.AddComponent<touxiangtiaoK>();
+        Record.Exception(() => row.Create(frames[1], (GetHeadframesResponse)reply.GetValue(screen)));
+        GameSession.Call(row, "BtnClick", rowObject);
+        GameSession.RunFramesUntil(() => !UnitySingleton<NetworkManager>.Instance.isWaiting, "the frame's reply");
+        GameSession.Call(row, "BtnClick", rowObject);
+
+        // The handbook detail of owned hero 101: its avatar button.
+        var page = (BookHeroListPanel)SceneMgr.Instance.current.panels[PANEL_ID.BookPanel_gedouPanel];
+        page.InitModel();
+        var detail = (BookSoulDetialPanel)SceneMgr.Instance.current.panels[PANEL_ID.BookSoulDetialPanel];
+        detail.model = page.model.souls[0];
+        GameSession.Call(detail, "OnAddListener");
+        GameSession.Call(detail, "BtnClick", new GameObject("shezhiB"));
+        GameSession.RunFramesUntil(() => game.tips.Any(), "the avatar's reply");
+        Assert.Equal((101, frames[1].id), (game.pool.roleInfo.avatarId, game.pool.roleInfo.headframe));
+        Assert.Equal(GameTools.GetErrCodeText(CODE.FASHION_CHANFGE_SUCCESS), game.tips.Single());
+        Assert.Equal(new[] { (frames[1].id, 0L), (0, 101L) }, game.server.received.Where(r => r.code == Opcodes.REQUEST_CHANGEAVATAR)
+            .Select(r => (ChangeAvatarRequest)r.request).Select(r => (r.headframe, r.rsId)));
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
@@ -107,5 +108,61 @@ public class ShopTests
         GameSession.RunFramesUntil(() => game.server.received.Any(r => r.code == Opcodes.REQUEST_BUYBLACKSTORE), "the half-price buy");
         Assert.Equal(3, game.server.Received<BuyBlackStoreRequest>(Opcodes.REQUEST_BUYBLACKSTORE).pos);
         Assert.Single(game.server.received, r => r.code == Opcodes.REQUEST_BUYBLACKSTORE);
+    }
+
+    [Fact]
+    public void GuildGundamMetalAndMorraShopsListSellAndRefuseARefreshTheirMoneyCannotPay()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var cfg = StaticDataPool.Instance;
+        // Each shop's stock: rows 1 and 2 of its table at slots 0 and 1. A buy sells the slot out and
+        // leaves 5 of the shop's money, less than any refresh costs; the fetches' types are kept.
+        var fetches = new List<int>();
+        var guild = new GetUnionStoreResponse { union_level = 1 };
+        var mars = new GetMarsStoreResponse();
+        var fist = new GetFistStoreResponse();
+        foreach (var stock in new[] { guild.item, mars.item, fist.item })
+            stock.AddRange(new[] { new StoreItem { id = 1, pos = 0, leftNum = 1 }, new StoreItem { id = 2, pos = 1, leftNum = 1 } });
+        ServerAnswer Fetched(int type, object stock) { fetches.Add(type); return ServerAnswer.Reply(stock); }
+        ServerAnswer Sold(StoreItem slot, object reply, CacheRoler money)
+        {
+            slot.leftNum = 0;
+            return ServerAnswer.Reply(reply).Cache(new CacheUnit { optType = 2, roler = money });
+        }
+        game.server.Answer<GetUnionStoreRequest>(Opcodes.REQUEST_GET_UNION_STORE, req => Fetched(req.type, guild));
+        game.server.Answer<BuyUnionStoreRequest>(Opcodes.REQUEST_BUY_UNION_STORE, req => Sold(guild.item[req.pos], new BuyUnionStoreResponse(), new CacheRoler { union_money = 5 }));
+        game.server.Answer<GetMarsStoreRequest>(Opcodes.REQUEST_GETGUNDAM, req => Fetched(req.type, mars));
+        game.server.Answer<BuyMarsStoreRequest>(Opcodes.REQUEST_BUYGUN, req => Sold(mars.item[req.pos], null, new CacheRoler { gundamMetal = 5 }));
+        game.server.Answer<GetFistStoreRequest>(Opcodes.REQUEST_GET_FIST_STORE, req => Fetched(req.type, fist));
+        game.server.Answer<BuyFistStoreRequest>(Opcodes.REQUEST_BUY_FIST_STORE, req => Sold(fist.item[req.pos], new BuyFistStoreResponse(), new CacheRoler { fist_money = 5 }));
+
+        // A shop's Show after its widgets, its rows' items and prices, a slot's buy button (the stock
+        // is fetched again), then the refresh button with too little money: its tip.
+        void Sells(PANEL_ID id, System.Type entryType, int slot, IEnumerable<(int, int)> rows, int sold, int refused)
+        {
+            var shop = (BaseShopPanel)SceneMgr.Instance.current.panels[id];
+            shop.OnEnable();
+            GameSession.Call(shop, "OnAddListener");
+            GameSession.RunFramesUntil(() => shop.curStoreModel != null, "the stock");
+            Assert.Equal(rows, shop.curStoreModel.items.Select(i => (i.itemVo.id, i.price)));
+            var itemObject = new GameObject("storeItem");
+            itemObject.SetActive(false);
+            var entry = (BaseShopItem)itemObject.AddComponent(entryType);
+            entry.storeVo = shop.curStoreModel.items[slot];
+            entry.OnBuyBtnClick(null);
+            GameSession.RunFramesUntil(() => shop.curStoreModel.items[slot].leftNum == 0, "the stock after the buy");
+            Assert.Equal(GameTools.GetErrCodeText(sold), game.tips.Last());
+            shop.ManualFreshQuest();
+            Assert.Equal(GameTools.GetErrCodeText(refused), game.tips.Last());
+        }
+        Sells(PANEL_ID.MainScene_GuildShopPanel, typeof(GuildShpoItem), 1, guild.item.Select(i => cfg.configGuildStore._datapool.Find(r => r.id == i.id)).Select(r => (r.item_id, r.cost)), 3073, 3128);
+        Assert.Equal(1, game.server.Received<BuyUnionStoreRequest>(Opcodes.REQUEST_BUY_UNION_STORE).pos);
+        Sells(PANEL_ID.MainScene_HuoXingShopPanel, typeof(HeJinShopItem), 0, mars.item.Select(i => cfg.configGaoDaStorePool._datapool.Find(r => r.id == i.id)).Select(r => (r.item_id, r.cost)), 8008, 8010);
+        Assert.Equal(0, game.server.Received<BuyMarsStoreRequest>(Opcodes.REQUEST_BUYGUN).pos);
+        Sells(PANEL_ID.MainScene_MorraShopPanel, typeof(MorraShopItem), 1, fist.item.Select(i => cfg.configFistStorePool._datapool.Find(r => r.id == i.id)).Select(r => (r.item_id, r.cost)), 3073, 3075);
+        Assert.Equal(1, game.server.Received<BuyFistStoreRequest>(Opcodes.REQUEST_BUY_FIST_STORE).pos);
+        Assert.Equal(new int[6], fetches);
+        Assert.Equal((5, 5, 5), (game.pool.roleInfo.union_money, game.pool.roleInfo.gundamMetal, game.pool.roleInfo.fist_money));
     }
 }
