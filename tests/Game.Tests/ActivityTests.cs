@@ -130,4 +130,50 @@ public class ActivityTests
         Assert.Equal(new[] { 1, 2 }, game.server.received.Where(r => r.code == Opcodes.REQUEST_GET_CARNIVAL_FINAL_REWARD).Select(r => ((CarnivalFinalRewardRequest)r.request).id));
         Assert.Equal(2, game.server.received.Count(r => r.code == Opcodes.REQUEST_GET_CARNIVAL_FINAL));
     }
+
+    [Fact]
+    public void LuckyDialShowsItsStateAndASpinsPrizeAndWithNoSpinsLeftOnlyATip()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var role = game.server.role;
+        int spins = 1;
+        game.server.Answer<GetDialRequest>(Opcodes.REQUEST_GET_DIAL_INFO, req => ServerAnswer.Reply(
+            new GetDialResponse { nums = spins, login = true, dialId = { 1, 2, 3, 4, 5, 6, 7, 8 } }));
+        // The spin lands on dial id 2, 5 of item 2001 (the role's item 2).
+        game.server.Answer<DialRequest>(Opcodes.REQUEST_DIAL, req =>
+        {
+            spins--;
+            var item = role.items.Find(i => i.id == 2);
+            item.num += 5;
+            return ServerAnswer.Reply(new DialResponse { dialId = 2 }).Cache(new CacheUnit { optType = 2, item = new CacheItem { id = item.id, num = item.num } });
+        });
+        var dial = Singleton<DataPool>.Instance.mActiveManager.mDialData;
+        // The dial screen with its prefab's script; its Start stops at its widgets before it asks for the state.
+        PanelUnit unit = SceneMgr.Instance.current.panels[PANEL_ID.Activity_Dialpanel];
+        unit.Show();
+        var panel = unit.mRoot.AddComponent<DialPanel>();
+        GGameMsgProcess.GetInstance().SendGetDialPacket(0);
+        GameSession.RunFramesUntil(() => dial.nums == 1, "the dial's state");
+        Assert.Equal(0, game.server.Received<GetDialRequest>(Opcodes.REQUEST_GET_DIAL_INFO).type);
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, dial.listDialId);
+        Assert.True(dial.login);
+
+        // The lever pulled with a spin left (its press handler sends); when the wheel stops, the prize of the row shows.
+        GGameMsgProcess.GetInstance().SendDialPacket();
+        GameSession.RunFramesUntil(() => dial.nDialId == 2, "the spin");
+        GameSession.RunFramesUntil(() => game.pool.itemsDic[2].num == 10, "the prize's cache push");
+        panel.Invoke("ShowCommandPanel", 0);
+        Transform prize = null;
+        GameSession.RunFramesUntil(() => (prize = SceneMgr.Instance.current.transform.Find(UI.RewardPanel + "(Clone)")) != null, "the prize");
+        // Closing it asks for the state again (type 2): no spin is left.
+        UIEventListener.Get(prize.gameObject).onClick(prize.gameObject);
+        GameSession.RunFramesUntil(() => dial.nums == 0, "the state after the spin");
+        Assert.Equal(2, game.server.Received<GetDialRequest>(Opcodes.REQUEST_GET_DIAL_INFO).type);
+
+        // The refresh button with no spin left: its tip, and no refresh (type 1) is asked for.
+        GameSession.Call(panel, "ClickBtn", new GameObject("btnFlash"));
+        Assert.Equal(GameTools.GetErrCodeText(3037), game.tips.Single());
+        Assert.DoesNotContain(game.server.received, r => r.code == Opcodes.REQUEST_GET_DIAL_INFO && ((GetDialRequest)r.request).type == 1);
+    }
 }

@@ -223,4 +223,63 @@ public class BagAndEquipTests
         GameSession.Call(view, "BtnClick", new GameObject("OneKeyRemoveBtn"));
         Assert.Single(game.server.received, r => r.code == Opcodes.REQUEST_ONEKEYREMOVE);
     }
+
+    [Fact]
+    public void FragmentsComposeIntoTheirEquipmentAndStonesComposeAndResolve()
+    {
+        using var game = new GameSession();
+        var role = game.server.role;
+        role.items.Add(new CacheItem { id = 10, itemId = 4001, num = 10 });
+        role.items.Add(new CacheItem { id = 11, itemId = 23101, num = 9 });
+        role.items.Add(new CacheItem { id = 12, itemId = 23503, num = 1 });
+        game.Start().LogIn();
+        game.EnterMainCity();
+        var pool = game.pool;
+        // The fragments are spent for a weapon; an exchange is accepted.
+        game.server.Answer<UseItemRequest>(Opcodes.REQUEST_USEITEM, req =>
+        {
+            var weapon = new CacheItem { id = 20, itemId = 1001, num = 1, level = 1 };
+            role.items.Add(weapon);
+            return ServerAnswer.Reply(new UseItemResponse()).Cache(new CacheUnit { optType = 3, item = new CacheItem { id = req.id } }, new CacheUnit { optType = 1, item = weapon });
+        });
+        game.server.Answer<EquipStoneTransformRequest>(Opcodes.REQUEST_EQUIPSTONEEXCHAGE, req => ServerAnswer.Reply(new UseItemResponse()));
+
+        // The fragment tab's fragment, its compose dialog built up to its first widget: its 10 fragments make one weapon.
+        pool.packageModel.curBagTabType = BagTabType.fragment;
+        var compose = (MainScene_HeChengConfirmPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_HeChengConfirmPanel];
+        EngineLoop.Post(compose.OnEnable);
+        EngineLoop.RunFrame();
+        GameSession.Call(compose, "OnAddListener");
+        compose.ShiYongBtnClick();
+        GameSession.RunFramesUntil(() => pool.itemsDic.ContainsKey(20), "the weapon's cache push");
+        var use = game.server.Received<UseItemRequest>(Opcodes.REQUEST_USEITEM);
+        Assert.Equal((10L, 10), (use.id, use.num));
+        Assert.False(pool.itemsDic.ContainsKey(10));
+
+        // The stone exchange's script (its prefab is not here) on the stone tab's choice, stopped at its slider: 4 primary
+        // stones compose into a middle one, and a top one resolves into 4 middle ones.
+        var exchange = new GameObject("StrongFossilExchangePanel");
+        exchange.SetActive(false);
+        var stones = exchange.AddComponent<StrongFossilExchangePanel>();
+        GameSession.Call(stones, "OnAddListener");
+        var middle = StaticDataPool.Instance.configItemPool.GetConfigItemVo(23302).name;
+        foreach (var (type, item, tips) in new[] { (ExchangeType.Compose, 11L, 2), (ExchangeType.Resolve, 12L, 3) })
+        {
+            stones.type = type;
+            pool.packageModel.strongFossilTabSelect = pool.itemsDic[item];
+            EngineLoop.Post(stones.InitData);
+            EngineLoop.RunFrame();
+            GameSession.Call(stones, "BtnOnClick", new GameObject("exchangeBtn"));
+            GameSession.RunFramesUntil(() => game.tips.Count() == tips, "the exchange's tip");
+        }
+        var sent = game.server.received.Where(r => r.code == Opcodes.REQUEST_EQUIPSTONEEXCHAGE).Select(r => (EquipStoneTransformRequest)r.request);
+        Assert.Equal(new[] { (11L, 23302, 4), (12L, 23302, 1) }, sent.Select(r => (r.bid_before, r.id_after, r.num)));
+        Assert.Equal(new[] { GameTools.GetErrCodeText(8142), GameTools.GetErrCodeText(2210, "1" + middle), GameTools.GetErrCodeText(2210, "4" + middle) }, game.tips);
+
+        // The strengthening screen's exchange button with no stone chosen in its tabs: a tip, and nothing is sent.
+        var upgrade = (MainScene_UpgradeEquipPanel)SceneMgr.Instance.current.panels[PANEL_ID.MainScene_UpgradeEquipPanel];
+        GameSession.Call(upgrade, "BtnExchange", new GameObject("goExchangeBtn"));
+        Assert.Equal(GameTools.GetErrCodeText(3236), game.tips.Last());
+        Assert.Equal(2, sent.Count());
+    }
 }

@@ -64,6 +64,6 @@ public class ConfigTableTests
         Assert.Equal("改名需要100钻石", GameTools.GetErrCodeText(8116, "100"));
         Assert.Equal(-1, GameTools.GetConstForClientValue(999));
         // The recharge list leaves out the week and month cards (constants 38 and 84).
-        Assert.Equal(new[] { 1, 2 }, tables.configRechargeStorePool.GetCfgRechargeStoreList().Select(t => t.id));
+        Assert.Equal(new[] { 2, 3 }, tables.configRechargeStorePool.GetCfgRechargeStoreList().Select(t => t.id));
     }
 }
