@@ -68,6 +68,19 @@ public sealed class GameSession : IDisposable
         return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
     }
 
+    /// <summary>
+    /// A main city screen's script on the prefab its PanelUnit loads (a blank placeholder, which the
+    /// Resources stand-in keeps; taken fresh here), as the real prefab has it: opening the screen
+    /// then runs the script's Awake and Start on its copy.
+    /// </summary>
+    public static T Prefab<T>(PANEL_ID id) where T : Component
+    {
+        PanelUnit unit = SceneMgr.Instance.current.panels[id];
+        string path = (UI.IsSystemScene(unit.sceneId) ? UI.systemPanelPath : UI.battlePanelPath) + "/" + unit.mResPath;
+        UnityEngine.Object.DestroyImmediate(Resources.Load<GameObject>(path));
+        return Resources.Load<GameObject>(path).AddComponent<T>();
+    }
+
     public static string State()
     {
         return Singleton<GameStateManager>.Instance.fsm.curStateName;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
@@ -90,5 +91,59 @@ public class RechargeTests
         // The gift's price is asked about; only the confirm's OK would send the request.
         Assert.Equal("confirm: " + GameTools.GetErrCodeText(8136, new[] { vip.vo.vip_gift_price.ToString() }), game.log.Last(l => l.StartsWith("confirm: ")));
         Assert.DoesNotContain(game.log, l => l.StartsWith("tip: "));
+    }
+
+    [Fact]
+    public void VipRechargeGiftSendsNothingForATierAboveTheRolesVipAndGivesItOnceReached()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var server = game.server;
+        var tiers = StaticDataPool.Instance.configActVip;
+        var bought = new List<int>();
+        server.Answer<GetVIPRechargeGiftStatusRequest>(Opcodes.REQUEST_GET_VIP_RECHARGEACT_GIFT_STATES, req =>
+        {
+            var state = new GetVIPRechargeGiftStatusResponse();
+            state.role_buy.AddRange(tiers.GetList().Select(t => new RoleBuy { entry_id = t.id, buy = bought.Contains(t.id) }));
+            return ServerAnswer.Reply(state);
+        });
+        server.Answer<VipRechargeGiftRequest>(Opcodes.REQUEST_GET_VIP_RECHARGEACT_GIFT, req =>
+        {
+            bought.Add(req.entry_id);
+            return ServerAnswer.Reply(new VipRechargeGiftResponse()).Cache(server.role.GoldChange(tiers.GetStaticDataVo(req.entry_id).gold));
+        });
+        // The charge screen's prefab: its script with what Awake and Start reach, and its hidden VIP
+        // gift page with the widgets InitView fills.
+        var screen = GameSession.Prefab<ChargeActPanel>(PANEL_ID.ChargeActivityPanel);
+        (screen.btnClose, screen.rudy, screen.group) = (new GameObject("btnClose"), new GameObject[11], screen.gameObject.AddComponent<SelectGroup>());
+        screen.group.selects = new SelectBtn[0];
+        screen.vipRewardPanel = new GameObject("vipRewardPanel");
+        screen.vipRewardPanel.SetActive(false);
+        screen.vipRewardPanel.transform.SetParent(screen.transform, false);
+        var page = screen.vipRewardPanel.AddComponent<VipReward>();
+        (page.bg, page.box, page.getBtn, page.tipLab, page.buttonLab) = (new GameObject("bg"), new GameObject[0],
+            new GameObject("getBtn").AddComponent<UIButton>(), new GameObject("tipLab").AddComponent<UILabel>(), new GameObject("buttonLab").AddComponent<UILabel>());
+        (page.rewardId, page.rewardNum) = (new List<int>(), new List<int>());
+        // The screen from MainUI's button, then its VIP gift page shown, which asks for the gifts' state (313).
+        ((MainUI)SceneMgr.Instance.current.panels[PANEL_ID.MainUI2]).ClickBtn(new GameObject("chargeActivity"));
+        var vip = SceneMgr.Instance.current.panels[PANEL_ID.ChargeActivityPanel].mRoot.GetComponent<ChargeActPanel>().vipRewardPanel.GetComponent<VipReward>();
+        vip.gameObject.SetActive(true);
+        void Claim() => UIEventListener.Get(vip.getBtn.gameObject).onClick(vip.getBtn.gameObject);
+
+        // At VIP 0 the first tier (VIP 1) is above the role's: the page offers a recharge, its button sends nothing.
+        GameSession.RunFramesUntil(() => vip.currentActVipVo != null, "the gifts' state");
+        Assert.Equal((1, GameTools.GetErrCodeText(2010)), (vip.currentActVipVo.id, vip.buttonLab.text));
+        Claim();
+
+        // A recharge's cache push makes the role VIP 1 and the VIP screen asks again (VIPPanel.cs:185):
+        // the tier is given (314), with its gold, and the state asked again shows the next tier.
+        game.pool.roleInfo.vipLv = game.pool.roleModel.vipLv = 1;
+        Core.GGameMsgProcess.GetInstance().SendGetVIPRechargeGiftStatesPacket();
+        GameSession.RunFramesUntil(() => vip.buttonLab.text == GameTools.GetErrCodeText(2008), "the reached tier");
+        int gold = server.role.gold + tiers.GetStaticDataVo(1).gold;
+        Claim();
+        GameSession.RunFramesUntil(() => vip.currentActVipVo.id == 2, "the next tier");
+        Assert.Equal(1, ((VipRechargeGiftRequest)Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_VIP_RECHARGEACT_GIFT).request).entry_id);
+        Assert.Equal(gold, game.pool.roleModel.gold);
     }
 }
