@@ -134,6 +134,8 @@ namespace UnityEngine
             Application.pendingOp = null;
             QuitRequested = false;
             Time.Reset();
+            // A new run loads its placeholders afresh, without what an earlier run added to them.
+            lock (Resources.placeholders) Resources.placeholders.Clear();
         }
 
         // Reflected lifecycle and message methods, cached per type and name.

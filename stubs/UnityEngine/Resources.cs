@@ -26,7 +26,7 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly string[] textExtensions = { ".txt", ".bytes", ".json" };
-        static readonly Dictionary<(string, Type), Object> placeholders = new Dictionary<(string, Type), Object>();
+        internal static readonly Dictionary<(string, Type), Object> placeholders = new Dictionary<(string, Type), Object>();
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }

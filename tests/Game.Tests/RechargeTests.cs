@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.torlebex.xxjn.proto;
@@ -6,6 +7,39 @@ using Xunit;
 
 public class RechargeTests
 {
+    static GameObject Child(GameObject parent, string name)
+    {
+        var child = new GameObject(name);
+        child.transform.SetParent(parent.transform, false);
+        return child;
+    }
+
+    /// <summary>A screen's script on its panel's root, as its prefab has it: its fields are set before its Awake and OnEnable run.</summary>
+    static T Script<T>(PanelUnit unit, Action<T> fields) where T : MonoBehaviour
+    {
+        unit.mRoot.SetActive(false);
+        T script = unit.mRoot.AddComponent<T>();
+        fields(script);
+        unit.mRoot.SetActive(true);
+        return script;
+    }
+
+    /// <summary>A tab of a tab group: its selected look and its time label.</summary>
+    static SelectBtn Tab(SelectGroup group, int index)
+    {
+        var tab = Child(group.gameObject, "tab" + index).AddComponent<SelectBtn>();
+        tab.index = index;
+        tab.select = Child(tab.gameObject, "select");
+        Child(tab.gameObject, "timeLab").AddComponent<UILabel>();
+        return tab;
+    }
+
+    /// <summary>The reward popups shown (CreateCommandPanel's placeholder prefab).</summary>
+    static int Popups()
+    {
+        return SceneMgr.Instance.current.transform.Cast<Transform>().Count(t => t.name == UI.RewardPanel + "(Clone)");
+    }
+
     [Fact]
     public void ExchangeCodeGoesOutOnlyWithSixteenCharacters()
     {
@@ -145,5 +179,244 @@ public class RechargeTests
         GameSession.RunFramesUntil(() => vip.currentActVipVo.id == 2, "the next tier");
         Assert.Equal(1, ((VipRechargeGiftRequest)Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_VIP_RECHARGEACT_GIFT).request).entry_id);
         Assert.Equal(gold, game.pool.roleModel.gold);
+    }
+
+    [Fact]
+    public void ChargeScreenOpensItsTabsClaimsTheMonthCardAndALuckGiftPackageButNotALockedOne()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var server = game.server;
+        var role = server.role;
+        var panels = SceneMgr.Instance.current.panels;
+        // Of the screen's ten tabs the cards (1, open for good) and the luck gift (3) are open.
+        var tabs = new GetRechargeActStateResponse();
+        for (int i = 1; i <= 10; i++) tabs.entrys.Add(new RechargeActivityItem { is_open = i == 1 || i == 3, start_time = i == 1 ? -1 : 0 });
+        server.Answer<GetRechargeActStateRequest>(Opcodes.REQUEST_GET_ALL_CHARGEACT, req => ServerAnswer.Reply(tabs));
+        // The month card (store row 1) is held for 20 more days; the week card (row 9) is not, 10 of its 25 paid.
+        server.Answer<GetWeekMonthStatusRequest>(Opcodes.REQUEST_GET_WEEK_MONTH_CARD_STATE, req => ServerAnswer.Reply(new GetWeekMonthStatusResponse
+            { recharge_rmb = 10, entrys = { new WeekMonthItem { entry_id = 1, day = 20 }, new WeekMonthItem { entry_id = 9 } } }));
+        server.Answer<WeekMonthRequest>(Opcodes.REQUEST_GET_WEEK_MONTH_CARD_REWARD, req => ServerAnswer.Reply(new WeekMonthResponse())
+            .Cache(new CacheUnit { optType = 2, roler = new CacheRoler { diamond = role.diamond += 100 } }));
+        // The luck gift's day 3: package 1 (day 1) claimed, package 2 (day 3) not yet, packages 3 and 4 locked.
+        server.Answer<GetLuckPackageStatusRequest>(Opcodes.REQUEST_GET_LUCK_GIFT_STATE, req => ServerAnswer.Reply(new GetLuckPackageStatusResponse
+            { days = 3, role_buy = { new RoleBuy { entry_id = 1, buy = true }, new RoleBuy { entry_id = 2 } } }));
+        server.Answer<LuckPackageRequest>(Opcodes.REQUEST_GET_LUCK_GIFT_PACKAGE, req => ServerAnswer.Reply(new LuckPackageResponse()).Cache(role.GoldChange(20000)));
+
+        // The screen asks for its tabs, shows the open ones and opens the first.
+        var charge = Script<ChargeActPanel>(GameTools.OpenPanelIDManage(PANEL_ID.ChargeActivityPanel), s =>
+        {
+            s.btnClose = Child(s.gameObject, "btnClose");
+            s.rudy = new GameObject[11];
+            s.group = Child(s.gameObject, "group").AddComponent<SelectGroup>();
+            s.group.selects = Enumerable.Range(1, 10).Select(i => Tab(s.group, i)).ToArray();
+        });
+        GameSession.RunFramesUntil(() => panels[PANEL_ID.ChargeAct_Week_Month_card].isVisable, "the first open tab");
+        Assert.Equal(new[] { 1, 3 }, charge.group.selects.Where(t => t.gameObject.activeSelf).Select(t => t.index));
+        Assert.Equal(GameTools.GetErrCodeText(2031), charge.group.selects[0].transform.Find("timeLab").GetComponent<UILabel>().text);
+
+        // The cards' state from store rows 9 and 1 (it stops at the month card's days label); the month card's claim.
+        var card = Script<WeekMonthCard>(panels[PANEL_ID.ChargeAct_Week_Month_card], s =>
+        {
+            Child(s.gameObject, "BG");
+            s.weekBtn = Child(s.gameObject, "weekBtn");
+            s.monthBtn = Child(s.gameObject, "monthBtn");
+            var texts = Child(s.gameObject, "texts");
+            s.labHKShowOnly = texts.AddComponent<UILabel>();
+            s.weekCardDayGetLab = texts.AddComponent<UILabel>();
+            s.monthCardDayGetLab = texts.AddComponent<UILabel>();
+            s.weekCardActivateLab = texts.AddComponent<UILabel>();
+        });
+        GameSession.RunFramesUntil(() => card.unit != null, "the cards' state");
+        Assert.Equal((GameTools.GetErrCodeText(2005, "15"), GameTools.GetErrCodeText(2006, "100")), (card.weekCardActivateLab.text, card.monthCardDayGetLab.text));
+        UIEventListener.Get(card.monthBtn).onClick(card.monthBtn);
+        GameSession.RunFramesUntil(() => server.received.Count(r => r.code == Opcodes.REQUEST_GET_WEEK_MONTH_CARD_STATE) == 2, "the cards' state again");
+        Assert.Equal(1, server.Received<WeekMonthRequest>(Opcodes.REQUEST_GET_WEEK_MONTH_CARD_REWARD).entry_id);
+        Assert.Equal((1, 1, role.diamond), (card.currentGetVo.id, Popups(), game.pool.roleInfo.diamond));
+
+        // The luck gift's tab: its packages by day, package 2 claimed; locked package 4 shows its day and sends nothing.
+        UIEventListener.Get(charge.group.selects[2].gameObject).onClick(charge.group.selects[2].gameObject);
+        var luck = Script<LuckGiftPanel>(panels[PANEL_ID.ChargeAct_Luck_Gift], s =>
+        {
+            Child(s.gameObject, "BG");
+            s.rewardTipView = Child(s.gameObject, "rewardTipView");
+            s.rewardTipTatleLa = s.rewardTipView.AddComponent<UILabel>();
+            s.rewardTipSureBtn = Child(s.gameObject, "qurenB");
+            s.buyBtn = Child(s.gameObject, "buyBtn").AddComponent<UIButton>();
+            s.slider = Child(s.gameObject, "slider").AddComponent<UISlider>();
+            s.package = Enumerable.Range(1, 4).Select(i => Child(s.gameObject, "giftPackage" + i)).ToArray();
+        });
+        Assert.False(panels[PANEL_ID.ChargeAct_Week_Month_card].isVisable);
+        GameSession.RunFramesUntil(() => luck.unit != null, "the luck gift's packages");
+        Assert.Equal(2 / 6f, luck.slider.value, 3); // day 3 of the last package's day 7
+        UIEventListener.Get(luck.package[1]).onClick(luck.package[1]);
+        GameSession.RunFramesUntil(() => server.received.Count(r => r.code == Opcodes.REQUEST_GET_LUCK_GIFT_STATE) == 2, "the packages again");
+        Assert.Equal(2, server.Received<LuckPackageRequest>(Opcodes.REQUEST_GET_LUCK_GIFT_PACKAGE).entry_id);
+        Assert.Equal((2, role.gold), (Popups(), game.pool.roleModel.gold));
+        Record.Exception(() => UIEventListener.Get(luck.package[3]).onClick(luck.package[3]));
+        Assert.Equal((true, GameTools.GetErrCodeText(2107, "7")), (luck.rewardTipView.activeSelf, luck.rewardTipTatleLa.text));
+        Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_LUCK_GIFT_PACKAGE);
+    }
+
+    [Fact]
+    public void AccumulatedDailySingleAndContinuousRechargeGiveAReachedTierAndNothingForOneNotReached()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var server = game.server;
+        var role = server.role;
+        var panels = SceneMgr.Instance.current.panels;
+        // 50 recharged: each kind's tier 1 (30) is reached and not claimed, and gives 100 gold.
+        server.Answer<GetRechargeGiftRequest>(Opcodes.REQUEST_GET_RECHARGE_GIFT, req => ServerAnswer.Reply(new GetRechargeGiftResponse
+            { recharge_rmb = 50, entrys = { new RechargeGiftItem { id = 1, cost = 30, gold = 100 } }, role_buy = { new RoleBuy { entry_id = 1 } } }));
+        server.Answer<RechargeGiftItemRequest>(Opcodes.REQUEST_GET_RECHARGE_GIFT_ITEM, req => ServerAnswer.Reply(new RechargeGiftItemResponse()).Cache(role.GoldChange(100)));
+        server.Answer<GetDailyTotalRechargeGiftRequest>(Opcodes.REQUEST_GET_DIALY_RECHARGE_STATE, req => ServerAnswer.Reply(new GetDailyTotalRechargeGiftResponse
+            { recharge_rmb = 50, entrys = { new DailyTotalRechargeItem { id = 1, rmb_cost = 30, gold = 100 } }, role_buy = { new RoleBuy { entry_id = 1 } } }));
+        server.Answer<DailyRechargeGiftRequest>(Opcodes.REQUEST_GET_DAILY_RECHARGE_REWARD, req => ServerAnswer.Reply(new DailyRechargeGiftResponse()).Cache(role.GoldChange(100)));
+        // The single recharge's tier 2 (300) is not reached.
+        var single = new GetActSingleRechargeResponse { entries = { new ActSingleRechargeEntry { id = 2, rmb = 300, gold = 1000 }, new ActSingleRechargeEntry { id = 1, rmb = 30, gold = 100 } }, can_reward = { 1 } };
+        server.Answer<GetActSingleRechargeRequest>(Opcodes.REQUEST_GET_ACT_SINGLE_RECHARGE, req => ServerAnswer.Reply(single));
+        server.Answer<GetActSingleRechargeRewardRequest>(Opcodes.REQUEST_GET_ACT_SINGLE_RECHARGE_REWARD, req => ServerAnswer.Reply(new GetActSingleRechargeRewardResponse()).Cache(role.GoldChange(100)));
+        server.Answer<GetActContinuousRechargeRequest>(Opcodes.REQUEST_GET_ACT_CONTINUOUS_RECHARGE, req => ServerAnswer.Reply(new GetActContinuousRechargeResponse
+            { cur_day = 1, entries = { new ActContinuousRechargeEntry { id = 1, days = 1, gold = 100 } }, can_reward = { 1 } }));
+        server.Answer<GetActContinuousRechargeRwdRequest>(Opcodes.REQUEST_GET_ACT_CONTINUOUS_RECHARGE_REWARD, req => ServerAnswer.Reply(new GetActContinuousRechargeRwdResponse()).Cache(role.GoldChange(100)));
+        // Each claim shows its reward and asks for the state again.
+        void Claimed(int state, int claims)
+        {
+            GameSession.RunFramesUntil(() => server.received.Count(r => r.code == state) == 2, "the state after claim " + claims);
+            Assert.Equal((claims, 15000 + 100 * claims), (Popups(), game.pool.roleModel.gold));
+        }
+        var rows = new GameObject("rows");
+        rows.SetActive(false);
+
+        // Accumulated recharge: the screen's tiers, a reached row's claim (179).
+        var limit = Script<LimitRewardPanel>(GameTools.OpenPanelIDManage(PANEL_ID.LimitRecharge), s => s.btnMark = Child(s.gameObject, "btnMark"));
+        GameSession.RunFramesUntil(() => limit.unit != null, "the accumulated recharge's tiers");
+        var tier = rows.AddComponent<accumulativeRechargeItem>();
+        tier.model = new accumulativeRechargeInfo { unit = limit.unit.entrys[0], alreadyCharge = 50, state = accumulativeRechargeInfo.AccumulativeRechargeState.CAN_GET_NO_GET };
+        tier.BtnClick(new GameObject("getBtn"));
+        Claimed(Opcodes.REQUEST_GET_RECHARGE_GIFT, 1);
+        Assert.Equal(1, server.Received<RechargeGiftItemRequest>(Opcodes.REQUEST_GET_RECHARGE_GIFT_ITEM).entry_id);
+
+        // Daily recharge (the charge screen's tab 4): the same with 320 and 321.
+        var daily = Script<DailyRechargePanel>(GameTools.OpenPanelIDManage(PANEL_ID.ChargeAct_Daily_Recharge), s => { });
+        GameSession.RunFramesUntil(() => daily.unit != null, "the daily recharge's tiers");
+        var day = rows.AddComponent<DailyRechargeItemPanel>();
+        day.model = new dailyRechargeInfo { unit = daily.unit.entrys[0], alreadyCharge = 50, state = dailyRechargeInfo.DailyRechargeState.CAN_GET_NO_GET };
+        day.BtnClick(new GameObject("getBtn"));
+        Claimed(Opcodes.REQUEST_GET_DIALY_RECHARGE_STATE, 2);
+        Assert.Equal(1, server.Received<DailyRechargeGiftRequest>(Opcodes.REQUEST_GET_DAILY_RECHARGE_REWARD).entry_id);
+
+        // Single recharge (tab 6): the reply spawns its rows (the first stops at its missing script); of the rows
+        // as InitModel gets them, the one not reached asks nothing, the reached one claims (366).
+        var singles = Script<SingelRechargePanel>(GameTools.OpenPanelIDManage(PANEL_ID.SingelRechargePanel), s => s.grid = Child(s.gameObject, "grid").AddComponent<UIGrid>());
+        GameSession.RunFramesUntil(() => singles.grid.transform.childCount == 1, "the single recharge's rows");
+        foreach (var entry in single.entries)
+        {
+            var row = rows.AddComponent<SingelRechargeItem>();
+            Record.Exception(() => row.InitModel(new SingleRechargeItemInfo { entry = entry, can_reward = single.can_reward.Contains(entry.id), parent = singles }));
+            GameSession.Call(row, "BtnOnClick", row.gameObject);
+        }
+        Claimed(Opcodes.REQUEST_GET_ACT_SINGLE_RECHARGE, 3);
+        Assert.Equal(1, server.Received<GetActSingleRechargeRewardRequest>(Opcodes.REQUEST_GET_ACT_SINGLE_RECHARGE_REWARD).entry_id);
+        Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_ACT_SINGLE_RECHARGE_REWARD);
+
+        // Continuous recharge (tab 7): day 1's gift lights, its button claims it.
+        var days = Script<ContinuousRechargePanel>(GameTools.OpenPanelIDManage(PANEL_ID.ContinuousRechargePanel), s =>
+        {
+            s.goGiftPackageNumOn = new[] { Child(s.gameObject, "num1") };
+            s.goGiftPackageSprite = new[] { Child(s.gameObject, "giftPackage1").AddComponent<UISprite>() };
+            s.btnRechargeItem = Child(s.gameObject, "rechargeBtn");
+        });
+        GameSession.RunFramesUntil(() => days.goGiftPackageNumOn[0].activeSelf, "day 1's gift");
+        UIEventListener.Get(days.btnRechargeItem).onClick(days.btnRechargeItem);
+        Claimed(Opcodes.REQUEST_GET_ACT_CONTINUOUS_RECHARGE, 4);
+        Assert.Equal(1, server.Received<GetActContinuousRechargeRwdRequest>(Opcodes.REQUEST_GET_ACT_CONTINUOUS_RECHARGE_REWARD).entry_id);
+    }
+
+    [Fact]
+    public void PaymentGiftsGiveTheFirstRechargeGiftOnlyAfterARechargeThenSellTheOverflowGiftsToTheLast()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var server = game.server;
+        var role = server.role;
+        var account = game.pool.acountInfo;
+        var panels = SceneMgr.Instance.current.panels;
+        var gifts = StaticDataPool.Instance.configActPaymentFirstAndOverRechargeGift;
+        // The overflow gift's rows 2 and 3 are for sale, then none (0) and its tab closes.
+        int entry = 2;
+        server.Answer<GetPaymentActStateRequest>(Opcodes.REQUEST_GET_ALL_PAYMENTACT_STATE, req => ServerAnswer.Reply(new GetPaymentActStateResponse { overflow_gift = entry != 0 }));
+        // A payment's end asks for the VIP first gift (151); the first recharge's red dot comes with it.
+        server.Answer<GetVIPFirstRequest>(Opcodes.REQUEST_VIPFIRST, req => ServerAnswer.Reply(null)
+            .Cache(new CacheUnit { optType = 1, reddot = new CacheReddot { type = 1L << ((int)RubyType.FIRST_RECHARGE - 1) } }));
+        server.Answer<FirstRechargeGiftRequest>(Opcodes.REQUEST_ACTPAYMENT_GET_FIRST_RECHARGE_GIFT, req => ServerAnswer.Reply(new FirstRechargeGiftResponse()).Cache(role.GoldChange(20000)));
+        server.Answer<GetOverflowGiftStatusRequest>(Opcodes.REQUEST_ACTPAYMENT_GET_OVER_RECHARGE_GIFT, req => ServerAnswer.Reply(new GetOverflowGiftStatusResponse { entry_id = entry }));
+        server.Answer<OverflowGiftRequest>(Opcodes.REQUEST_ACTPAYMENT_GET_OVER_RECHARGE_GIFT_STATE, req =>
+        {
+            int gold = gifts.GetStaticDataVo(entry).gold;
+            entry = entry == 2 ? 3 : 0;
+            return ServerAnswer.Reply(new OverflowGiftResponse()).Cache(role.GoldChange(gold));
+        });
+
+        // The screen asks for its tabs: both open, the first recharge gift's opens.
+        var screen = Script<ActivityGiftBagPanel>(GameTools.OpenPanelIDManage(PANEL_ID.Activity_Payment_Panel), s =>
+        {
+            s.btnClose = Child(s.gameObject, "btnClose");
+            s.rubys = new GameObject[1];
+            s.group = Child(s.gameObject, "group").AddComponent<SelectGroup>();
+            s.group.selects = new[] { Tab(s.group, 1), Tab(s.group, 2) };
+        });
+        GameSession.RunFramesUntil(() => panels[PANEL_ID.Actpayment_First_Recharge_Gift].isVisable, "the first recharge gift's tab");
+        Assert.True(screen.group.selects[1].gameObject.activeSelf);
+
+        // The first recharge gift: act package row 1 (it stops at the reward grid's prefab). Not recharged, its
+        // button opens the store and asks nothing.
+        var first = Script<ActPaymentFirstRechargeGiftPanel>(panels[PANEL_ID.Actpayment_First_Recharge_Gift], s =>
+        {
+            s.btn = Child(s.gameObject, "btn").AddComponent<UIButton>();
+            var texts = Child(s.gameObject, "texts");
+            s.labTitle = texts.AddComponent<UILabel>();
+            s.desc = texts.AddComponent<UILabel>();
+            s.labValue = texts.AddComponent<UILabel>();
+            s.btnName_C = texts.AddComponent<UILabel>();
+            s.btnName_E = texts.AddComponent<UILabel>();
+            s.grid = Child(s.gameObject, "grid").AddComponent<UIGrid>();
+        });
+        GameSession.RunFramesUntil(() => first.labValue.text != "", "the gift's row");
+        Assert.Equal(GameTools.GetErrCodeText(3004, "6"), first.labValue.text);
+        Record.Exception(() => UIEventListener.Get(first.btn.gameObject).onClick(first.btn.gameObject));
+        Assert.NotNull(panels[PANEL_ID.MainScene_VIPPanel].mRoot);
+        Assert.DoesNotContain(server.received, r => r.code == Opcodes.REQUEST_ACTPAYMENT_GET_FIRST_RECHARGE_GIFT);
+
+        // The payment's end; the gift's button then claims it, and the screen moves to the overflow gift.
+        new GameObject("sdk").AddComponent<PlatformSdkCallBack>().OnPayFinish();
+        GameSession.RunFramesUntil(() => account.is_first_recharge, "the recharge's red dot");
+        first.SetBtnState();
+        UIEventListener.Get(first.btn.gameObject).onClick(first.btn.gameObject);
+        GameSession.RunFramesUntil(() => panels[PANEL_ID.Actpayment_Over_Recharge_Gift].isVisable, "the overflow gift's tab");
+        Assert.Equal((true, false, 1, role.gold), (account.first_recharge_gift, first.btn.isEnabled, Popups(), game.pool.roleModel.gold));
+        Assert.False(screen.group.selects[0].gameObject.activeSelf);
+
+        // The overflow gift: its state (305) shows row 2, a buy (306) brings row 3; after that one none is left.
+        BoxCollider buy = null;
+        var over = Script<ActPaymentOverRechargeGiftPanel>(panels[PANEL_ID.Actpayment_Over_Recharge_Gift], s =>
+        {
+            s.btn = Child(s.gameObject, "btn");
+            buy = s.btn.AddComponent<BoxCollider>();
+            var texts = Child(s.gameObject, "texts");
+            s.labTitle = texts.AddComponent<UILabel>();
+            s.desc = texts.AddComponent<UILabel>();
+            s.labValue = texts.AddComponent<UILabel>();
+            s.grid = Child(s.gameObject, "grid").AddComponent<UIGrid>();
+        });
+        GameSession.RunFramesUntil(() => over.labValue.text == "100", "row 2");
+        UIEventListener.Get(over.btn).onClick(over.btn);
+        GameSession.RunFramesUntil(() => over.labValue.text == "300", "row 3");
+        UIEventListener.Get(over.btn).onClick(over.btn);
+        GameSession.RunFramesUntil(() => !panels[PANEL_ID.Activity_Payment_Panel].isVisable, "the screen closed with nothing left");
+        Assert.False(buy.enabled);
+        Assert.Equal((3, role.gold), (Popups(), game.pool.roleModel.gold));
+        Assert.Equal((3, 2), (server.received.Count(r => r.code == Opcodes.REQUEST_ACTPAYMENT_GET_OVER_RECHARGE_GIFT), server.received.Count(r => r.code == Opcodes.REQUEST_ACTPAYMENT_GET_OVER_RECHARGE_GIFT_STATE)));
     }
 }
