@@ -70,14 +70,13 @@ public sealed class GameSession : IDisposable
 
     /// <summary>
     /// A main city screen's script on the prefab its PanelUnit loads (a blank placeholder, which the
-    /// Resources stand-in keeps; taken fresh here), as the real prefab has it: opening the screen
-    /// then runs the script's Awake and Start on its copy.
+    /// Resources stand-in keeps until the engine's reset), as the real prefab has it: opening the
+    /// screen then runs the script's Awake and Start on its copy.
     /// </summary>
     public static T Prefab<T>(PANEL_ID id) where T : Component
     {
         PanelUnit unit = SceneMgr.Instance.current.panels[id];
         string path = (UI.IsSystemScene(unit.sceneId) ? UI.systemPanelPath : UI.battlePanelPath) + "/" + unit.mResPath;
-        UnityEngine.Object.DestroyImmediate(Resources.Load<GameObject>(path));
         return Resources.Load<GameObject>(path).AddComponent<T>();
     }
 
