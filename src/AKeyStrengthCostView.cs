@@ -260,7 +260,7 @@ public class AKeyStrengthCostView : MonoBehaviour {
 	{
 		goldLab.text = costGold.ToString ();
 		// Materials fill materialViews in dictionary order. More distinct materials than views
-		// would overrun the array. Views left over from an earlier run are never hidden.
+		// would overrun the array. Views left over from an earlier run are hidden.
 		List<int> itemIds = costDic.Keys.ToList();
 		for(int i = 0 ; i < itemIds.Count ; i ++)
 		{
@@ -274,6 +274,10 @@ public class AKeyStrengthCostView : MonoBehaviour {
             // The icon shows the count the player owns, and the num label shows the amount needed.
             materialViews[i].transform.Find("DropItemGridTiny").GetComponent<BoxItemGrid>().InitModel(new object[] { BoxRewardType.item, new ItemDrop() { type = 0, itemId = itemIds[i], num = ( itemp != null ? itemp.num : 0 ) } });
 			materialViews[i].SetActive(true);
+		}
+		for(int i = itemIds.Count ; i < materialViews.Length ; i ++)
+		{
+			materialViews[i].SetActive(false);
 		}
         grid.Reposition();
         grid.repositionNow = true;
