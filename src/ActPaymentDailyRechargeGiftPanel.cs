@@ -74,17 +74,23 @@ public class ActPaymentDailyRechargeGiftPanel : MonoBehaviour
         // Sorts in place, so listDailyRechargeItem and res.entrys stay the same sorted list.
         listDailyRechargeItem.Sort(SortItemId);
 
-        // Only an empty list is guarded. The code below reads index 1, so a response with a single
-        // entry throws here.
+        // Only an empty list is guarded. The right pack is filled only when a second entry
+        // exists.
         if (res.entrys.Count <= 0)
         {
             return;
         }
         AddItem(listDailyRechargeItem[0], gridLeft, labCostRmbLeft, labDiamondLeft);
-        AddItem(listDailyRechargeItem[1], gridRight, labCostRmbRight, labDiamondRight);
+        if (listDailyRechargeItem.Count > 1)
+        {
+            AddItem(listDailyRechargeItem[1], gridRight, labCostRmbRight, labDiamondRight);
+        }
 
         BtnCanTouch(listDailyRechargeItem[0], btnBuyLeft, labBuyFinishLeft);
-        BtnCanTouch(listDailyRechargeItem[1], btnBuyRight, labBuyFinishRight);
+        if (listDailyRechargeItem.Count > 1)
+        {
+            BtnCanTouch(listDailyRechargeItem[1], btnBuyRight, labBuyFinishRight);
+        }
     }
 
     /// <summary>
