@@ -26,7 +26,7 @@ public  class ArchiveItem : BaseTaskItem
         }
         else
         {
-
+            getBtn.GetComponent<SetButtonAtate>().SetState(true);
 
             taskBgOn.SetActive(true);
             taskBgOff.SetActive(false);
