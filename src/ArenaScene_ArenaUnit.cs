@@ -81,7 +81,8 @@ public class ArenaScene_ArenaUnit : DragItemPanel
         transform.Find("tiaozhanB").GetComponent<SetButtonAtate>().SetState(canChallenge);
         // The crown is shown only for ranks that ShowCrowOfTopThree accepts; the null check covers
         // prefabs built without the icon.
-        UISprite crown = transform.Find("text/rank/rankText/crownIcon").GetComponent<UISprite>();
+        Transform crownTrans = transform.Find("text/rank/rankText/crownIcon");
+        UISprite crown = crownTrans != null ? crownTrans.GetComponent<UISprite>() : null;
         if (crown)
         {
             GameTools.ShowCrowOfTopThree(crown, arenaUnit.rankNo);
