@@ -32,8 +32,10 @@ public abstract class BaseTaskItem : DragItemPanel
 
     void OnEnable()
     {
-        // Handlers are added on every enable and never removed here.
+        // Handlers are removed then added on every enable so each is registered once.
+        UIEventListener.Get(getBtn.gameObject).onClick -= OnGetBtnClick;
         UIEventListener.Get(getBtn.gameObject).onClick += OnGetBtnClick;
+        UIEventListener.Get(forwardBtn.gameObject).onClick -= goBtnClick;
         UIEventListener.Get(forwardBtn.gameObject).onClick += goBtnClick;
 
     }
