@@ -608,7 +608,7 @@ public class Buff_1025_Unit : BuffUnit
     {
         base.BeforeUse();
         addRate = float.Parse(buff.paramters[0]);
-        maxRate = float.Parse(buff.paramters[0]);
+        maxRate = float.Parse(buff.paramters[1]);
         owner.addHpSignal += OnHurt;
     }
 
@@ -759,12 +759,12 @@ public class Buff_1037_Unit : Buff_1033_Unit
     public override void AfterUse()
     {
         base.AfterUse();
-		// Removes every stack added in OnEffect at once, so curIndex must not be reset before this
-		// runs.
-		owner.AttackSpeedRate -= addRate * curIndex;
+		// Together with the one addRate the inherited AfterUse takes off, removes every stack added
+		// in OnEffect at once, so curIndex must not be reset before this runs.
+		owner.AttackSpeedRate -= addRate * (curIndex - 1);
         
 		float value = fightData.atkSpeed * addRate;
-        fightData.curAtkSpeed -= value * curIndex;
+        fightData.curAtkSpeed -= value * (curIndex - 1);
 
         owner.whenBeNoramlAttackYouMiSS -= OnEffect;
     }
