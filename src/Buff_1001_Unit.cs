@@ -15,7 +15,7 @@ public class Buff_1001_Unit : BuffUnit
     public override void BeforeUse()
     {
         // Rate set before OnEffect; throws if paramters[0] is not a number.
-        addRate = float.Parse(buff.paramters[0]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
