@@ -36,6 +36,10 @@ public class CarnivalActivityPanel : MonoBehaviour
     {
         //启动时看看是否还在七日内.否则自动关闭本客户端
         closePanelByTime();
+        if (createRoleDays() > 7)
+        {
+            return;
+        }
         //动态生成加年华的按钮
         addCarnivalBtns();
         //初始化是否能点击下标，读取服务器时间
