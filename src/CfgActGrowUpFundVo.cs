@@ -1,5 +1,5 @@
 /// <summary>
-/// Growth fund row. The price is a float parsed with the current culture.
+/// Growth fund row. The price is a float parsed with the invariant culture.
 /// </summary>
 public class CfgActGrowUpFundVo  {
 	public int id;
@@ -16,7 +16,7 @@ public class CfgActGrowUpFundVo  {
 		id = int.Parse (arr[0]);
         // The name is a text code, resolved when the row is loaded.
         name = GameTools.GetErrCodeText(int.Parse(arr[1]));
-        rmb = float.Parse (arr[2]);
+        rmb = float.Parse (arr[2], System.Globalization.CultureInfo.InvariantCulture);
 		level = int.Parse (arr[3]);
 		diamond = int.Parse (arr[4]);
         // Columns 5 to 8 are store and tracking identifiers, kept as raw strings.
