@@ -20,7 +20,7 @@ public class CfgActLuckyVo  {
 
     public CfgActLuckyVo (string[] arr) {
 		id = int.Parse (arr[0]);
-		rmb = float.Parse (arr[1]);
+		rmb = float.Parse (arr[1], System.Globalization.CultureInfo.InvariantCulture);
 		// The triples take columns 2–4, 5–7 and 8–10. Nothing here checks that min is not greater
 		// than max.
 		min_diamond_1 = int.Parse (arr[2]);
