@@ -29,7 +29,7 @@ public class CfgEquipStrenthVo
             this.quality = System.Int32.Parse(arr[1]);
             this.type = System.Int32.Parse(arr[2]);
             this.strenthLv = System.Int32.Parse(arr[3]);
-            this.attributeUp = System.Double.Parse(arr[4]);
+            this.attributeUp = System.Double.Parse(arr[4], System.Globalization.CultureInfo.InvariantCulture);
             this.costId = System.Int32.Parse(arr[5]);
             this.costNum = System.Int32.Parse(arr[6]);
             this.singleCost = System.Int32.Parse(arr[7]);
