@@ -1,3 +1,5 @@
+using System.Globalization;
+
 /// <summary>
 /// Tower event row mixing integer and floating-point columns.
 /// </summary>
@@ -17,18 +19,18 @@ public class CfgTowerEventVo
 
 
 
-            // double.Parse uses the current culture, so a comma-decimal locale can misread values
-            // like "1.5".
-            this.all_alive_hp = double.Parse(arr[6]);
-            this.all_dead_hp = double.Parse(arr[7]);
-            this.next_treasure_gold_multi = double.Parse(arr[8]);
-            this.next_treasure_jade_multi = double.Parse(arr[9]);
+            // Decimal columns are parsed with the invariant culture so values
+            // like "1.5" read the same on every locale.
+            this.all_alive_hp = double.Parse(arr[6], CultureInfo.InvariantCulture);
+            this.all_dead_hp = double.Parse(arr[7], CultureInfo.InvariantCulture);
+            this.next_treasure_gold_multi = double.Parse(arr[8], CultureInfo.InvariantCulture);
+            this.next_treasure_jade_multi = double.Parse(arr[9], CultureInfo.InvariantCulture);
             this.ship_morale_full = int.Parse(arr[10]);
-            this.atk_all_add = double.Parse(arr[11]);
-            this.def_all_add = double.Parse(arr[12]);
-            this.inc_damage_all_add = double.Parse(arr[13]);
-            this.light_resist_all_add = double.Parse(arr[14]);
-            this.entity_resist_all_add = double.Parse(arr[15]);
+            this.atk_all_add = double.Parse(arr[11], CultureInfo.InvariantCulture);
+            this.def_all_add = double.Parse(arr[12], CultureInfo.InvariantCulture);
+            this.inc_damage_all_add = double.Parse(arr[13], CultureInfo.InvariantCulture);
+            this.light_resist_all_add = double.Parse(arr[14], CultureInfo.InvariantCulture);
+            this.entity_resist_all_add = double.Parse(arr[15], CultureInfo.InvariantCulture);
         }
     }
 
