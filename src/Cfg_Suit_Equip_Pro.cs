@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using com.torlebex.xxjn.proto;
 
 /*
@@ -33,24 +34,24 @@ public class Cfg_Suit_Equip_Pro
 		 public float	crit_multi		;
 	
 		/// <summary>
-		/// Three int columns come first, then ten floats. float.Parse uses the current culture, so
-		/// a comma decimal locale can misread values like 0.5.
+		/// Three int columns come first, then ten floats. float.Parse uses the invariant culture, so
+		/// values like 0.5 read the same in every locale.
 		/// </summary>
 		public Cfg_Suit_Equip_Pro (String[] arr)
 		{
 			id=int.Parse(arr[0]);
 			suit_id=int.Parse(arr[1]);
 			parts_num=int.Parse(arr[2]);
-			hp=float.Parse(arr[3]);
-			atk=float.Parse(arr[4]);
-			def=float.Parse(arr[5]);
-			light_resist=float.Parse(arr[6]);
-			crit=float.Parse(arr[7]);
-			dodge=float.Parse(arr[8]);
-			fire_range=float.Parse(arr[9]);
-			move_speed=float.Parse(arr[10]);
-			atk_speed=float.Parse(arr[11]);
-			crit_multi=float.Parse(arr[12]);
+			hp=float.Parse(arr[3], CultureInfo.InvariantCulture);
+			atk=float.Parse(arr[4], CultureInfo.InvariantCulture);
+			def=float.Parse(arr[5], CultureInfo.InvariantCulture);
+			light_resist=float.Parse(arr[6], CultureInfo.InvariantCulture);
+			crit=float.Parse(arr[7], CultureInfo.InvariantCulture);
+			dodge=float.Parse(arr[8], CultureInfo.InvariantCulture);
+			fire_range=float.Parse(arr[9], CultureInfo.InvariantCulture);
+			move_speed=float.Parse(arr[10], CultureInfo.InvariantCulture);
+			atk_speed=float.Parse(arr[11], CultureInfo.InvariantCulture);
+			crit_multi=float.Parse(arr[12], CultureInfo.InvariantCulture);
 	
 		}
 	
