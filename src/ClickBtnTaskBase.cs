@@ -45,6 +45,7 @@ public class ClickBtnTaskBase : GuideTaskBase
         // Requires that the tip was shown; it is null if FinishTask runs before AddBattleTipPanel.
         tip.OnClose();
         NGUITools.Destroy(tip.gameObject);
+        NGUITools.Destroy(tipPanel);
         // Time goes back to 1, not to the double speed set at battle start, until OnGuideFinish
         // sets normal speed.
         Time.timeScale = 1;
