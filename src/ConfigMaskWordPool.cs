@@ -27,15 +27,14 @@ public class ConfigMaskWordPool
             string[] content = lineArray[i].Split('\t');
             if (content.Length == 1 && content[0] == string.Empty)
             {
-                return;
+                break;
             }
             // Column 1 holds a text code, and the word itself comes from GameTools. A non-numeric
             // or missing column throws here.
             _datapool.Add(i, GameTools.GetErrCodeText(int.Parse(content[1])));
         }
 
-        // Never reached when a blank line triggers the early return, so the detector is only built
-        // after a full read to the end of the array.
+        // A blank line ends the read, and the detector is built from the words read before it.
         IllegalWordDetection.Init(_datapool.Values.ToArray());
     }
 
