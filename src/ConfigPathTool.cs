@@ -1037,8 +1037,8 @@ public class GameMain : MonoBehaviour
     }
 	void Awake ()
     {
-		// Only the first GameMain runs the setup. A second copy loaded with a scene skips it, but
-		// it is not destroyed here and still runs Update.
+		// Only the first GameMain runs the setup. A second copy loaded with a scene skips it; it
+		// is not destroyed here, but its Update does nothing.
 		if (GameMain.Instance == null) 
 		{
 			//版本号为四段且最后一段是4时隐藏debug菜单
@@ -1153,6 +1153,10 @@ public class GameMain : MonoBehaviour
 
 	void Update ()
 	{
+		if (GameMain.Instance != this)
+		{
+			return;
+		}
 		// Escape shows an in-game quit prompt only on the debug platform. Everywhere else it ends
 		// the TalkingData session and hands exiting to the platform SDK.
 		if(Input.GetKeyUp(KeyCode.Escape))
