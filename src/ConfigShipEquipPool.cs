@@ -28,10 +28,11 @@ public class ConfigShipEquipPool
 
     public CfgShipEquipVo GetCfgShipEquipVo(int id)
     {
-        // The error is only logged. The indexer below still throws for an id that is not present.
+        // The error is logged and null is returned for an id that is not present.
         if (!_datapool.ContainsKey(id))
         {
             JNDebugger.Debugger.LogError("cfg_ship_equip表格中没有id = " + id);
+            return null;
         }
 
         return _datapool[id];
