@@ -98,6 +98,8 @@ namespace CyraNia.Resource
         }
         //用于编辑器下的每个类型的信息
         private Dictionary<ResourceCommon.SingleType, SingleAssetInfoMgr> info;
+        // Number of loaded top-level UI units that list each dependency bundle name.
+        private Dictionary<string, int> mNextLevelUsers = new Dictionary<string, int>();
         //ui 相关的
         private AssetInfoManager mAssetInfoManager;
         #endregion
@@ -303,6 +305,7 @@ namespace CyraNia.Resource
                     mRes.Dispose();
                 }
                 LoadedResourceUnit.Clear();
+                mNextLevelUsers.Clear();
             }
 
             //--------预加载的{释放AssetBundle}------------
@@ -1110,7 +1113,7 @@ namespace CyraNia.Resource
                     // This is a first load. The bundle names of the dependencies are collected as
                     // they load, and are then attached to the top-level unit as its next-level
                     // assets. Releasing that unit through _unloadRes_or_Level later disposes of
-                    // those dependency units with it.
+                    // those dependency units that no other loaded UI unit still lists.
                     List<string> _lincks = new List<string>();
 
                     // Dependencies are loaded before the asset that needs them. A bundle's objects
@@ -1120,6 +1123,9 @@ namespace CyraNia.Resource
                         AssetInfo otherAssetInfo = mAssetInfoManager.GetAssetInfoByGUID(assetInfo.mDependencys[i]);
                         ResourceUnit rRes = _LoadImmediate(otherAssetInfo.mAssetGUID, otherAssetInfo.mName, resourceType);
                         _lincks.Add(rRes.AssetBundleName);
+                        int users;
+                        mNextLevelUsers.TryGetValue(rRes.AssetBundleName, out users);
+                        mNextLevelUsers[rRes.AssetBundleName] = users + 1;
                     }
 
                     // The top-level asset is loaded by its full "Assets/Resources/..." path, but
@@ -1299,11 +1305,17 @@ namespace CyraNia.Resource
             resourceUnit.Dispose();
             LoadedResourceUnit.Remove(bundleName);
 
-            // Dependency units are disposed of and removed regardless of their reference count.
-            // Another UI that shares a dependency loses its stored unit here too. A unit that is
-            // not in the table any more is skipped.
+            // Dependency units are disposed of and removed only when no other loaded UI unit
+            // still lists them. A unit that is not in the table any more is skipped.
             foreach (string bName in resourceUnit.MNextLevelAssets)
             {
+                int users;
+                if (mNextLevelUsers.TryGetValue(bName, out users) && users > 1)
+                {
+                    mNextLevelUsers[bName] = users - 1;
+                    continue;
+                }
+                mNextLevelUsers.Remove(bName);
                 ResourceUnit rrUnit = null;
                 if (LoadedResourceUnit.TryGetValue(bName, out rrUnit))
                 {
