@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using DG.Tweening;
 using com.lorlatra.battlemodule;
@@ -23,8 +24,8 @@ public class Debuff_1030_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        // float.Parse throws on text that is not a number and reads it with the current culture.
-        float ratio = float.Parse(deBuff.paramters[0]);
+        // float.Parse throws on text that is not a number and reads it with the invariant culture.
+        float ratio = float.Parse(deBuff.paramters[0], CultureInfo.InvariantCulture);
         float ratioValue = fightData.GetProp<float>(FightProp.def).initValue * ratio;
         fightData.GetProp<float>(FightProp.def).Value -= ratioValue;
     }
