@@ -128,6 +128,11 @@ public class DebuffMgr : Singleton<DebuffMgr>
             curNum = existedDebuff.Count;
         }
 
+        for (int i = 0; i < num; i++)
+        {
+            tempList.Add(CreateDebuffUnit(source.owner, source.deBuff, args));
+        }
+
         // Adds at most canAdd minus the stacks already present. When the owner is already at the
         // cap, nothing is added.
         for (int i = 0; i < canSkill - curNum && i < tempList.Count; i++)
