@@ -111,7 +111,7 @@ public class DoubleTipCell : MonoBehaviour
 			txtDesc.color = Color.white;
 			canGo = true;
 		}
-		else if (wealWeekVo.id < week)
+		else if (wealWeekVo.id < week || (week == 0 && wealWeekVo.id < 7))
 		{
 			spTime.gameObject.SetActive(true);
 			spTime.spriteName = "close";
