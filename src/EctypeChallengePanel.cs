@@ -52,9 +52,11 @@ public class EctypeChallengePanel : MonoBehaviour
 	{
 		this.ectypeUnitInfo = info;
 		this.InitView();
-		// Every call adds a new handler, so calling SetUnitInfo more than once on the same panel
-		// makes one click run the action once per call.
+		// Each call removes the earlier handler before adding it again, so one click runs the
+		// action once however often SetUnitInfo is called.
+		UIEventListener.Get(this.btnKaizhan.gameObject).onClick -= new UIEventListener.VoidDelegate(this.OnKaizhan);
 		UIEventListener.Get(this.btnKaizhan.gameObject).onClick += new UIEventListener.VoidDelegate(this.OnKaizhan);
+		UIEventListener.Get(this.btnSaoDang.gameObject).onClick -= new UIEventListener.VoidDelegate(this.OnSaoDang);
 		UIEventListener.Get(this.btnSaoDang.gameObject).onClick += new UIEventListener.VoidDelegate(this.OnSaoDang);
 	}
 
