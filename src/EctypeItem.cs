@@ -60,8 +60,8 @@ public class EctypeItem : DragItemPanel
         GameObject go = NGUITools.AddChild(gameObject, prefab);
         go.transform.localPosition = Vector3.zero;
 
-        // This activates the loaded prefab asset, not the spawned child go.
-        prefab.SetActive(true);
+        // This activates the spawned child go, not the loaded prefab asset.
+        go.SetActive(true);
     }
 
 
