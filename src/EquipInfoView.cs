@@ -133,7 +133,7 @@ public class EquipInfoView : MonoBehaviour
                 twPosition.enabled = false;
             }
             //重新播放
-            if (stateAnimate)
+            if (stateAnimate && !heroModel.equipDetails[i].hasEquip)
             {
                 twPosition.PlayForward();
             }
