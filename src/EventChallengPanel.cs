@@ -169,8 +169,8 @@ public class EventChallengPanel : PanelUnit {
 
 		labJunxian.text = cfgArenaTitleVoCur.name;
 
-		// Fame is shown against the next title's fame floor, e.g. "120/300".
-		labJunxianShengWang.text =  Singleton<EventModel>.Instance.arenaFame.ToString()  + "/" + cfgArenaTitleVoNext.fame_floor.ToString();
+		// Fame is shown against the next title's fame floor, e.g. "120/300", or the current one's at the highest title.
+		labJunxianShengWang.text =  Singleton<EventModel>.Instance.arenaFame.ToString()  + "/" + (cfgArenaTitleVoNext != null ? cfgArenaTitleVoNext : cfgArenaTitleVoCur).fame_floor.ToString();
 
 		//显示君主每日奖励
 		labTitleGold.text = cfgArenaTitleVoCur.gold.ToString();
