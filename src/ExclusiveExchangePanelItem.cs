@@ -61,6 +61,8 @@ public class ExclusiveExchangePanelItem : DragItemPanel
         // Despite the names, both values count exchanges already made, not ones left.
         nLeftMultiNum = multiNum.num;
         nLeftRoleNum = roleNum.num;
+        btnExchange.SetActive(true);
+        exchangeFinish.SetActive(false);
         ShowLabSurplusNum();
         StateItemView();
 
