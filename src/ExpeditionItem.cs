@@ -305,10 +305,11 @@ public class ExpeditionItem : DragItemPanel
                 break;
         }
 
-        // An id of 0 means there is no random reward, so the frame is hidden. It is never shown
-        // again in the nonzero case, so a reused row keeps a frame that was hidden before.
+        // An id of 0 means there is no random reward, so the frame is hidden. It is shown again
+        // in the nonzero case, since a reused row may carry a frame that was hidden before.
         if (expeditionInfo.vo.random_id_1 != 0)
         {
+            randomReward1kuang.gameObject.SetActive(true);
             ConfigItemVo randomItem1 = GameMain.Instance.staticDataPool.configItemPool.GetConfigItemVo(expeditionInfo.vo.random_id_1);
             GameTools.ShowQualityIcon(randomReward1kuang, randomItem1.quality);
             GameTools.JustShowItemIcon(randomReward1Icon, expeditionInfo.vo.random_id_1);
@@ -320,6 +321,7 @@ public class ExpeditionItem : DragItemPanel
 
         if (expeditionInfo.vo.random_id_2 != 0)
         {
+            randomReward2kuang.gameObject.SetActive(true);
             ConfigItemVo randomItem2 = GameMain.Instance.staticDataPool.configItemPool.GetConfigItemVo(expeditionInfo.vo.random_id_2);
             GameTools.ShowQualityIcon(randomReward2kuang, randomItem2.quality);
             GameTools.JustShowItemIcon(randomReward2Icon, expeditionInfo.vo.random_id_2);
