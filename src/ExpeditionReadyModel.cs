@@ -81,10 +81,10 @@ public class ExpeditionReadyModel : UnitySingleton<ExpeditionReadyModel>
     /// </summary>
     public void SaveExpeditionReadyData(int expeditionId)
     {
-        StartExpeditionRequest request = GetDicStartExpedition(expeditionId);
-        // A cleared entry is not written, so clearing leaves the old keys in PlayerPrefs until a
-        // new choice overwrites them.
-        if (request != null && request.shipDbId != -1)
+        StartExpeditionRequest request;
+        _dicStartExpedition.TryGetValue(expeditionId, out request);
+        // A cleared entry is written with -1, so it is not restored on the next load.
+        if (request != null)
         {
             SaveShipDbId(request.expeditionId, request.shipDbId);
             SaveSoulBdId(request.expeditionId, 1, request.soulDbId1);
