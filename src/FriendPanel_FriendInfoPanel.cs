@@ -241,6 +241,10 @@ public class FriendPanel_FriendInfoPanel : PanelUnit
         levelLabel.gameObject.SetActive(true);
         nameLabel.gameObject.SetActive(true);
         battlePowerLabel.gameObject.SetActive(true);
+        labFriendFull.gameObject.SetActive(false);
+        labFriendTogether.gameObject.SetActive(false);
+        labFriendApply.gameObject.SetActive(false);
+        basePanel.btns[0].SetActive(false);
         // friendState 0 shows the together label, 1 the applied label and 2 the full label; any
         // other value shows the apply button.
         if (response.unit.friendState == 0)
