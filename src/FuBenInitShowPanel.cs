@@ -158,6 +158,8 @@ public class FuBenInitShowPanel : PanelUnit
     /// </summary>
     public override void OnDisable()
     {
+        foreach (var item in chapters)
+            UnityEngine.Object.DestroyImmediate(item.gameObject);
         chapters.Clear();
         ClearLevels();
         for (int i = 0; i < listReleaseAssetBundle.Count; i++)
