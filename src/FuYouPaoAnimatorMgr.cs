@@ -13,6 +13,8 @@ public class FuYouPaoAnimatorMgr : AnimatorMgr
     public FuYouPaoControl fuYouPao;
     #endregion
 
+    private Spine.AnimationState.CompleteDelegate mCompleteHandler;
+
     public override string clipName
     {
         get
@@ -72,10 +74,16 @@ public class FuYouPaoAnimatorMgr : AnimatorMgr
                 {
                     // Every Spine event during the attack clip calls NormalAttack, whatever the
                     // event name.
+                    skeletonAnimation.state.Event -= mHandleFuYouPaoAnim;
                     skeletonAnimation.state.Event += mHandleFuYouPaoAnim;
                 }
 
-                // This class never removes handlers added here.
+                // Only the most recently added completion handler stays attached.
+                if (mCompleteHandler != null)
+                {
+                    skeletonAnimation.state.Complete -= mCompleteHandler;
+                }
+                mCompleteHandler = onAnimationCompeleteHandler;
                 skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
             }
 
