@@ -91,7 +91,7 @@ public class GameStateManager : Singleton<GameStateManager>
         WWW www = new WWW(url);
         // The SDK starts only after the request completes, whether it succeeded or failed.
         yield return www;
-        if ((int)PlatformManager.platform_type !=0 || PlatformManager.platform_type != PLATFORM_TYPE.PLATFORMIOS)
+        if ((int)PlatformManager.platform_type !=0 && PlatformManager.platform_type != PLATFORM_TYPE.PLATFORMIOS)
         {
             PlatformManager.initSdk();
         }
