@@ -761,12 +761,17 @@ public static class GameTools
         if (delegateSignal != null)
         {
             Delegate[] delegates = delegateSignal.GetInvocationList();
+            bool isRepeatMethod = false;
             for (int i = 0; i < delegates.Length; i++)
             {
-                if (delegates[i].Method.Name != methodName && delegates[i].Method.ReflectedType != methodType)
+                if (delegates[i].Method.Name == methodName && delegates[i].Method.ReflectedType == methodType && delegates[i].Target == callBack.Target)
                 {
-                    delegateSignal += callBack;
+                    isRepeatMethod = true;
                 }
+            }
+            if (!isRepeatMethod)
+            {
+                delegateSignal += callBack;
             }
         }
         else
@@ -1327,7 +1332,7 @@ public static class GameTools
         }
         else if (smL.level < smR.level)
         {
-            return 0;
+            return 1;
         }
         else if (smL.quality > smR.quality)
         {
@@ -1335,7 +1340,7 @@ public static class GameTools
         }
         else if (smL.quality < smR.quality)
         {
-            return 0;
+            return 1;
         }
         else if (smL.id > smR.id)
         {
@@ -1343,7 +1348,7 @@ public static class GameTools
         }
         else if (smL.id < smR.id)
         {
-            return 0;
+            return -1;
         }
         else
         {
