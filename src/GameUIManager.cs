@@ -84,6 +84,7 @@ public class GameUIManager : MonoBehaviour
 		GameObject go = Object.Instantiate (prefab) as GameObject;
 		if (go != null && parent != null) {
 			Transform t = go.transform;
+			t.parent = parent.transform;
 			t.localPosition = Vector3.zero;
 			t.localRotation = Quaternion.identity;
 			t.localScale = Vector3.one;
