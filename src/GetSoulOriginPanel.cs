@@ -93,8 +93,10 @@ public class GetSoulOriginPanel : MonoBehaviour {
 
     private void InitGridSkill()
     {
-        // Unlike the other setup steps, this does not check heroVo for null. An empty skill_ids
-        // gives one empty entry, and int.Parse throws on it.
+        // Like the other setup steps, this skips when heroVo is missing; an empty skill_ids also
+        // skips, so int.Parse never sees an empty entry.
+        if (heroVo == null || string.IsNullOrEmpty(heroVo.skill_ids))
+            return;
         List<string> skillIds = heroVo.skill_ids.Split(',').ToList();
         ArrayList array = new ArrayList();
         for (int i = 0; i < skillIds.Count; i++)
