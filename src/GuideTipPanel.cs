@@ -39,6 +39,7 @@ public class GuideTipPanel : MonoBehaviour {
 
 		txtName.text=roleName;
 		txtWalk.text=string.Empty;
+		wordIndex=0;
 	}
 
 	// Update is called once per frame
