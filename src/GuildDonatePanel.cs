@@ -17,6 +17,8 @@ using Core;
         public UILabel guilaGoldLab;
         public UILabel goldDonateStateLab;
         public UILabel diamondDonateStateLab;
+        private string goldDonateStateText;
+        private string diamondDonateStateText;
 
         public GameObject goldDonateBtn;
         public GameObject diamondDonateBtn;
@@ -31,6 +33,8 @@ using Core;
             guilaGoldLab = basePanel.label[4];
             goldDonateStateLab = basePanel.label[5];
             diamondDonateStateLab = basePanel.label[6];
+            goldDonateStateText = goldDonateStateLab.text;
+            diamondDonateStateText = diamondDonateStateLab.text;
             goldDonateBtn = basePanel.btns[1];
             diamondDonateBtn = basePanel.btns[2];
             // Every button shares one handler, which tells them apart by GameObject name, so
@@ -110,17 +114,27 @@ using Core;
             DateTime today = new DateTime(GameTools.GetDateTimeFromServerTime().Year, GameTools.GetDateTimeFromServerTime().Month, GameTools.GetDateTimeFromServerTime().Day);
             DateTime goldDonateTime = GameTools.GetDateTimeFromNeedServerTime(GameMain.Instance.dataPool.roleInfo.union_last_gold_donate_time);
             DateTime diamondDonateTime = GameTools.GetDateTimeFromNeedServerTime(GameMain.Instance.dataPool.roleInfo.union_last_diamond_donate_time);
-            // Only the used case is handled; the label and button are not reset when a new day
-            // starts while the panel is reused.
+            // The label and button are reset to their initial state when a new day starts while
+            // the panel is reused.
             if (goldDonateTime >= today)
             {
                 goldDonateStateLab.text = GameTools.GetErrCodeText(2040);
                 goldDonateBtn.GetComponent<SetButtonAtate>().SetState(false);
             }
+            else
+            {
+                goldDonateStateLab.text = goldDonateStateText;
+                goldDonateBtn.GetComponent<SetButtonAtate>().SetState(true);
+            }
             if (diamondDonateTime >= today)
             {
                 diamondDonateStateLab.text = GameTools.GetErrCodeText(2040);
                 diamondDonateBtn.GetComponent<SetButtonAtate>().SetState(false);
+            }
+            else
+            {
+                diamondDonateStateLab.text = diamondDonateStateText;
+                diamondDonateBtn.GetComponent<SetButtonAtate>().SetState(true);
             }
 
         }
