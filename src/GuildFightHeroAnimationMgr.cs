@@ -15,6 +15,8 @@ using com.lorlatra.battlemodule;
 
 		private List<AnimatorMgr.CommandInfo> commands;
 
+		private Spine.AnimationState.CompleteDelegate completeHandler;
+
 		/// <summary>
 		/// loop defaults to true; only normalAttack and dead play once. The clip and handlers are
 		/// set only when the resolved name changes, so asking again for the current clip keeps it
@@ -66,7 +68,10 @@ using com.lorlatra.battlemodule;
                     skeletonAnimation.timeScale = 1f;
                 }
 
+                skeletonAnimation.state.Event -= handleTriggerAnimationCommand;
                 skeletonAnimation.state.Event += handleTriggerAnimationCommand;
+                skeletonAnimation.state.Complete -= completeHandler;
+                completeHandler = onAnimationCompeleteHandler;
                 skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
 			}
 		}
