@@ -152,15 +152,21 @@ public class GuildMemberOperatePanel : MonoBehaviour {
         labMemberJob.text = GameMain.Instance.dataPool.getGuildJobName(member.job);
     }
     /// <summary>
-    /// Runs on every OnEnable and never unsubscribes, so each reopening adds another BtnOnClick
-    /// delegate to the same buttons.
+    /// Runs on every OnEnable; each button drops its earlier BtnOnClick delegate before adding
+    /// it again, so every button holds it once.
     /// </summary>
     void InitBtnOnClick(){
+        UIEventListener.Get(btnAddFriend).onClick -= BtnOnClick;
         UIEventListener.Get(btnAddFriend).onClick += BtnOnClick;
+        UIEventListener.Get(btnPrivateTalk).onClick -= BtnOnClick;
         UIEventListener.Get(btnPrivateTalk).onClick += BtnOnClick;
+        UIEventListener.Get(btnShengZhi).onClick -= BtnOnClick;
         UIEventListener.Get(btnShengZhi).onClick += BtnOnClick;
+        UIEventListener.Get(btnJiangZhi).onClick -= BtnOnClick;
         UIEventListener.Get(btnJiangZhi).onClick += BtnOnClick;
+        UIEventListener.Get(btnKick).onClick -= BtnOnClick;
         UIEventListener.Get(btnKick).onClick += BtnOnClick;
+        UIEventListener.Get(btnMark).onClick -= BtnOnClick;
         UIEventListener.Get(btnMark).onClick += BtnOnClick;
     }
     /// <summary>
