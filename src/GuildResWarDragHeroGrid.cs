@@ -167,12 +167,13 @@ public class GuildResWarDragHeroGrid : MonoBehaviour
 				{
 					transform.parent = surface.transform;
 					transform.localPosition = Vector3.zero;
+					long oldDbId = resPos.DBID;
 					GuildResWarSelectHeroPanel.instance.UpdateSelectHeroList(resPos.DBID,true);
 					GuildResWarDragHeroPool.Instance.PushDragHeroModel(resPos.DBID);
 					resPos.DBID = dbId;
 					mDragModelSource = MorraScene_DragHeroGrid.DragModelSource.fromPos;
 					GuildModel.Instance.SetPkLeftPlayerData(pos,heroInfo);
-					GuildResWarDragHeroGrid drag = GuildResWarDragHeroPool.Instance.HasHeroModel(dbId);
+					GuildResWarDragHeroGrid drag = GuildResWarDragHeroPool.Instance.HasHeroModel(oldDbId);
 					drag.mDragModelSource = MorraScene_DragHeroGrid.DragModelSource.fromGrid;
 					GuildResWarSelectHeroPanel.instance.UpdateSelectHeroList(dbId,false);
 				}
