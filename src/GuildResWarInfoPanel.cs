@@ -82,6 +82,10 @@ public class GuildResWarInfoPanel : PanelUnit {
 			//非队长无法开始战斗
 			basePanel.btns[0].SetActive(false);
 		}
+		else
+		{
+			basePanel.btns[0].SetActive(true);
+		}
 		
 		// Fails if the icon or level has no config entry, because emblemVo or levelFrameVo would
 		// be null.
