@@ -193,6 +193,7 @@ public class GuildResWarPanel : PanelUnit {
 			basePanel.btns[1].SetActive(true);
 			// index is not reset when a new model arrives, so it has to stay below
 			// model.msg.Count.
+			if (index >= model.msg.Count) index = 0;
 			basePanel.label[1].text = GameTools.GetErrCodeText(2167, model.msg[index].role_name, model.msg[index].target_guild_name);
 			basePanel.label[2].gameObject.SetActive(false);
 		}
