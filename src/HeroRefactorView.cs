@@ -258,8 +258,8 @@ public class HeroRefactorView : MonoBehaviour
 			// The range is split into equal bands to choose a quality color. For example, min 0,
 			// max 100 and 5 bands give a band width of 20, so a value of 45 gives index 2 + 1 = 3.
 			// A value equal to max gives index 5 and keeps it as 5. If the range is smaller than
-			// the band count, the width is 0 and the division throws.
-			int attributeMark=(maxAddNum-minAddNum)/SystemDataContant.maxColorSoulRefactorAttribute;
+			// the band count, the width is raised to 1.
+			int attributeMark=Mathf.Max(1,(maxAddNum-minAddNum)/SystemDataContant.maxColorSoulRefactorAttribute);
 			int resultIndex=(attributeAddNum-minAddNum)/attributeMark;
 			resultIndex=resultIndex+ ((resultIndex==SystemDataContant.maxColorSoulRefactorAttribute)?0:1);
 			// An index that matches none of the cases returns an empty string.
