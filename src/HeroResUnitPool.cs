@@ -29,9 +29,7 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 		{
 			int heroId = (int)args[0];
 			string mPath = GameTools.GetArrStringToString(ResourcePath.Model.Hero.prePath,"/",heroId.ToString());
-			        // Entries are matched with Contains on the path, so the prefix for hero 1 also
-			        // matches paths for heroes 10 to 19.
-			        ResourceUnit res= hero_ab_units.Find(delegate(ResourceUnit t) { return t.mPath.Contains(mPath); });
+			        ResourceUnit res= hero_ab_units.Find(delegate(ResourceUnit t) { return MatchesHeroPath(t.mPath, mPath); });
 			if (res == null) 
 			{	
 	
@@ -97,7 +95,7 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 			string mPath = GameTools.GetArrStringToString(ResourcePath.Model.Hero.prePath,"/",heroId.ToString());
 			// This uses a separate cache from hero_ab_units, so the same hero can sit in both
 			// lists.
-			ResourceUnit res= dragHeroModels.Find(delegate(ResourceUnit t) { return t.mPath.Contains(mPath); });
+			ResourceUnit res= dragHeroModels.Find(delegate(ResourceUnit t) { return MatchesHeroPath(t.mPath, mPath); });
 			if(res == null)
 			{
 				res = ResourcesManager.Instance.LoadCombineAssetBundle(mPath,CyraNia.Resource.ResourceCommon.MainDirectType.ModelHero);
@@ -111,7 +109,7 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 		 public ResourceUnit LoadHeroRes(int heroId)
 		{
 			string mPath = GameTools.GetArrStringToString(ResourcePath.Model.Hero.prePath,"/",heroId.ToString());
-			       ResourceUnit res= hero_ab_units.Find(delegate(ResourceUnit t) { return t.mPath.Contains(mPath); });
+			       ResourceUnit res= hero_ab_units.Find(delegate(ResourceUnit t) { return MatchesHeroPath(t.mPath, mPath); });
 			if (res == null) 
 			{	
 				res = ResourcesManager.Instance.LoadCombineAssetBundle(mPath,CyraNia.Resource.ResourceCommon.MainDirectType.ModelHero);
@@ -125,7 +123,7 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 		public ResourceUnit LoadHeroAnimRes(int heroId)
 		{
 			string mPath = GameTools.GetArrStringToString(ResourcePath.Model.HeroAnim.prePath,"/",heroId.ToString());
-			ResourceUnit res= heroAnimList.Find(delegate(ResourceUnit t) { return t.mPath.Contains(mPath); });
+			ResourceUnit res= heroAnimList.Find(delegate(ResourceUnit t) { return MatchesHeroPath(t.mPath, mPath); });
 			if(res == null)
 			{
 				res = ResourcesManager.Instance.loadImmediate(mPath,ResourceType.GameObject);
@@ -223,14 +221,15 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 		}
 		
 		/// <summary>
-		/// Unlike the individual release methods, this leaves dragHeroModels, hero_ab_units and
-		/// heroAnimList uncleared. A later Find then returns units that were already unloaded.
+		/// Like the individual release methods, this clears dragHeroModels, hero_ab_units and
+		/// heroAnimList after unloading their units.
 		/// </summary>
 		public void Release(object[] args)
 		{
 			foreach (ResourceUnit res in dragHeroModels ) {
 				ResourcesManager.Instance.unLoadResourceImmediate(res.mPath);
 			}	
+			dragHeroModels.Clear();
 			
 			if(dragHeroStandGround !=null)
 			{
@@ -241,12 +240,27 @@ public class HeroResUnitPool : Singleton<HeroResUnitPool> {
 			foreach (ResourceUnit res in hero_ab_units ) {
 				ResourcesManager.Instance.unLoadResourceImmediate(res.mPath);
 			}	
+			hero_ab_units.Clear ();
 		
 			
 			foreach (ResourceUnit res in heroAnimList ) {
 				ResourcesManager.Instance.unLoadResourceImmediate(res.mPath);
 			}
+			heroAnimList.Clear ();
 
+		}
+
+		private static bool MatchesHeroPath(string unitPath, string mPath)
+		{
+			int i = unitPath.IndexOf(mPath);
+			while (i >= 0)
+			{
+				int end = i + mPath.Length;
+				if (end == unitPath.Length || !char.IsDigit(unitPath[end]))
+					return true;
+				i = unitPath.IndexOf(mPath, i + 1);
+			}
+			return false;
 		}
 
 
