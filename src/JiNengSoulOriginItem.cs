@@ -70,7 +70,7 @@ public class JiNengSoulOriginItem : DragItemPanel {
 
         List<string> arenaParametersList = arr_str.Where((t, index) => index > 0).ToList();
 
-        if (arenaParametersList.Count > 0)
+        if (arenaParametersList.Count > 1)
         {
             labRange.text = GameTools.GetErrCodeText(2049, arenaParametersList[0], arenaParametersList[1]);
         }
