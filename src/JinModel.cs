@@ -51,7 +51,7 @@ public class JinModel
                 {
                     t.curState = FundVo.State.canNotGet;
                 }
-                else if (growFundRec.Contains(t.cfgFundRewardVo.id.ToString()))
+                else if (growFundRec.Split(',').Any(s => s.Trim() == t.cfgFundRewardVo.id.ToString()))
                 {
                     t.curState = FundVo.State.canGetAleadyUse;
                 }
