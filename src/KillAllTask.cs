@@ -13,8 +13,7 @@ public class KillAllTask : KillSoliderTask
 
     public override void EnterTask()
     {
-        // The base EnterTask already switches the hero to useSkill and subscribes; repeating it
-        // here subscribes OnQuitUseSkillSignal a second time and recasts.
+        // The base EnterTask already switches the hero to useSkill and subscribes.
         base.EnterTask();
 
         int heroId = int.Parse(vo.para1);
@@ -47,8 +46,6 @@ public class KillAllTask : KillSoliderTask
         
         AttackHeroStateV4 diqueIdle = armyControl.heroControl.fsm.curState as AttackHeroStateV4;
         diqueIdle.skillData = hero.heroData.CurCanTriggerSkill();
-        diqueIdle.SwitchAttackSubState(AttackSubState.useSkill);
-        diqueIdle.OnQuitUseSkillSignal += OnQuitUseSkillSignal;
         SetSelf();
     }
     
