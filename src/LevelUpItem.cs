@@ -57,7 +57,7 @@ public class LevelUpItem : DragItemPanel
 
     /// <summary>
     /// Not-reached rows show a greyed, collider-disabled button rather than hiding it. Note that
-    /// the Btn_Get state does not turn the collider back on.
+    /// the Btn_Get state turns the collider back on.
     /// </summary>
     void initBtnState()
     {
@@ -74,6 +74,8 @@ public class LevelUpItem : DragItemPanel
             case BtnState.Btn_Get:
                 btnFinal.SetActive(false);
                 btnGet.SetActive(true);
+                btnGet.collider.enabled = true;
+                NGUITools.SetButtonStateNormal(btnGet.GetComponent<UIButton>());
                 break;
             case BtnState.Btn_Get_finish:
                 btnFinal.SetActive(true);
