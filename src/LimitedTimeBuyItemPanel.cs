@@ -52,6 +52,8 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
     //记录已买个数
     private int nLeftSingleNum;
     private int nLeftMultiNum;
+    //物品不属于当天
+    private bool bOtherDay;
 
     void Awake()
     {
@@ -125,6 +127,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
     public void ShowMark(RoleNum roleNum, MultiNum multiNum, int time)
     {
         btnBuy.isEnabled = false;
+        bOtherDay = timeBuyItem.day != time;
         if (timeBuyItem.day - time < 0)
         {
             sprMask.gameObject.SetActive(true);
@@ -174,10 +177,10 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
 
         DateTime dateTime = GameTools.GetDateTimeFromServerTime();
         // Hour of day from server seconds with 8 hours added, e.g. 1000000 s gives 277 h, 277 % 24
-        // = 13, so 21. The sum can reach 31 and is not wrapped.
+        // = 13, so 21. The sum is wrapped to stay within 0-23.
         int nServerTime = Singleton<DataPool>.Instance.GetServerTime() / 3600;
         int nIntHour = nServerTime % 24;
-        int currentTime = nIntHour + 8;
+        int currentTime = (nIntHour + 8) % 24;
 
         sprMask.gameObject.SetActive(false);
         // Before the window, the countdown targets start_time hours from the DateTime's midnight
@@ -223,6 +226,10 @@ public class LimitedTimeBuyItemPanel : DragItemPanel
     //状态栏切换时间
     void TimeStart()
     {
+        if (bOtherDay)
+        {
+            return;
+        }
         StateTime(timeBuyItem.start_time, timeBuyItem.end_time);
     }
 
