@@ -268,6 +268,7 @@ public class LoadingPanelV2 : MonoBehaviour
             {
                 yield return new WaitForEndOfFrame();
             }
+            yield return null;
         }
 
         // Loading is effectively done at 0.9, so the remaining 90..100 is only animated before the
