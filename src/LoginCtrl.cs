@@ -78,9 +78,9 @@ public class LoginCtrl : Singleton<LoginCtrl>
     /// <returns></returns>
     private IEnumerator pt_register(string userName, string passWord, string jhm)
     {
-        string ptLoginUrl = "http://" + AppConst.ptIp + ":" + AppConst.ptPort + "/ptregist?user=" + userName + "&pwd=" + passWord + "&actcode=" + jhm;
+        string ptLoginUrl = "http://" + AppConst.ptIp + ":" + AppConst.ptPort + "/ptregist?user=" + WWW.EscapeURL(userName) + "&pwd=" + WWW.EscapeURL(passWord) + "&actcode=" + WWW.EscapeURL(jhm);
 
-        Debugger.Log(" pt register LoginUrl  " + ptLoginUrl.Replace("&pwd=" + passWord, "&pwd=***"));
+        Debugger.Log(" pt register LoginUrl  " + ptLoginUrl.Replace("&pwd=" + WWW.EscapeURL(passWord), "&pwd=***"));
 
         WWW www = new WWW(ptLoginUrl);
         yield return www;
@@ -153,9 +153,9 @@ public class LoginCtrl : Singleton<LoginCtrl>
     /// <returns></returns>
     private IEnumerator ptLogin(string userName, string passWord)
     {
-        string ptLoginUrl = "http://" + AppConst.ptIp + ":" + AppConst.ptPort + "/ptlogin?user=" + userName + "&pwd=" + passWord;
+        string ptLoginUrl = "http://" + AppConst.ptIp + ":" + AppConst.ptPort + "/ptlogin?user=" + WWW.EscapeURL(userName) + "&pwd=" + WWW.EscapeURL(passWord);
 
-        Debugger.Log(" ptLoginUrl  " + ptLoginUrl.Replace("&pwd=" + passWord, "&pwd=***"));
+        Debugger.Log(" ptLoginUrl  " + ptLoginUrl.Replace("&pwd=" + WWW.EscapeURL(passWord), "&pwd=***"));
 
         WWW www = new WWW(ptLoginUrl);
         yield return www;

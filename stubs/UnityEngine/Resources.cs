@@ -167,5 +167,6 @@ namespace UnityEngine
         public byte[] bytes { get { return done ? data : new byte[0]; } }
         public string text { get { return TextAsset.Decode(bytes); } }
         public void Dispose() { }
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
     }
 }
