@@ -68,7 +68,7 @@ public class LongPressButton : MonoBehaviour
     void Update () {
 	    // While held, repeats start once idDownTimer passes 10×timerLimit (1 s at the default 0.1)
 	    // and then fire every timerLimit.
-	    idDownTimer += Time.deltaTime;
+	    if (isOnPress) idDownTimer += Time.deltaTime;
         //时间限制
 	    if (idDownTimer > timerLimit * 10)
 	    {
