@@ -573,6 +573,8 @@ public class MailPanel : MonoBehaviour
         Singleton<DataPool>.Instance.mailModel.currIndex = currMailIndex;
         initCurrMailSendTime(mail);
         StartAutoDeleteTime(mail);
+        if (!this.listMail.Contains(mail))
+            return;
         SendReadMail(mail);
         initCurrMailContent(mail);
         initReward(mail);
