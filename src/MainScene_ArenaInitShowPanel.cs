@@ -716,9 +716,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
             models.Add(new object[] { tempData, canChallenge });
         }
 
-        // models is indexed by child position, so the grid must have no more children than the
-        // response has units, or models[i] throws.
-        for (int i = 0; challengUnitsList != null && i < challengUnitsList.transform.childCount; i++)
+        // models is indexed by child position, so only as many children as the response has
+        // units are filled.
+        for (int i = 0; challengUnitsList != null && i < challengUnitsList.transform.childCount && i < models.Count; i++)
         {
             Transform item = challengUnitsList.transform.GetChild(i);
             // The index is appended on every refresh, so names keep growing, e.g. "unit0" becomes
