@@ -53,7 +53,7 @@ public class MainScene_HeChengConfirmPanel : MainScene_BaseUseConfirmPanel
 		int num = json ["num"].AsInt;
 		// At most heCheng_equipNum items can be made in one go; the fragment count is also capped
 		// by what the player owns.
-		model.maxUseNum = Mathf.Min (model.curSelectItem.num, SystemDataContant.heCheng_equipNum * num);
+		model.maxUseNum = (Mathf.Min (model.curSelectItem.num, SystemDataContant.heCheng_equipNum * num) / num) * num;
 		
 		model.useNumChangeSignal += OnUseNumChanged;
 		
