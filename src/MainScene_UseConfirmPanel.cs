@@ -70,7 +70,7 @@ public class MainScene_UseConfirmPanel : MainScene_BaseUseConfirmPanel
 
 				CacheItem materialItem = null;
 				// All items are scanned and the last match wins; when none matches, an error is
-				// logged and the Min below still reads materialItem.
+				// logged and the usable count becomes zero.
 				foreach(var item in GameMain.Instance.dataPool.itemsDic.Values)
 				{
 					if(item.itemId == configItem.id)
@@ -83,7 +83,7 @@ public class MainScene_UseConfirmPanel : MainScene_BaseUseConfirmPanel
 				{
 					Debugger.LogError("this ?!!!!!!!");
 				}
-				model.maxUseNum = Mathf.Min(materialItem.num,model.maxUseNum);
+				model.maxUseNum = materialItem == null ? 0 : Mathf.Min(materialItem.num,model.maxUseNum);
 			}
 		}
 
