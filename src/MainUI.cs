@@ -87,6 +87,7 @@ public class MainUI : PanelUnit
 
     ActivityModel.BossActivityType mBossType;
     bool isShowChatContent = true;
+    GameObject heFuSetNameObj;
 
     #endregion
 
@@ -319,10 +320,11 @@ public class MainUI : PanelUnit
         UpdateChatRuby();
         UpdateBagRuby();
 
-        // The current state is cast to MainScene_gamsStartState. If the current state were any
-        // other type, the cast would give null. The guide does not resume when returning from a
-        // dungeon or from the arena.
-        if ((Singleton<GameStateManager>.Instance.fsm.curState as MainScene_gamsStartState).resumeModule != MainScene_gamsStartState.ResumeMoudle._ectype && (Singleton<GameStateManager>.Instance.fsm.curState as MainScene_gamsStartState).resumeModule != MainScene_gamsStartState.ResumeMoudle._arena)
+        // The current state is cast to MainScene_gamsStartState. In any other state the cast
+        // gives null and the guide is not triggered. The guide does not resume when returning
+        // from a dungeon or from the arena.
+        MainScene_gamsStartState startState = Singleton<GameStateManager>.Instance.fsm.curState as MainScene_gamsStartState;
+        if (startState != null && startState.resumeModule != MainScene_gamsStartState.ResumeMoudle._ectype && startState.resumeModule != MainScene_gamsStartState.ResumeMoudle._arena)
         {
             //触发系统引导
             if (GameMain.Instance.systemGuideMgr != null)
@@ -1489,9 +1491,13 @@ public class MainUI : PanelUnit
             //没重命名
             if (GameMain.Instance.dataPool.roleModel.is_active == 0)
             {
-                GameObject setNameObj = GameTools.AddChildInitialize(Singleton<SceneMgr>.Instance.current.gameObject, GameTools.GetArrStringToString(UI.systemPanelPath, "/", UI.SetNamePanel), ".prefab", ResourceType.ASSET, false);
-                setNameObj.GetComponent<SetNamePanel>().SetOpenTypePanel(false);
-                setNameObj.GetComponent<SetNamePanel>().SetHeFuChangeName(true);
+                if (heFuSetNameObj == null)
+                {
+                    GameObject setNameObj = GameTools.AddChildInitialize(Singleton<SceneMgr>.Instance.current.gameObject, GameTools.GetArrStringToString(UI.systemPanelPath, "/", UI.SetNamePanel), ".prefab", ResourceType.ASSET, false);
+                    setNameObj.GetComponent<SetNamePanel>().SetOpenTypePanel(false);
+                    setNameObj.GetComponent<SetNamePanel>().SetHeFuChangeName(true);
+                    heFuSetNameObj = setNameObj;
+                }
 
                 name.text = string.Empty;
             }
