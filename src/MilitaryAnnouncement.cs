@@ -55,13 +55,13 @@ public class MilitaryAnnouncement : MonoBehaviour
     {
         if (cur_units != null && cur_units.Count > 0) {
             for (int i = cur_units.Count - 1; i >= 0; i--) {
-                // Only banners that have fully left the panel are destroyed here; the rest are
-                // dropped from the list without destroying their objects.
+                // Only banners that have fully left the panel are destroyed here; the rest stay in
+                // the list and move on when the panel is enabled again.
                 if (cur_units [i].reallyOver) {
                     cur_units [i].OnDestroy ();
+                    cur_units.RemoveAt (i);
                 }
             }
-            cur_units.Clear ();
         }
 
         if (totrans != null && totrans.IsActive ()) {
