@@ -70,7 +70,14 @@ public class MilitaryRankPanel : MonoBehaviour
 	///</summary>
 	private void IntergralShow()
 	{
-		// IntegralGrids is not cleared, so each call appends another set of rank rows.
+		// IntegralGrids is cleared first so each call shows only the current rank rows.
+		if (!(IntegralGrids.GetChildList().size == 0))
+		{
+			foreach (Transform t in IntegralGrids.transform)
+			{
+				Destroy (t.gameObject);
+			}
+		}
 		List<CfgWarIntegralVo>  list =  GameMain.Instance.staticDataPool.staticCfgWarIntegalVoPool.GetTodayAndAdvance(Singleton<DataPool>.Instance.mMilitaryManager.mainData.group_rank);//得到当前对象军衔等级及之前的一个军衔
 		for (int i = 0; i < list.Count; i++) 
 		{
@@ -78,6 +85,7 @@ public class MilitaryRankPanel : MonoBehaviour
 			GameObject go = GameTools.AddChildInitialize(IntegralGrids.gameObject, path ,".prefab", ResourceType.ASSET);
 			go.GetComponent<MilitaryIntegralItemPanel>().SetShowData(list[i]);
 		}
+		IntegralGrids.repositionNow = true;
 		IntegralGrids.Reposition();
 	}
 	public void OnBtnClose()
