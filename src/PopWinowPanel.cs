@@ -8,8 +8,8 @@ public abstract class PopWinowPanel : MonoBehaviour
 
     /// <summary>
     /// Expects a child named "btn"; children whose name contains "Cancel" get
-    /// CancelBtnClickHandler, all others UseBtnClickHandler. Handlers are added again on every
-    /// enable.
+    /// CancelBtnClickHandler, all others UseBtnClickHandler. Handlers are registered once, even
+    /// across repeated enables.
     /// </summary>
     public void OnEnable()
     {
@@ -18,11 +18,13 @@ public abstract class PopWinowPanel : MonoBehaviour
         {
             if (tranObj.name.Contains("Cancel"))
             {
+                UIEventListener.Get(tranObj.gameObject).onClick -= CancelBtnClickHandler;
                 UIEventListener.Get(tranObj.gameObject).onClick += CancelBtnClickHandler;
               
             }
             else
             {
+                UIEventListener.Get(tranObj.gameObject).onClick -= UseBtnClickHandler;
                 UIEventListener.Get(tranObj.gameObject).onClick += UseBtnClickHandler;
             }
         }
