@@ -75,7 +75,7 @@ public class ServerMessageModel:Singleton<ServerMessageModel>
         // count above 2 the next showing is due in 300 seconds.
         int timeCount = (GameTools.GetServerTimeToCliend() - message.start) / message.interval;
         int timeInterval = (GameTools.GetServerTimeToCliend() - message.start) % message.interval;
-        if (timeCount >= 0 && timeCount < message.count)
+        if (GameTools.GetServerTimeToCliend() >= message.start && timeCount < message.count)
         {
             int time = message.interval - timeInterval;
             UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(time, showOneServerMessageWithTimeEnd);
@@ -115,6 +115,7 @@ public class ServerMessageModel:Singleton<ServerMessageModel>
         if (textMsgOfComTime < time_start)
         {
 			JNDebugger.Debugger.Log("-- silent -- the Message Proto is not start time");
+            UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(time_start - textMsgOfComTime, showOneServerMessageWithTimeEnd);
             return;
         }
         // getNumInCurrent is still 0 here, so only the end-time test can remove a message at this
@@ -167,7 +168,7 @@ public class ServerMessageModel:Singleton<ServerMessageModel>
             int getNumInCurrent = (GameTools.GetServerTimeToCliend() - time_start) / time_interval;
             int timeInterval = (GameTools.GetServerTimeToCliend() - time_start) % time_interval;
 
-            if (getNumInCurrent > count)
+            if (getNumInCurrent > count || GameTools.GetServerTimeToCliend() > time_end)
             {
                 JNDebugger.Debugger.Log("-- silent -- delete one List Message Proto");
                 listMessageProto.Remove(messageTemp);
@@ -175,11 +176,12 @@ public class ServerMessageModel:Singleton<ServerMessageModel>
 
             // Shows only when the timer lands exactly on an interval boundary; a fire that is a
             // second late shows nothing and schedules nothing.
-            if (getNumInCurrent >= 0 && getNumInCurrent <= count && timeInterval == 0)
+            if (getNumInCurrent >= 0 && getNumInCurrent <= count && timeInterval == 0 && GameTools.GetServerTimeToCliend() <= time_end)
             {
                 JNDebugger.Debugger.Log("-- silent -- time pass  -- " + i + " ----------- " + timeInterval);
                 // Reads listMessageProto[i] after a possible Remove above; that is only reached
-                // when getNumInCurrent is at most count, so no removal has taken place.
+                // when getNumInCurrent is at most count and the end time has not passed, so no
+                // removal has taken place.
                 showSeverMessageToPlayer(messageTemp.content, listMessageProto[i], ChatType.CHAT_WORLD);
                 UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(messageTemp.interval, showOneServerMessageWithTimeEnd);
                 break;
