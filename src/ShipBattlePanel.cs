@@ -56,10 +56,11 @@ public class ShipBattlePanel : MonoBehaviour
 
     /// <summary>
     /// Enabling always restarts at Before_none without going through SwitchState. The state field
-    /// is not reset here, so whatever value it already holds is what Update and OnDisable act on.
+    /// is reset to none here first, so Update and OnDisable act on the restarted sequence.
     /// </summary>
     public void OnEnable()
     {
+        state = State.none;
         Before_none();
     }
 
