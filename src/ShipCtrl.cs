@@ -310,10 +310,6 @@ public class ShipCtrl : Singleton<ShipCtrl> {
             }
             
         }
-        else
-        {
-            label.gameObject.SetActive(false);
-        }
     }
     /// <summary>
     /// 飞船制造面板相关
