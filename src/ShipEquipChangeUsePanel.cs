@@ -36,8 +36,19 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
     {
         InitView();
     }
+    bool started;
+    void OnEnable()
+    {
+        if (!started)
+        {
+            return;
+        }
+        GameMain.Instance.evt.AddListener(2107, Response_DressShipEquip);
+        Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal += Hide;
+    }
     void Start()
     {
+        started = true;
         btnTwoTitle.ForEach(t =>
         {
             UIEventListener.Get(t).onClick += OnBtnClickTwoTitle;
@@ -53,8 +64,8 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
         Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal += Hide;
     }
     /// <summary>
-    /// Listeners are added in Start but removed in OnDisable, so after being disabled and enabled
-    /// again the panel no longer hears event 2107.
+    /// Listeners are added in Start, removed in OnDisable and added again in OnEnable after the
+    /// first Start.
     /// </summary>
     void OnDisable()
     {
@@ -146,6 +157,14 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
 
         string srcPath = UI.DragItem.prePath + "/" + UI.DragItem.ShipEquipItemSelect;
         GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(shipEquipGrids, arrayList, srcPath, 1.0f, null, null, true));
+        BtnUse.SetActive(arrayList.Count > 0);
+        if (arrayList.Count == 0)
+        {
+            labName.text = labNum.text = labProp1.text = labProp2.text = labKongjian.text = labContent.text = "";
+            UISpriteIcon.sprite2D = null;
+            UISpriteQaulity.sprite2D = null;
+            return;
+        }
         ShowShipEquipInfo();
     }
 
