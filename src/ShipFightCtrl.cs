@@ -217,7 +217,7 @@ public class ShipFightCtrl : Singleton<ShipFightCtrl>
         else
         {
             Singleton<ShipFightModel>.Instance.IsLeftShipFireWin = 0;
-            rate = (float)leftAP / (float)rightAP;
+            rate = leftAP == rightAP ? 1f : (float)leftAP / (float)rightAP;
             if (rate - SystemDataContant.PERFECT_WIN >= 0)
             {
                 Singleton<ShipFightModel>.Instance.carrierBattleResult = CarrierBattleResult.ROUT;
