@@ -47,6 +47,8 @@ public class ShipSkillLevelUpPanel : MonoBehaviour
     void OnDisable()
     {
         GameMain.Instance.evt.RemoveListener(2101, ResponseShipSkillUpFinish);
+        UIEventListener.Get(btnSure).onClick -= this.BtnOnClick;
+        UIEventListener.Get(btnCanel).onClick -= this.BtnOnClick;
     }
 
     public void InitData(int shipSkillId)
