@@ -66,7 +66,11 @@ public class SignItem : DragItemPanel
         UIEventListener.Get(collider.gameObject).onClick -= OnBtnClick;
         // The grid is destroyed when the item is disabled, so InitModel has to run again before
         // InitView is called.
-        NGUITools.Destroy(itemGrid.gameObject);
+        if (itemGrid != null)
+        {
+            NGUITools.Destroy(itemGrid.gameObject);
+            itemGrid = null;
+        }
     }
 
     public void InitView()
@@ -183,7 +187,10 @@ public class SignItem : DragItemPanel
     /// </summary>
     public void levelChanged(RoleModel model)
     {
-        InitView();
+        if (itemGrid != null)
+        {
+            InitView();
+        }
     }
 
 
