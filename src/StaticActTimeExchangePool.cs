@@ -14,11 +14,15 @@ public class StaticActTimeExchangePool
 
     public void AddData(string[] lineArray)
     {
-        // No blank-line check. Every line after the header, including a trailing empty one, is
-        // parsed.
+        // Every non-empty line after the header is parsed; empty lines, such as a trailing one, are
+        // skipped.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+            if (string.IsNullOrEmpty(lineArray[i]))
+            {
+                continue;
+            }
 
             string[] _dataArray = lineArray[i].Split('\t');
             StaticActTimeExchangeVo staticActivityExchangeVo = new StaticActTimeExchangeVo(_dataArray);
