@@ -10,11 +10,12 @@ public class StaticActivityPool
 		
 		public void AddData(string[] lineArray)
     {
-			 // Unlike most pools, empty lines are not filtered. Each line after the header is
+			 // Empty lines are skipped. Each other line after the header is
 			 // handed to the Vo constructor.
 			 for (int i=1; i<lineArray.Length;i++)
 			 {
 					lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+					if (lineArray[i].Trim().Length == 0) continue;
           string[] lineArrayCache = lineArray[i].Split('\t');
           StaticActivityVo vo = new StaticActivityVo(lineArrayCache);
           _datapool.Add(vo);
