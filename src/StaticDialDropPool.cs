@@ -11,11 +11,14 @@ public class StaticDialDropPool
 
     public void AddData(string[] lineArray)
     {
-        // Every line after the header is turned into a Vo, blank ones included, since nothing
-        // stops the loop early.
+        // Every line after the header is turned into a Vo; blank lines are skipped.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+            if (lineArray[i].Trim().Length == 0)
+            {
+                continue;
+            }
             string[] lineArrayCache = lineArray[i].Split('\t');
             StaticDialDropVo vo = new StaticDialDropVo(lineArrayCache);
             _datapool.Add(vo);
