@@ -10,11 +10,12 @@ public class StaticWealWeekPool
 		
 		public void AddData(string[] lineArray)
     {
-			 // There is no blank-line check here. Every line after the header, including an empty
-			 // trailing one, becomes a Vo built from a single empty field.
+			 // Blank lines, such as an empty trailing one, are skipped. Every other line after
+			 // the header becomes a Vo.
 			 for (int i=1; i<lineArray.Length;i++)
 			 {
 					lineArray[i] = lineArray[i].Replace("\r", string.Empty);
+					if (lineArray[i].Length == 0) continue;
           string[] lineArrayCache = lineArray[i].Split('\t');
           StaticWealWeekVo vo = new StaticWealWeekVo(lineArrayCache);
           _datapool.Add(vo);
