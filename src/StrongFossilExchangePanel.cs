@@ -73,6 +73,8 @@ public class StrongFossilExchangePanel: MonoBehaviour {
 					exchangeItemVo = StaticDataPool.Instance.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(89));
 				} else {
 					Debug.LogError("advance strong gossil donnot compose.");
+					CloseThisPanel();
+					return;
 				}
                 // In Compose the step and minimum count equal the price ratio, so only whole
                 // results can be spent. Example: prices 10 and 40 give a step of 4.
@@ -86,6 +88,8 @@ public class StrongFossilExchangePanel: MonoBehaviour {
 					exchangeItemVo = StaticDataPool.Instance.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(87));
                 } else {
                     Debug.LogError("primary strong gossil donnot resolve.");
+                    CloseThisPanel();
+                    return;
                 }
                 // In Resolve any count from one upward is allowed, each yielding exchangeRatio
                 // lower stones.
@@ -118,6 +122,8 @@ public class StrongFossilExchangePanel: MonoBehaviour {
 					exchangeItemVo = StaticDataPool.Instance.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(89));
                 } else {
                     Debug.LogError("advance strong gossil donnot compose.");
+                    CloseThisPanel();
+                    return;
                 }
                 currMinUseNum = exchangeItemVo.sell_price / curSelectItemVo.sell_price;
                 exchangeRatio = exchangeItemVo.sell_price / curSelectItemVo.sell_price;
@@ -129,6 +135,8 @@ public class StrongFossilExchangePanel: MonoBehaviour {
 					exchangeItemVo = StaticDataPool.Instance.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(87));
                 } else {
                     Debug.LogError("primary strong gossil donnot resolve.");
+                    CloseThisPanel();
+                    return;
                 }
                 currMinUseNum = 1;
                 exchangeRatio = curSelectItemVo.sell_price / exchangeItemVo.sell_price;
