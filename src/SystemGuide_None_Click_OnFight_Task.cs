@@ -33,7 +33,8 @@ public class SystemGuide_None_Click_OnFight_Task : SystemGuide_None_Click_Task
                     }
                 }
                 // btns stays null if no button is named "fanhuiB".
-                btns.gameObject.SetActive(false);
+                if (btns != null)
+                    btns.gameObject.SetActive(false);
                 panel.pause_btn.collider.enabled = false;
                 aleadyCloseFightBackBtn = true;
             }
