@@ -38,9 +38,9 @@ public class SystemGuide_Wait_FightFinish_Click_Task : SystemGuide_None_Click_Ta
 
             PanelUnit basePanel = endScene.curPanel ;
 
-            // Assumes curPanel is a WinPanel; any other panel type gives null here.
+            // curPanel may not be a WinPanel; any other panel type gives null here.
             com.lorlatra.battlemodule.WinPanel winPanel = (basePanel as com.lorlatra.battlemodule.WinPanel);
-            if (winPanel.rolePanel != null)
+            if (winPanel == null || winPanel.rolePanel != null)
             {
                 return;
             }
