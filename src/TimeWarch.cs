@@ -30,7 +30,7 @@ public class TimeWarch:MonoBehaviour
 		leftAddString = lStr;
 		rightAddString = rStr;
 
-		cd = p_time -Singleton<DataPool>.Instance.GetServerTime ();
+		cd = p_time -Singleton<DataPool>.Instance.GetServerTime () + Time.time;
 
 		isStart = true;
 
