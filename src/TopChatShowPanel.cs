@@ -45,13 +45,13 @@ private float timer{
 
 		if (cur_units != null && cur_units.Count > 0) {
 			for (int i = cur_units.Count - 1; i >=0 ; i--) {
-				// Only banners already past the left edge are destroyed here; the list is cleared
-				// either way.
+				// Only banners already past the left edge are destroyed here; the rest stay in the
+				// list and move on when the panel is enabled again.
 				if (cur_units[i].reallyOver) {
 					cur_units [i].OnDestroy ();
+					cur_units.RemoveAt (i);
 				}
 			}
-			cur_units.Clear ();
 		}
         if (totrans != null && totrans.IsActive())
         {
