@@ -138,8 +138,9 @@ public class TowerInitPanel : PanelUnit {
 
         report.nodeModel = curTower.towerNodeModel;
         report.arenaUnit = curTower.towerNodeModel.arenaUnit;
-        // Subscribed on every challenge click; OnTowerChanllengClick unsubscribes itself so the
-        // report panel does not pile up handlers.
+        // Subscribed on every challenge click; any earlier subscription is removed first and
+        // OnTowerChanllengClick unsubscribes itself so the report panel does not pile up handlers.
+        report.fightSignal -= OnTowerChanllengClick;
         report.fightSignal += OnTowerChanllengClick;
         report.Show();
     }
