@@ -52,9 +52,13 @@ public class TowerModel : Singleton<TowerModel> {
 	//当前主角色 是否已经挑战
 	public bool isJoinTower(long dbId)
 	{
-        // Substring match on the raw text, so hero 12 also matches when only 123 appears in
-        // battled.
-        return battled.Contains(dbId.ToString());
+        // Key lookup in the battled JSON object, so only an exact hero dbId matches.
+        if (string.IsNullOrEmpty(battled))
+        {
+            return false;
+        }
+        var jc = JSONClass.Parse(this.battled).AsObject;
+        return jc != null && jc[dbId.ToString()] != null;
 	}
 	//当前主角色 是否挑战但是已经死亡
 	public bool isJoinTower_ThenDead(long dbId)
