@@ -30,10 +30,16 @@ public class VipReward : MonoBehaviour
 
 	public GameObject bg;
 
+	private bool started;
+
 	private void OnEnable()
 	{
 		// The background stays hidden until the server status arrives in InitView.
 		this.bg.SetActive(false);
+		if (this.started)
+		{
+			GGameMsgProcess.GetInstance().SendGetVIPRechargeGiftStatesPacket();
+		}
 	}
 
 	private void Start()
@@ -44,6 +50,7 @@ public class VipReward : MonoBehaviour
 		}
 		UIEventListener.Get(this.getBtn.gameObject).onClick += new UIEventListener.VoidDelegate(this.BtnClick);
 		GGameMsgProcess.GetInstance().SendGetVIPRechargeGiftStatesPacket();
+		this.started = true;
 	}
 
 	public void InitView(GetVIPRechargeGiftStatusResponse res)
