@@ -91,9 +91,10 @@ public class VipSubPanel : MonoBehaviour
         // Items are collected again by the spawn callback, so the list is cleared to avoid keeping
         // stale references.
         shipGrids.Clear();
-        // Price labels stay hidden until the first level is centered.
-        vip_gift_price.gameObject.SetActive(false);
-        vip_gift_old_price.gameObject.SetActive(false);
+        // Price labels stay hidden until the first level is centered; once one is, they show its
+        // prices again on a later enable.
+        vip_gift_price.gameObject.SetActive(_curVipId != -1);
+        vip_gift_old_price.gameObject.SetActive(_curVipId != -1);
         InitView();
     }
 
