@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Text;
+using System.Globalization;
 using com.lorlatra.battlemodule;
 using UnityEngine;
 
@@ -44,9 +45,9 @@ public class cfg_skill_value
 		this.isActive = int.Parse (arr[4]);
 		// The three timing columns use float.Parse, so a cell such as "1.5" is accepted and ""
 		// throws.
-		this.jinChangCd = float.Parse (arr[5]);
-		this.trigger_Rate = float.Parse (arr[6]);
-		this.triggerCd = float.Parse (arr[7]);
+		this.jinChangCd = float.Parse (arr[5], CultureInfo.InvariantCulture);
+		this.trigger_Rate = float.Parse (arr[6], CultureInfo.InvariantCulture);
+		this.triggerCd = float.Parse (arr[7], CultureInfo.InvariantCulture);
 		this.suipian = int.Parse (arr[8]);
 		this.suipian_num = int.Parse (arr[9]);
 		this.gold = int.Parse (arr[10]);
