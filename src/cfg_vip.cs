@@ -56,8 +56,8 @@ public class CfgVipVo
 			this.vip_gift_price = System.Int32.Parse(arr[12]);
 			this.ectype_reset_num = System.Int32.Parse(arr[13]);
 			this.gold_buy_rate = System.Int32.Parse(arr[14]);
-			this.gold_buy_multi = System.Double.Parse(arr[15]);
-			this.tower_gold_multi= System.Double.Parse(arr[16]);
+			this.gold_buy_multi = System.Double.Parse(arr[15], System.Globalization.CultureInfo.InvariantCulture);
+			this.tower_gold_multi= System.Double.Parse(arr[16], System.Globalization.CultureInfo.InvariantCulture);
 
             this.daily_sweep_card = int.Parse(arr[17]);
 
