@@ -66,9 +66,9 @@ namespace com.lorlatra.battlemodule
                     {
                         continue;
                     }
-                    // This is the straight-line step length. With a cell size of 1, a straight
-                    // step is 1 and a diagonal step is about 1.414.
-                    float cost = HeuristicEstimateCost(node, neighborNode);
+                    // The step adds its straight-line length to the cost so far. With a cell size
+                    // of 1, a straight step is 1 and a diagonal step is about 1.414.
+                    float cost = node.nodeTotalCost + HeuristicEstimateCost(node, neighborNode);
                     float totalCost = cost + HeuristicEstimateCost(neighborNode, goal);
 
                     if (!_openList.Contains(neighborNode))
@@ -79,7 +79,7 @@ namespace com.lorlatra.battlemodule
                         _openList.Push(neighborNode);
 
                     }
-                    else if (neighborNode.neighbourNodeEstCost > HeuristicEstimateCost(neighborNode, goal))
+                    else if (cost < neighborNode.nodeTotalCost)
                     {
                         neighborNode.nodeTotalCost = cost;
                         neighborNode.estimatedCost = totalCost;
