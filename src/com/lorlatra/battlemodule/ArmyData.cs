@@ -120,9 +120,9 @@ namespace com.lorlatra.battlemodule
             this.searching_Area = vo.searching_Area;
             this.fight_Area = vo.fight_Area;
             // Attack range is the ninth '|'-separated field of prop. Fewer than nine fields throws
-            // IndexOutOfRangeException, and float.Parse follows the current culture's decimal
+            // IndexOutOfRangeException, and float.Parse uses the invariant culture's decimal
             // separator.
-            this.max_attack_Area = float.Parse(vo.prop.Split('|')[8]);
+            this.max_attack_Area = float.Parse(vo.prop.Split('|')[8], System.Globalization.CultureInfo.InvariantCulture);
 
             this.isCreateByZhaoHuanSkill = true;
 
