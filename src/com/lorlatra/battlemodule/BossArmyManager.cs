@@ -724,12 +724,19 @@ namespace com.lorlatra.battlemodule
                     }
                 }
             }
-            // The camera is moved to x = 80 to frame the kill. AthleticsKiller must be set by this
-            // point.
+            // The camera is moved to x = 80 to frame the kill. Without a killer model the boss die
+            // animation is played directly.
             Transform transCamera = goCamera.transform;
             goCamera.transform.position = new Vector3(80, transCamera.position.y, transCamera.position.z);
-            AthleticsKiller.goAthletics.SetActive(true);
-            AthleticsKiller.bPKBoss = true;
+            if (AthleticsKiller != null)
+            {
+                AthleticsKiller.goAthletics.SetActive(true);
+                AthleticsKiller.bPKBoss = true;
+            }
+            else
+            {
+                UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(2, PlayBossDieAnimation);
+            }
         }
 
         /// <summary>
