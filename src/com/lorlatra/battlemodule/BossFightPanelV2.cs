@@ -75,7 +75,8 @@ namespace com.lorlatra.battlemodule
             // The nullable lets a missing match be told apart from a default struct.
             CacheSoulHarm? noHarm = null;
             List<CacheSoulHarm> harmlist = Singleton<DataPool>.Instance.armyMgr.listCacheSoulHarm;
-            noHarm = harmlist.Find(p => p.lDbID == soul.id);
+            int harmIndex = harmlist.FindIndex(p => p.lDbID == soul.id);
+            noHarm = harmIndex >= 0 ? harmlist[harmIndex] : (CacheSoulHarm?)null;
 
             if (noHarm != null)
             {
