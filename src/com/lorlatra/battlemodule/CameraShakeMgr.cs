@@ -114,13 +114,15 @@ public class CameraShakeMgr : UnityNormalSingleton<CameraShakeMgr>
     public virtual void on_before_none()
     {
         canShake = false;
+        noneTimer = 0;
     }
 
     public virtual void on_none()
     {
 
-        // Shaking is only allowed again once a single frame's deltaTime exceeds delay.
-        if (Time.deltaTime > delay)//可以持续抖动
+        // Shaking is only allowed again once more than delay seconds have passed in the none state.
+        noneTimer += Time.deltaTime;
+        if (noneTimer > delay)//可以持续抖动
         {
             canShake = true;
         }
@@ -188,6 +190,7 @@ public class CameraShakeMgr : UnityNormalSingleton<CameraShakeMgr>
     public bool canShake = true;
     public float curFactor = -1;
     private float startInfos;
+    private float noneTimer;
 
     public Camera_Shake_Meta_Info curShakeMetaInfo;
 }
