@@ -247,8 +247,8 @@ public class EndScene:BaseScene{
 	/// </summary>
 	private void ShowSoulBaoYi() {
 		StaticEctypeVo staticEctypeVo = GameMain.Instance.staticDataPool.staticEctypePool.GetVoData(GameMain.Instance.dataPool.shareFightData.readyFightModel.ectype_ectypeId);
-		// Type 0 stages, or a missing stage, skip the illustration and every later step, so no win
-		// panel opens here.
+		// Type 0 stages, or a missing stage, skip the illustration and go straight to the next
+		// step.
 		if (null != staticEctypeVo && staticEctypeVo.type != 0) {
 			curPanel = GameTools.OpenPanelID(PANEL_ID.WinLihuiPanel, null);
 			Singleton<UILiHuiManager>.Instance.SpawnJiNiangLiHui(curPanel.mRoot,staticEctypeVo.icon,UI_LiHui_Source.BookSoul,true);
@@ -259,6 +259,10 @@ public class EndScene:BaseScene{
 				Invoke("ShowWinPanel", fShowSoulBaoYiTime);
 			}
 
+		} else if (isChapterCompleted) {
+			ShowChapterAnim();
+		} else {
+			ShowWinPanel();
 		}
 	}
 
