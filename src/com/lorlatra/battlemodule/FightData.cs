@@ -288,7 +288,7 @@ namespace com.lorlatra.battlemodule
                     // = 130. A total bonus of -1 or less turns any heal into 0.
                     effectRate = 1 + effectRate > 0 ? 1 + effectRate : 0;//加上补血相
                     needAdd *= effectRate;
-                    nextHp = lastHp + needAdd;
+                    nextHp = Mathf.Min(lastHp + needAdd, hpLimit);
                     owner.OnAfterAddHp(lastHp, nextHp);
                         break;
                     case HpOperateState.reduce://减少
