@@ -68,9 +68,9 @@ namespace com.lorlatra.battlemodule
 
         public void OnSoul_Cd_Over()
         {
-            // cdTime is compared against server time, so the cooldown only ends once cdTime is at
-            // or below the current server time value.
-            if (cdTime <= GameTools.GetServerTimeToCliend())
+            // cdTime holds the remaining seconds, so the cooldown only ends once cdTime is at
+            // or below zero.
+            if (cdTime <= 0)
             {
                 isCding = false;
                 // A hero already placed on the field stays undraggable after its cooldown ends.
