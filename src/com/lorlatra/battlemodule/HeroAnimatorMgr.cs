@@ -9,6 +9,8 @@ namespace com.lorlatra.battlemodule
         public SkeletonAnimation skeletonAnimation;
         #endregion
 
+        private AnimationState.CompleteDelegate lastCompleteHandler;
+
         public HeroControl heroContorl
         {
             // This is null when owner is not a HeroControl, and it is read in the error log below.
@@ -69,13 +71,21 @@ namespace com.lorlatra.battlemodule
                     clipName = animationName;
 
 
-                    // This handler is added on every clip switch.
+                    // Removed before it is added, so the handler stays attached once.
+                    skeletonAnimation.state.Event -= handleTriggerAnimationCommandPatch;
                     skeletonAnimation.state.Event += handleTriggerAnimationCommandPatch;
+
+                    if (lastCompleteHandler != null)
+                    {
+                        skeletonAnimation.state.Complete -= lastCompleteHandler;
+                        lastCompleteHandler = null;
+                    }
 
                     // Looping clips get no completion handler.
                     if (!clipInfo.needLoop && onAnimationCompeleteHandler != null)
                     {
                         skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
+                        lastCompleteHandler = onAnimationCompeleteHandler;
                     }
                 }
             }
