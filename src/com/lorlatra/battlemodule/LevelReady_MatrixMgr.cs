@@ -62,9 +62,24 @@ public class LevelReady_MatrixMgr : UnityNormalSingleton<LevelReady_MatrixMgr> {
                 kv.Value.obj.transform.position = Vector3.up * 10000;
             }
         }
+        // Grounds are spawned again by InitView on the next enable, so the current ones go now.
+        DestroyGrounds(leftMatrix);
+        DestroyGrounds(rightMatrix);
         // Unsubscribe here to match OnEnable, so a later enable doesn't add the handlers twice.
         this.persistentData.setMatrixUnitSignal -= this.OnPersistentModel_AddOneHero;
         this.persistentData.reSetMatrixUnitSignal -= this.OnPersistentModel_RemoveOneHero;
+    }
+    private void DestroyGrounds(MatrixUnit[][] matrix)
+    {
+        if (matrix == null) return;
+        foreach (MatrixUnit[] line in matrix) {
+            if (line == null) continue;
+            foreach (MatrixUnit unit in line) {
+                if (unit != null && unit.ground != null) {
+                    Destroy(unit.ground);
+                }
+            }
+        }
     }
     public Vector3 offset = Vector3.forward * -3f;
     public void InitView()
