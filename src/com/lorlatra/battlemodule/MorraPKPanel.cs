@@ -296,8 +296,11 @@ namespace com.lorlatra.battlemodule
 
             // Score, portrait and the next request are all driven from the end of the death
             // animation, so RoundFinish is only scheduled once the animation completes.
+            bool deadRightDone = false;
             rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate (Spine.AnimationState state, int trackIndex, int loopCount)
             {
+                if (deadRightDone) return;
+                deadRightDone = true;
                 SetHeroSortingOrderZero(leftHeroAnim);
                 SetHeroSortingOrderZero(rightHeroAnim);
 
@@ -332,8 +335,11 @@ namespace com.lorlatra.battlemodule
             leftHeroAnim.GetComponent<SkeletonAnimation>().loop = false;
             leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = "dead";
 
+            bool deadLeftDone = false;
             leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate (Spine.AnimationState state, int trackIndex, int loopCount)
             {
+                if (deadLeftDone) return;
+                deadLeftDone = true;
                 SetHeroSortingOrderZero(leftHeroAnim);
                 SetHeroSortingOrderZero(rightHeroAnim);
 
@@ -439,8 +445,11 @@ namespace com.lorlatra.battlemodule
                         rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = "win";
                         goShieldRight.SetActive(true);
 
+                        bool equalDone = false;
                         rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate (Spine.AnimationState state, int trackIndex, int loopCount)
                         {
+                            if (equalDone) return;
+                            equalDone = true;
                             AnimateCompleteEqual();
                             rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.stand.ToString();
                         };
@@ -464,8 +473,11 @@ namespace com.lorlatra.battlemodule
                         goShieldLeft.SetActive(true);
                         leftHeroAnim.GetComponent<SkeletonAnimation>().loop = false;
                         leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = "win";
+                        bool threeDone = false;
                         leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate (Spine.AnimationState state, int trackIndex, int loopCount)
                         {
+                            if (threeDone) return;
+                            threeDone = true;
                             SetHeroSortingOrderZero(leftHeroAnim);
                             SetHeroSortingOrderZero(rightHeroAnim);
 
