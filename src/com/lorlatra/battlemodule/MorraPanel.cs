@@ -10,8 +10,8 @@ using com.torlebex.xxjn.proto;
 namespace com.lorlatra.battlemodule
 {
     /// <summary>
-    /// Screen for the three-hero duel. Awake resets the three left-side slots and asks for fist
-    /// info, and the response fills the labels and builds the hero list. Update keeps the match
+    /// Screen for the three-hero duel. Awake resets the three left-side slots, each enable asks for
+    /// fist info, and the response fills the labels and builds the hero list. Update keeps the match
     /// button in step with how many slots are filled.
     /// </summary>
     public class MorraPanel : MonoBehaviour
@@ -130,10 +130,6 @@ namespace com.lorlatra.battlemodule
                 // slot.
                 Singleton<CurMorraManager>.Instance.SetInitializePKData(i);
             }
-
-            // Sent in Awake, but the 2210 listener is only added in OnEnable. The reply is handled
-            // only if it arrives after the panel is enabled.
-            SendGetFistInfoMessage();
         }
 
         void OnDisable()
@@ -153,6 +149,7 @@ namespace com.lorlatra.battlemodule
             bShowMatchBtn = false;
             GameMain.Instance.evt.AddListener(2210, OnResponseGetFistInfo);
             GameMain.Instance.evt.AddListener(2211, OnResponseMatchFist);
+            SendGetFistInfoMessage();
         }
 
         /// <summary>
