@@ -164,6 +164,7 @@ public class MorraScene_DragHeroGrid : MonoBehaviour
                     // The hero already in the slot goes back to the list and its model goes back
                     // to the pool, and then this hero takes the slot.
                     Singleton<MorradragHeroPool>.Instance.PushDragHeroModel(herroPos.DBID);
+                    var displacedId = herroPos.DBID;
 
                     //重置英雄位置
                     herroPos.DBID = dbId;
@@ -171,7 +172,7 @@ public class MorraScene_DragHeroGrid : MonoBehaviour
                     //重置英雄数据
                     mDragModelSource = DragModelSource.fromPos;
                     Singleton<CurMorraManager>.Instance.SetPkLeftPlayerData(posIndex, heroInfo);
-                    MorraScene_DragHeroGrid tmpHero = Singleton<MorradragHeroPool>.Instance.HasHeroModel(this.dbId);
+                    MorraScene_DragHeroGrid tmpHero = Singleton<MorradragHeroPool>.Instance.HasHeroModel(displacedId);
                     tmpHero.mDragModelSource = DragModelSource.fromGrid;
                     MorraPanel.instance.UpdateSelectHeroList(dbId, false);
                 }
