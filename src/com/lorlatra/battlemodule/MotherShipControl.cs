@@ -71,8 +71,8 @@ namespace com.lorlatra.battlemodule {
             // next attempt is allowed.
             if (!hasUseSkill_InNormalTirgger && this.motherShipData.skills != null && this.motherShipData.skills.Length > 0) {
                 MotherShipSkillDataV2 skillData = motherShipData.skills[curAutoSkillCursor];
-                // A locked skill is skipped by moving the cursor on; the other early returns keep
-                // the cursor, so the same skill is retried next frame.
+                // A locked skill or one with no position is skipped by moving the cursor on; the
+                // other early returns keep the cursor, so the same skill is retried next frame.
                 if (skillData.isLocked) {
                     this.curAutoSkillCursor = (this.curAutoSkillCursor + 1) % this.motherShipData.skills.Length;
                     return;
@@ -90,6 +90,7 @@ namespace com.lorlatra.battlemodule {
                 Vector3? triggerPos = ReMotherShipSkillPos(skillData);
                 if (!triggerPos.HasValue) {
                     JNDebugger.Debugger.Log(" triggerPos == null ............... ");
+                    this.curAutoSkillCursor = (this.curAutoSkillCursor + 1) % this.motherShipData.skills.Length;
                     return;
                 } else {
                     JNDebugger.Debugger.Log(" 当前母舰" + " 普通模式触发 的技能是 " + skillData.skillName + " 士气消耗是 " + skillData.moralUse);
