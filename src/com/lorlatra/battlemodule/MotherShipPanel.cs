@@ -186,9 +186,11 @@ namespace com.lorlatra.battlemodule
                 {
                     grid.InitModel(new object[] { this.motherShipData, null, i });
                 }
-                // Grids are appended on every enable and the press handler is added again, so
-                // repeated OnEnable calls grow the list and stack handlers.
-                curSkillButtons.Add(grid);
+                // Each grid is listed once and its press handler is bound once, so repeated
+                // OnEnable calls neither grow the list nor stack handlers.
+                if (!curSkillButtons.Contains(grid))
+                    curSkillButtons.Add(grid);
+                grid.pressSignal -= SkillGridPress;
                 grid.pressSignal += SkillGridPress;
             }
             // Old value 0 is a placeholder; only the new value is used to draw the bar.
@@ -217,6 +219,7 @@ namespace com.lorlatra.battlemodule
             }
             else
             {
+                basePanel.btns[0].GetComponent<Collider>().enabled = true;
                 basePanel.view[0].gameObject.SetActive(false);
             }
             
