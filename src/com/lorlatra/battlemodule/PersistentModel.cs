@@ -306,9 +306,9 @@ namespace com.lorlatra.battlemodule
 						{
 							if(_curSaveMatrix[i][j].isFriend)//将友方魂=-1 2 将友方阵法占有为false ok
 							{
-								// soulId is left as it was. Only dbId and the friend flag are
-								// reset.
+								// dbId, soulId and the friend flag are all reset.
 								_curSaveMatrix[i][j].dbId = long.MinValue;
+								_curSaveMatrix[i][j].soulId = int.MinValue;
 								_curSaveMatrix[i][j].isFriend = false;
 							}
 						}
