@@ -651,7 +651,7 @@ namespace com.lorlatra.battlemodule
                 curModel.ResetMarixUnit(_i, _j);
 
                 long _lastSoulDbId = GameMain.Instance.dataPool.shareFightData.persistentData.curSoulDbId;
-                int _heroTempId = GameMain.Instance.dataPool.shareFightData.readyFightModel._curSelectHeroInfosList[dbId].heroId;
+                int _heroTempId = GameMain.Instance.dataPool.shareFightData.readyFightModel._curSelectHeroInfosList[_lastSoulDbId].heroId;
                 curModel.SetMatrixUnit(_i, _j, _lastSoulDbId, _heroTempId,false);
                 readyModel.RemoveOneHero(_lastSoulDbId);
 
