@@ -83,6 +83,12 @@ public class ReadyFightScene_HeroGrid : MonoBehaviour
                 return;
             }
 
+            if (GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType != com.torlebex.xxjn.proto.BattleType.BATTLE_ECTYPE
+                && (heroInfo.soul.battleState == (int)SoulBattleState.EXPEDITION || heroInfo.soul.battleState == (int)SoulBattleState.GUILDRESDEF))
+            {
+                return;
+            }
+
             // Pools a drag model for this dbId once per grid item, unless one is already pooled.
             if (!hasPush)
             {
