@@ -79,7 +79,10 @@ namespace com.lorlatra.battlemodule
                 // Only the entry with type 0 is counted as experience. Find returns null when a
                 // reward has no such entry.
                 var expInfo = reward.exp.Find(t => t.type == 0);
-                expAdds += expInfo.addExp;
+                if (expInfo != null)
+                {
+                    expAdds += expInfo.addExp;
+                }
                 goldAdds +=reward.gold;
                 for (int j = 0; j < listItemDrop.Count; j++)
                 {
