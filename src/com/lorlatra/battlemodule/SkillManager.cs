@@ -1944,10 +1944,6 @@ namespace com.lorlatra.battlemodule
         /// </summary>
         public static int Choose(params float[] probs)
         {
-            // Reseeds Unity's global random generator from the current millisecond on every call,
-            // so two calls in the same millisecond draw the same value and every other user of
-            // UnityEngine.Random is reseeded too.
-            UnityEngine.Random.seed = DateTime.Now.Millisecond;
             float total = 0;
 
             foreach (float elem in probs)
