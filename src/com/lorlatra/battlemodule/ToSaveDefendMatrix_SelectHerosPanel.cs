@@ -143,6 +143,15 @@ namespace com.lorlatra.battlemodule{
 			// Sorted before spawning, so the grid order follows SoulOrder.
 			perparModelList.Sort(GameTools.SoulOrder);
 
+			foreach (ReadyFightScene_HeroGrid oldGrid in heroGirds)
+			{
+				if (oldGrid != null)
+				{
+					UnityEngine.Object.Destroy(oldGrid.gameObject);
+				}
+			}
+			heroGirds.Clear();
+
 			for (int i = 0; i < perparModelList.Count; i++) 
 			{
 				long soulDbId = perparModelList[i].id;
