@@ -106,6 +106,10 @@ namespace com.lorlatra.battlemodule{
 			ReadyFightModel readyModel = GameMain.Instance.dataPool.shareFightData.readyFightModel;
 			
 			UIGrid motherShipGrid = mRoot.transform.Find("motherShipList/Scroll View/Grid").GetComponent<UIGrid>();
+			for (int i = 0; i < motherShips.Count; i++) {
+				NGUITools.Destroy(motherShips[i].gameObject);
+			}
+			motherShips.Clear();
 			for (int i = 0; i < readyModel._curSelectMotherShipList.Count; i++) {
 				
 				// 创建单个启用的战舰，并加入母舰列表
