@@ -180,6 +180,7 @@ namespace com.lorlatra.battlemodule
         {
             if (herosExp == null || herosExp.Count <= 0)
             {
+                paramters = new ArrayList();
                 switch (type)
                 {
                     case BattleType.BATTLE_ARENA:
@@ -225,7 +226,7 @@ namespace com.lorlatra.battlemodule
 
         /// <summary>
         /// Fills the grid up to maxSoulUseNum with empty slots; for example, 3 heroes with a limit
-        /// of 5 adds slots 3 and 4. If paramters is null, this throws.
+        /// of 5 adds slots 3 and 4.
         /// </summary>
         public void AddHeroEmptyBg()
         {
