@@ -236,13 +236,18 @@ namespace com.lorlatra.battlemodule
 
         /// <summary>
         /// Keyed by target name; a second highlight on the same target before the first expires
-        /// throws on Add.
+        /// is dropped and its highlight object destroyed.
         /// </summary>
         private void AddStartShotEffect(string key, Renderer renderer, float delayTime, GameObject highLight)
         {
 
             if (!SystemInfo.supportsImageEffects)
             {
+                return;
+            }
+            if (renderUnits.ContainsKey(key))
+            {
+                Destroy(highLight);
                 return;
             }
             if (!enabled)
