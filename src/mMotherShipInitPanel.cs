@@ -88,7 +88,7 @@ public class mMotherShipInitPanel:GroupListPanel
     {
         // A tab's dot is always hidden while its own sub-panel is showing. Dot indices differ from
         // button indices: 1 is the skill tab, 0 equipment, 2 manufacture.
-        if (!SceneMgr.Instance.current.panels[PANEL_ID.MainScene_mCurMotherShipPanel].isVisable)
+        if (!SceneMgr.Instance.current.panels[PANEL_ID.MainScene_mMotherShipSkillPanel].isVisable)
         {
             if (GameTools.GetMotherShipSkillUnlock(SystemDataContant.tipsMotherShipId, SystemDataContant.tipsMotherShipSkillIndex)
                 || GameTools.GetMotherShipSkillHaveEmpty())
