@@ -102,7 +102,11 @@ public class mSoulGrid : DragItemPanelV2
 		else
 		{
 			CanBuildSprite.gameObject.SetActive(false);
-			labLevel.text = GameTools.GetErrCodeText(501, new [] { _model.cacheSoul.level.ToString() });
+			labLevel.gameObject.SetActive(_model.cacheSoul != null);
+			if (_model.cacheSoul != null)
+			{
+				labLevel.text = GameTools.GetErrCodeText(501, new [] { _model.cacheSoul.level.ToString() });
+			}
 			goEquipGroup.SetActive(true);
 			goProgress.SetActive(false);
 		}
@@ -200,6 +204,7 @@ public class mSoulGrid : DragItemPanelV2
 		//未拥有的
 		else
 		{
+			powerLab.gameObject.SetActive(false);
 			// Fragment progress is taken from the last bag stack whose itemId matches frag_id, not
 			// from a sum of all stacks. For example, need 50 and has 20 gives a slider of 0.4 and
 			// the text "20/50".
