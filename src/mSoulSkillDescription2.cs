@@ -635,7 +635,7 @@ public class mSoulSkillDescription2 : DragItemPanel
 		string[] dists = vo.arena_paramters.Split(':');
 		List<string> listDists = dists.Where<string>(
 		delegate(string t, int index) { return index > 0; }).ToList();
-		if (listDists.Count > 0)
+		if (listDists.Count > 1)
 		{
 			range.text = GameTools.GetReplaceStriing(GameTools.GetErrCodeText(2049), new string[]{
 				listDists[0],
