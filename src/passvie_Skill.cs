@@ -73,7 +73,7 @@ public class passvie_Skill : ISkill
         else
         {
 
-            Debugger.Log(" THIS ?  一般范围筛选的最终对象 怎么会是 => " + goals.Count);
+            Debugger.Log(" THIS ?  一般范围筛选的最终对象 怎么会是 => " + (goals == null ? 0 : goals.Count));
             Cancel(FinishCause.noTarget);
         }
     }
