@@ -38,15 +38,15 @@ public class selectModeMgr : MonoBehaviour
 		case mStarNum.three:
 			easyIcon.GetComponent<UIWidget>().color = Color.white;
 			easySelect[0].GetComponent<UIWidget>().color = Color.white;
-			// The callback is added with +=, so each SetStar call adds it again and a click then
-			// invokes it once per call.
-			UIEventListener.Get(easySelect[0]).onClick += OnClickCallBack;
+			// The callback is assigned, so each SetStar call replaces the earlier one and a click
+			// invokes it once.
+			UIEventListener.Get(easySelect[0]).onClick = OnClickCallBack;
 			normalIcon.GetComponent<UIWidget>().color = Color.white;
 			normalSelect[0].GetComponent<UIWidget>().color = Color.white;
-			UIEventListener.Get(normalSelect[0]).onClick += OnClickCallBack;
+			UIEventListener.Get(normalSelect[0]).onClick = OnClickCallBack;
 			hardIcon.GetComponent<UIWidget>().color = Color.white;
 			hardSelect[0].GetComponent<UIWidget>().color = Color.white;
-			UIEventListener.Get(hardSelect[0]).onClick += OnClickCallBack;
+			UIEventListener.Get(hardSelect[0]).onClick = OnClickCallBack;
 			break;
 		}
 	}
