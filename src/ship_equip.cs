@@ -59,6 +59,7 @@ public class shipEquipSelectGrid : DragItemPanel
         {
             // Shows the stack size; the marker lights if any item in the stack is the one selected
             // for fitting.
+            listShipEquip = Singleton<ShipEquipPackage>.Instance.getCountByShipEquipId(shipEquipId);
             labNumShipEquip.text = GameTools.GetErrCodeText(3041, listShipEquip.Count.ToString());
             for (int i = 0; i < listShipEquip.Count; i++)
             {
