@@ -61,9 +61,11 @@ public class wudi_zhan_Skill : HeroSkill
         var animation = (curHC.animatorMgr as HeroAnimatorMgr).skeletonAnimation;
         animation.loop = false;
         animation.AnimationName = preAnimationName.ToString();
-        // These handlers are added to the shared animation state and never removed, so each cast
-        // adds another pair.
-        animation.state.Event += new Spine.AnimationState.EventDelegate(delegate(Spine.AnimationState state, int trackIndex, Spine.Event e)
+        // These handlers are added to the shared animation state and removed once the pre
+        // animation completes.
+        Spine.AnimationState.EventDelegate onPreEvent = null;
+        Spine.AnimationState.CompleteDelegate onPreComplete = null;
+        onPreEvent = new Spine.AnimationState.EventDelegate(delegate(Spine.AnimationState state, int trackIndex, Spine.Event e)
         {
             if (e == null || string.IsNullOrEmpty(e.String))
             {
@@ -87,10 +89,13 @@ public class wudi_zhan_Skill : HeroSkill
                 }
             } // end of foreach
         });
+        animation.state.Event += onPreEvent;
 
 
-        animation.state.Complete += new Spine.AnimationState.CompleteDelegate(delegate(Spine.AnimationState state, int trackIndex, int loopCount)
+        onPreComplete = new Spine.AnimationState.CompleteDelegate(delegate(Spine.AnimationState state, int trackIndex, int loopCount)
         {
+            animation.state.Event -= onPreEvent;
+            animation.state.Complete -= onPreComplete;
             JNDebugger.Debugger.Log(" 生成无敌斩特效 ");
             if (mainGoal == null)
             {
@@ -127,6 +132,7 @@ public class wudi_zhan_Skill : HeroSkill
                   }
                 );
         });
+        animation.state.Complete += onPreComplete;
     }
 
     public override void onUse()
@@ -150,12 +156,15 @@ public class wudi_zhan_Skill : HeroSkill
         animation.loop = false;
         animation.AnimationName = preAnimationName.ToString();
         // Resume and finish happen only after the end clip completes.
-        animation.state.Complete += new Spine.AnimationState.CompleteDelegate(delegate(Spine.AnimationState state, int trackIndex, int loopCount)
+        Spine.AnimationState.CompleteDelegate onEndComplete = null;
+        onEndComplete = new Spine.AnimationState.CompleteDelegate(delegate(Spine.AnimationState state, int trackIndex, int loopCount)
         {
+            animation.state.Complete -= onEndComplete;
             JNDebugger.Debugger.Log(" 无敌斩特效 完毕");
             curHC.WhenPauseNeedLight(false);
             Messenger.Broadcast("resume");
             Cancel(FinishCause.normal);
         });
+        animation.state.Complete += onEndComplete;
     }
 }
