@@ -27,7 +27,7 @@ public class NextSkillDescTipsPanel : MonoBehaviour
 
         List<string> arenaParametersList = arr_str.Where((t, index) => index > 0).ToList();
 
-        if (arenaParametersList.Count > 0)
+        if (arenaParametersList.Count > 1)
         {
             labSkillRange.text = GameTools.GetReplaceStriing(GameTools.GetErrCodeText(2049), arenaParametersList[0], arenaParametersList[1]);
         }
