@@ -217,4 +217,18 @@ public class HeroTests
         Assert.Equal(new[] { (frames[1].id, 0L), (0, 101L) }, game.server.received.Where(r => r.code == Opcodes.REQUEST_CHANGEAVATAR)
             .Select(r => (ChangeAvatarRequest)r.request).Select(r => (r.headframe, r.rsId)));
     }
+
+    [Fact]
+    public void HeroModelCacheGivesHeroOneItsOwnBundleAfterHeroTen()
+    {
+        using var game = new GameSession().Start().LogIn();
+        var pool = Singleton<HeroResUnitPool>.Instance;
+        pool.Init();
+        // The battle's model loads (ResourcesInstantiateManager.cs:125): hero 10, then hero 1.
+        CyraNia.Resource.ResourceUnit ten = pool.LoadHeroRes(10);
+        CyraNia.Resource.ResourceUnit one = pool.LoadHeroRes(1);
+        Assert.NotSame(ten, one);
+        Assert.Equal(GameTools.GetArrStringToString(ResourcePath.Model.Hero.prePath, "/", "1"), one.mPath);
+        Assert.Same(one, pool.LoadHeroRes(1));
+    }
 }
