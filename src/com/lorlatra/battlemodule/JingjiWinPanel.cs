@@ -174,6 +174,7 @@ namespace com.lorlatra.battlemodule
             // with zero gain.
             if (herosExp == null || herosExp.Count <= 0)
             {
+                paramters = new ArrayList();
                 addBattleHero(PersistentModel.Kind._arena);
             }
             else
@@ -185,8 +186,6 @@ namespace com.lorlatra.battlemodule
                 }
             }
 
-            // If the formation is missing, paramters may still be null or hold an earlier list
-            // when it is passed here.
             GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(heroGrid, paramters, UI.DragItem.battlePrePath + "/" + UI.DragItem.EndScene_Arena_mSoulGird, 1f));
             Singleton<UILiHuiManager>.Instance.SpawnJiNiangLiHui(settleAccountsView, GameMain.Instance.dataPool.roleModel.avatarId, UI_LiHui_Source.BookSoul, false);
         }
