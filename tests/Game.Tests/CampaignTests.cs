@@ -101,4 +101,27 @@ public class CampaignTests
         GameSession.RunFramesUntil(() => game.pool.roleModel.gold == game.server.role.gold + 500, "the reward's cache push");
         Assert.Equal(box.rewardVo.id, game.server.Received<RecChapterStarRewardRequest>(Opcodes.Request_RecChapterStarReward).chapterRewardId);
     }
+
+    [Fact]
+    public void ChangingADeployedHeroPutsThePendingHeroInItsCell()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var fight = game.pool.shareFightData;
+        fight.readyFightModel = new ReadyFightModel();
+        fight.readyFightModel.SetSelectHeroList(GameMain.Instance.staticDataPool.configHeroPool._datapool.Select(h => h.type).Distinct().ToList());
+        fight.persistentData = new PersistentModel(long.MinValue, PersistentModel.GetIdentity(PersistentModel.Kind._ectype));
+        CacheSoul outgoing = game.pool.herosDic.Values.First(), incoming = game.pool.herosDic.Values.Last();
+        fight.persistentData.SetMatrixUnit(0, 0, outgoing.id, outgoing.soulId);
+        fight.readyFightModel.RemoveOneHero(outgoing.id);
+
+        // The change panel's pick: the deployed hero makes way for the pending one.
+        fight.persistentData.curSoulDbId = incoming.id;
+        var deployed = new GameObject("deployed").AddComponent<ReadyFightScene_DragHeroGrid>();
+        deployed.dbId = outgoing.id;
+        deployed.ReplaceHeroFormUI();
+
+        Assert.Equal((incoming.id, incoming.soulId), (fight.persistentData._curSaveMatrix[0][0].dbId, fight.persistentData._curSaveMatrix[0][0].soulId));
+        Assert.Equal(new[] { outgoing.id }, fight.readyFightModel._curSelectHeroList);
+    }
 }

@@ -65,7 +65,11 @@ public class EventTests
                 PersistentModel lineUp = PersistentModel.getPersistInstance(false, identity);
                 hero = game.pool.herosDic.Keys.First();
                 lineUp.SetMatrixUnit(0, 0, hero, game.pool.herosDic[hero].soulId);
+                // A friend's unit is not saved, and its soul may then be placed again.
+                int friendSoul = game.pool.herosDic.Values.Last().soulId;
+                lineUp.SetMatrixUnit(1, 0, 9001, friendSoul, true);
                 lineUp.SaveItSelf();
+                Assert.Null(lineUp.HasSameSoulId(friendSoul));
             }
             using (var game = new GameSession())
             {
