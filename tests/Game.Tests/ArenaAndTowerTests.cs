@@ -142,6 +142,8 @@ public class ArenaAndTowerTests
         Assert.Equal(new[] { 1, 2 }, model.nodes[1].eventId);
         Assert.True(model.isJoinTower_ThenDead(101));
         Assert.False(model.isJoinTower_ThenDead(102));
+        // Hero 10 has not fought: its id is only part of 101's and 102's.
+        Assert.False(model.isJoinTower(10));
         Assert.Equal(50f, model.tower_getCurHpFromJson(102));
         Assert.Equal(7, model.downValue(102));
 

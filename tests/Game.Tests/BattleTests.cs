@@ -157,6 +157,13 @@ public class BattleTests
         Assert.Equal(600, heal.value);
         Assert.Equal(NormalControlStateID.attackState, unit.curStateID);
 
+        // A recovery bonus that lifts a heal past the limit still stops at the limit.
+        unit.fightData.curhp = 400;
+        unit.fightData.curHuiFuAdd = 0.5f;
+        unit.fightData.curhp = 900;
+        Assert.Equal(1000f, unit.fightData.curhp);
+        Assert.Equal(600, mPopEntryManagerV2.Instance.entries.Last().value);
+
         unit.fightData.curhp = -50;
         Assert.Equal(0f, unit.fightData.curhp);
         Assert.Equal(NormalControlStateID.deadState, unit.curStateID);

@@ -179,6 +179,12 @@ public class RechargeTests
         GameSession.RunFramesUntil(() => vip.currentActVipVo.id == 2, "the next tier");
         Assert.Equal(1, ((VipRechargeGiftRequest)Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_VIP_RECHARGEACT_GIFT).request).entry_id);
         Assert.Equal(gold, game.pool.roleModel.gold);
+
+        // The page hidden and shown again asks for the state again and shows it.
+        vip.gameObject.SetActive(false);
+        vip.gameObject.SetActive(true);
+        Assert.False(vip.bg.activeSelf);
+        GameSession.RunFramesUntil(() => vip.bg.activeSelf, "the state asked again");
     }
 
     [Fact]
