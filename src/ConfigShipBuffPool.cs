@@ -14,12 +14,16 @@ public class ConfigShipBuffPool
 
     public void AddData(string[] lineArray)
     {
-        // No blank-line check. Every line after the header is parsed.
+        // Every line after the header is parsed, up to the first blank line.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
 
             string[] _dataArray = lineArray[i].Split('\t');
+            if (_dataArray.Length == 1 && _dataArray[0] == string.Empty)
+            {
+                break;
+            }
 
 			cfg_ship_buff cfgShipBuff = new cfg_ship_buff (_dataArray);
 				

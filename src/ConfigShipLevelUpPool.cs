@@ -14,12 +14,16 @@ public class ConfigShipLevelUpPool
 
     public void AddData(string[] lineArray)
     {
-        // Every line after the header is parsed, including a trailing empty one.
+        // Every line after the header is parsed, up to the first blank line.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
 
             string[] _dataArray = lineArray[i].Split('\t');
+            if (_dataArray.Length == 1 && _dataArray[0] == string.Empty)
+            {
+                break;
+            }
             CfgShipLevelupVo cfgShipLevelupVo = new CfgShipLevelupVo(_dataArray);
             _dataPool.Add(cfgShipLevelupVo);
         }

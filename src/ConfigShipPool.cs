@@ -14,12 +14,16 @@ public class ConfigShipPool
 
     public void AddData(string[] lineArray)
     {
-        // No blank-line check, so every line after the header becomes a row.
+        // Every line after the header becomes a row, up to the first blank line.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
 
             string[] _dataArray = lineArray[i].Split('\t');
+            if (_dataArray.Length == 1 && _dataArray[0] == string.Empty)
+            {
+                break;
+            }
             CfgShipVo configServerVo = new CfgShipVo(_dataArray);
             _datapool.Add(configServerVo);
         }
