@@ -66,4 +66,52 @@ public class ConfigTableTests
         // The recharge list leaves out the week and month cards (constants 38 and 84).
         Assert.Equal(new[] { 2, 3 }, tables.configRechargeStorePool.GetCfgRechargeStoreList().Select(t => t.id));
     }
+
+    // A table saved with a final newline splits into an empty last line, which loads as no row.
+    static string[] EndingInANewline(StaticDataPool tables, string table)
+    {
+        return tables.LoadData("Data/" + table).Append(string.Empty).ToArray();
+    }
+
+    [Fact]
+    public void ActivityTablesEndingInANewlineLoadTheirRowsOnly()
+    {
+        var tables = LoadTables();
+        var activity = new StaticActivityPool();
+        activity.AddData(EndingInANewline(tables, "cfg_activity"));
+        Assert.Equal(tables.staticActivityPool._datapool.Count, activity._datapool.Count);
+        var dialDrop = new StaticDialDropPool();
+        dialDrop.AddData(EndingInANewline(tables, "cfg_dial_drop"));
+        Assert.Equal(tables.staticDialDropPool._datapool.Count, dialDrop._datapool.Count);
+        var wealWeek = new StaticWealWeekPool();
+        wealWeek.AddData(EndingInANewline(tables, "cfg_weal_week"));
+        Assert.Equal(tables.staticWealWeekPool._datapool.Count, wealWeek._datapool.Count);
+        var timeExchange = new StaticActTimeExchangePool();
+        timeExchange.AddData(EndingInANewline(tables, "cfg_act_time_exchange"));
+        Assert.Equal(tables.staticActTimeExchangePool._datapool.Count, timeExchange._datapool.Count);
+    }
+
+    [Fact]
+    public void ShipTablesEndingInANewlineLoadTheirRowsOnly()
+    {
+        var tables = LoadTables();
+        var ships = new ConfigShipPool();
+        ships.AddData(EndingInANewline(tables, "cfg_ship"));
+        Assert.Equal(tables.configShipPool._datapool.Count, ships._datapool.Count);
+        var skills = new ConfigShipSkillPool();
+        skills.AddData(EndingInANewline(tables, "cfg_shipSkill"));
+        Assert.Equal(tables.configShipSkillPool._datapool.Count, skills._datapool.Count);
+        var unlocks = new ConfigShipSkillSlotUnlockPool();
+        unlocks.AddData(EndingInANewline(tables, "cfg_ship_unlock"));
+        Assert.Equal(tables.configShipSkillSlotUnlockPool._datapool.Count, unlocks._datapool.Count);
+        var levels = new ConfigShipLevelUpPool();
+        levels.AddData(EndingInANewline(tables, "cfg_ship_levelup"));
+        Assert.Equal(tables.configShipUpdatePool._dataPool.Count, levels._dataPool.Count);
+        var buffs = new ConfigShipBuffPool();
+        buffs.AddData(EndingInANewline(tables, "cfg_ship_buff"));
+        Assert.Equal(tables.configShipBuffPool._datapool.Count, buffs._datapool.Count);
+        var fights = new ConfigShipFightPoolV2();
+        fights.AddData(EndingInANewline(tables, "cfg_ship_fight"));
+        Assert.Equal(tables.configShipFightPoolV2._datapool.Count, fights._datapool.Count);
+    }
 }
