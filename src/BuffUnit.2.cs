@@ -12,7 +12,7 @@ using DG.Tweening;
 
 		public override void BeforeUse()
 		{
-			addRate = float.Parse(buff.paramters[0]);
+			addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
 			OnEffect();
 		}
 
@@ -53,8 +53,8 @@ public class Buff_1004_Unit : BuffUnit
     public override void BeforeUse()
     {
         timer = 0;
-        addRate = float.Parse(buff.paramters[0]);
-        interval = float.Parse(buff.paramters[1]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        interval = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -111,9 +111,9 @@ public class Buff_1005_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
-        reduceRate = float.Parse(buff.paramters[1]);
-        interval = float.Parse(buff.paramters[2]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        reduceRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
+        interval = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
         timer = 0; index = 0;
         // The full boost is applied once at start, and Update then takes it back in reduceRate
         // steps every interval.
@@ -159,9 +159,9 @@ public class Buff_1006_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
-        interval = float.Parse(buff.paramters[1]);
-        max_addRate = float.Parse(buff.paramters[2]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        interval = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
+        max_addRate = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
         index = 0;
     }
 
@@ -172,7 +172,7 @@ public class Buff_1006_Unit : BuffUnit
         // runs out.
         if ((interval -= Time.deltaTime) < 0)
         {
-            interval = float.Parse(buff.paramters[1]);
+            interval = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
             OnEffect();
         }
 
@@ -206,7 +206,7 @@ public class Buff_1007_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // Evaluates the current HP once, so a hero already at full HP gets the bonus without
         // waiting for an HP change.
         OnShowHpValueChagne(fightData.curhp, fightData.hpLimit);
@@ -269,8 +269,8 @@ public class Buff_1008_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
-        maxRate = float.Parse(buff.paramters[1]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        maxRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public override void OnEffect()
@@ -298,7 +298,7 @@ public class Buff_1009_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        unitRate = float.Parse(buff.paramters[0]);
+        unitRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         List<ArmyControlV2> allArmyList = owner.armyControlV2.sideControl.allArmyList;
         // Adds one stack per hero on the owner's side, the owner included. Each stack is removed
         // when that hero's destroySignal fires.
@@ -331,7 +331,7 @@ public class Buff_1010_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        unitRate = float.Parse(buff.paramters[0]);
+        unitRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
        
         // Nothing is added at start; attack only grows as enemy heroes are destroyed.
         List<ArmyControlV2> allArmyList = owner.armyControlV2.sideControl.enemySideControl.allArmyList;
@@ -365,8 +365,8 @@ public class Buff_2047_Unit : BuffUnit
     {
         base.BeforeUse();
         type = int.Parse(buff.paramters[0]);
-        unitRate = float.Parse(buff.paramters[1]);
-        atkSpeedRate = float.Parse(buff.paramters[2]);
+        unitRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
+        atkSpeedRate = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
 
         int count = 0;
         List<ArmyControlV2> allArmyList = owner.armyControlV2.sideControl.allArmyList;
@@ -413,7 +413,7 @@ public class Buff_1013_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         interval = int.Parse(buff.paramters[1]);
         // Starting at the full interval makes the first heal land one interval after the buff
         // starts, not at once.
@@ -453,7 +453,7 @@ public class Buff_1017_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        triggerRate = float.Parse(buff.paramters[0]);
+        triggerRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public bool DetectIsFire()
@@ -478,7 +478,7 @@ public class Buff_1019_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -515,9 +515,9 @@ public class Buff_1020_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
-        maxRate = float.Parse(buff.paramters[1]);
-        interval = float.Parse(buff.paramters[2]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        maxRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
+        interval = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
 
         owner.beHurtSignal += OnHurt;
 
@@ -572,7 +572,7 @@ public class Buff_1021_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -607,8 +607,8 @@ public class Buff_1025_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addRate = float.Parse(buff.paramters[0]);
-        maxRate = float.Parse(buff.paramters[1]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        maxRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
         owner.addHpSignal += OnHurt;
     }
 
@@ -651,7 +651,7 @@ public class Buff_1027_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -676,7 +676,7 @@ public class Buff_1028_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -700,7 +700,7 @@ public class Buff_1033_Unit : BuffUnit
 
     public override void BeforeUse()
     {
-        addRate = float.Parse(buff.paramters[0]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // Attack speed is tracked in two places, the owner's AttackSpeedRate and curAtkSpeed.
         // AfterUse must take the same amount off both.
         owner.AttackSpeedRate += addRate;
@@ -710,7 +710,7 @@ public class Buff_1033_Unit : BuffUnit
 
     public override void AfterUse()
     {
-        addRate = float.Parse(buff.paramters[0]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         owner.AttackSpeedRate -= addRate;
         float value = fightData.atkSpeed * addRate;
         fightData.curAtkSpeed -= value;
@@ -735,8 +735,8 @@ public class Buff_1037_Unit : Buff_1033_Unit
 
     public override void BeforeUse()
     {
-        addRate = float.Parse(buff.paramters[0]);
-        maxRate = float.Parse(buff.paramters[1]);
+        addRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        maxRate = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
         owner.whenBeNoramlAttackYouMiSS += OnEffect;
 
     }
@@ -783,7 +783,7 @@ public class Buff_1043_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -817,7 +817,7 @@ public class Buff_1044_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -849,7 +849,7 @@ public class Buff_1046_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -880,7 +880,7 @@ public class Buff_1047_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         OnEffect();
     }
 
@@ -986,8 +986,8 @@ public class Buff_addDebuffUnit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        triggerRate = float.Parse(buff.paramters[0]);
-        triggerTime = float.Parse(buff.paramters[1]);
+        triggerRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        triggerTime = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public bool canTrirgger()
@@ -1030,7 +1030,7 @@ public class Buff_2011_Unit : Buff_addDebuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        reduceRate = float.Parse(buff.paramters[2]);
+        reduceRate = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
         addNum = int.Parse(buff.paramters[3]);
     }
 
@@ -1056,7 +1056,7 @@ public class Buff_2012_Unit : Buff_addDebuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        reduceRate = float.Parse(buff.paramters[0]);
+        reduceRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         addNum = int.Parse(buff.paramters[1]);
 	}
 
@@ -1110,7 +1110,7 @@ public class Buff_2015_Unit : Buff_addDebuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        adJustRate = float.Parse(buff.paramters[0]);
+        adJustRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public override void OnEffect()
@@ -1150,7 +1150,7 @@ public class Buff_2016_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        float triggerRate = float.Parse(buff.paramters[0]);
+        float triggerRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         float initTrueHurt = float.Parse(buff.specailParamters[0]);
         // Shield size is the true-hurt value scaled by the first parameter. For example, 200 * 0.5
         // gives a 100-point shield.

@@ -27,7 +27,7 @@ public class Buff_2021_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
 
         List<ArmyControlV2> array = owner.armyControlV2.sideControl.allArmyList;
         for (int i = 0; i < array.Count; i++)
@@ -111,7 +111,7 @@ public class Buff_2023_Unit : BuffUnit
     /// </summary>
     public override void OnEffect()
     {
-        float rate = float.Parse(buff.paramters[0]);
+        float rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         army = owner.armyControlV2;
         newData = (owner.fightData as HeroData).CopyOne(rate);
         initPos = owner.transform.position;
@@ -184,7 +184,7 @@ public class Buff_2024_Unit : BuffUnit
         {
             if (damageType != NormalControl.DamageType.Miss)
             {
-                float rate = float.Parse(buff.paramters[0]);
+                float rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 (hurt as NormalControl).BeForceAttacked(damage * rate, NormalControl.ForceSource.fanTan);
             }
         }
@@ -259,7 +259,7 @@ public class Buff_2028_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        rate = float.Parse(buff.paramters[0]);
+        rate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         width = int.Parse(buff.paramters[1]);
         height = int.Parse(buff.paramters[2]);
         SideType motherShipSideType = owner.fightData.side_Type;
@@ -354,9 +354,9 @@ public class Buff_2029_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        limit = float.Parse(buff.paramters[0]);
-        intervalCd = float.Parse(buff.paramters[1]);
-        durationTime = float.Parse(buff.paramters[2]);
+        limit = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        intervalCd = float.Parse(buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
+        durationTime = float.Parse(buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
         canYinShen = true;
         army = owner.armyControlV2;
         curState = State.none;
@@ -515,7 +515,7 @@ public class Buff_2048_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addCoefficient = float.Parse(buff.paramters[0]);
+        addCoefficient = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -554,7 +554,7 @@ public class Buff_2049_Unit : BuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        addNum = float.Parse(buff.paramters[0]);
+        addNum = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         originalCrit = owner.fightData.curLuckRate;
     }
 

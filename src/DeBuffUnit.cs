@@ -45,7 +45,7 @@ public class Debuff_1011_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float percent = float.Parse(deBuff.paramters[0]);
+        float percent = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         float initValue = fightData.attack * percent;
         fightData.curAttack -= initValue;
     }
@@ -73,7 +73,7 @@ public class Debuff_1029_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float percent = float.Parse(deBuff.paramters[0]);
+        float percent = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         float initValue = fightData.defense * percent;
         fightData.curDefense -= initValue;
     }
