@@ -1151,7 +1151,7 @@ public class Buff_2016_Unit : BuffUnit
     {
         base.BeforeUse();
         float triggerRate = float.Parse(buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
-        float initTrueHurt = float.Parse(buff.specailParamters[0]);
+        float initTrueHurt = float.Parse(buff.specailParamters[0], System.Globalization.CultureInfo.InvariantCulture);
         // Shield size is the true-hurt value scaled by the first parameter. For example, 200 * 0.5
         // gives a 100-point shield.
         initValue = initTrueHurt*triggerRate;

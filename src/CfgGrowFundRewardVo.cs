@@ -13,7 +13,7 @@ public class CfgGrowFundRewardVo
         {
             id = int.Parse(arr[0]);
             level = int.Parse(arr[1]);
-            rebate = double.Parse(arr[2]);
+            rebate = double.Parse(arr[2], System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

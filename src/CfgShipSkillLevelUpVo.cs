@@ -26,13 +26,13 @@ public class CfgShipSkillLevelUpVo  {
 			this.desc = GameTools.GetErrCodeText( int.Parse(arr[3]) );
 			
 			this.desc1 = GameTools.GetErrCodeText( int.Parse(arr[4]) );
-			this.level_num1 = float.Parse (arr [5]);
+			this.level_num1 = float.Parse (arr [5], System.Globalization.CultureInfo.InvariantCulture);
 
 			this.desc2 = GameTools.GetErrCodeText( int.Parse(arr[6]) );
-			this.level_num2 = float.Parse (arr [7]);
+			this.level_num2 = float.Parse (arr [7], System.Globalization.CultureInfo.InvariantCulture);
 
 			this.desc3 = GameTools.GetErrCodeText( int.Parse(arr[8]) );
-			this.level_num3 = float.Parse (arr [9]);
+			this.level_num3 = float.Parse (arr [9], System.Globalization.CultureInfo.InvariantCulture);
 
 		}
 	}

@@ -90,17 +90,17 @@ public class CfgShipVo
 			this.damage_type = System.Int32.Parse(arr [5]);
 
             this.desc = GameTools.GetErrCodeText(int.Parse(arr[6]));
-			this.morale = System.Double.Parse(arr [7]);
-			this.morale_max = System.Double.Parse(arr [8]);
-			this.morale_recover = System.Double.Parse(arr [9]);
-			this.atk = System.Double.Parse(arr [10]);
-			this.inc_damage = System.Double.Parse(arr [11]);
-			this.atk_all_add = System.Double.Parse(arr [12]);
-			this.def_all_add = System.Double.Parse(arr [13]);
-			this.hp_all_add = System.Double.Parse(arr [14]);
-			this.inc_damage_all_add = System.Double.Parse(arr [15]);
-			this.light_resist_all_add = System.Double.Parse(arr [16]);
-			this.entity_resist_all_add = System.Double.Parse(arr [17]);
+			this.morale = System.Double.Parse(arr [7], System.Globalization.CultureInfo.InvariantCulture);
+			this.morale_max = System.Double.Parse(arr [8], System.Globalization.CultureInfo.InvariantCulture);
+			this.morale_recover = System.Double.Parse(arr [9], System.Globalization.CultureInfo.InvariantCulture);
+			this.atk = System.Double.Parse(arr [10], System.Globalization.CultureInfo.InvariantCulture);
+			this.inc_damage = System.Double.Parse(arr [11], System.Globalization.CultureInfo.InvariantCulture);
+			this.atk_all_add = System.Double.Parse(arr [12], System.Globalization.CultureInfo.InvariantCulture);
+			this.def_all_add = System.Double.Parse(arr [13], System.Globalization.CultureInfo.InvariantCulture);
+			this.hp_all_add = System.Double.Parse(arr [14], System.Globalization.CultureInfo.InvariantCulture);
+			this.inc_damage_all_add = System.Double.Parse(arr [15], System.Globalization.CultureInfo.InvariantCulture);
+			this.light_resist_all_add = System.Double.Parse(arr [16], System.Globalization.CultureInfo.InvariantCulture);
+			this.entity_resist_all_add = System.Double.Parse(arr [17], System.Globalization.CultureInfo.InvariantCulture);
 
 			this.lattice1 = System.Int32.Parse(arr [18]);
 			this.lattice2 = System.Int32.Parse(arr [19]);

@@ -63,8 +63,8 @@ public class CfgShipskillVo
 			this.skill_level = System.Int32.Parse(arr[1]);
             this.skillName = GameTools.GetErrCodeText(int.Parse(arr[2]));
             this.skillDescription = GameTools.GetErrCodeText(int.Parse(arr[3]));
-			this.jinChang_Cd = System.Double.Parse(arr[4]);
-			this.trigger_cd = System.Double.Parse(arr[5]);
+			this.jinChang_Cd = System.Double.Parse(arr[4], System.Globalization.CultureInfo.InvariantCulture);
+			this.trigger_cd = System.Double.Parse(arr[5], System.Globalization.CultureInfo.InvariantCulture);
 			this.moralUse = System.Int32.Parse(arr[6]);
 			this.side = arr[7];
 			this.filter_type = arr[8];

@@ -1101,10 +1101,10 @@ public class DataPool : Singleton<DataPool>
 		ConfigHeroVo configHero = Singleton<StaticDataPool>.Instance.configHeroPool.GetConfigHeroVo(cacheSoul.soulId);
 		
 		//初始星级对应三种属性的成长
-		double hpGrowFromQuality = double.Parse(configHero.hp_up_lv.Split(',')[cacheSoul.quality-1]);
-		double atkGrowFromQuality = double.Parse(configHero.atk_up_lv.Split(',')[cacheSoul.quality-1]);
-		double defGrowFromQuality = double.Parse(configHero.def_up_lv.Split(',')[cacheSoul.quality-1]);
-		double lightGrowFromQuality =double.Parse(configHero.light_resist_up_lv.Split(',')[cacheSoul.quality-1]);
+		double hpGrowFromQuality = double.Parse(configHero.hp_up_lv.Split(',')[cacheSoul.quality-1], System.Globalization.CultureInfo.InvariantCulture);
+		double atkGrowFromQuality = double.Parse(configHero.atk_up_lv.Split(',')[cacheSoul.quality-1], System.Globalization.CultureInfo.InvariantCulture);
+		double defGrowFromQuality = double.Parse(configHero.def_up_lv.Split(',')[cacheSoul.quality-1], System.Globalization.CultureInfo.InvariantCulture);
+		double lightGrowFromQuality =double.Parse(configHero.light_resist_up_lv.Split(',')[cacheSoul.quality-1], System.Globalization.CultureInfo.InvariantCulture);
 		
 		//突破后的额外成长
 		double hpGrowFromJinJie = 0;
@@ -1116,10 +1116,10 @@ public class DataPool : Singleton<DataPool>
 		// 4 and hp_up_streng_lv "0,0,1,2", the sum is 1+2=3, which is taken from the hp growth for
 		// quality 4.
 		for(int i=(configHero.quality+1);i<=cacheSoul.quality;i++){
-			hpGrowFromJinJie+=double.Parse(configHero.hp_up_streng_lv.Split(',')[i-1]);
-			atkGrowFromJinJie+=double.Parse(configHero.atk_up_streng_lv.Split(',')[i-1]);
-			defGrowFromJinJie+=double.Parse(configHero.def_up_streng_lv.Split(',')[i-1]);
-			lightGrowFromJinJie+=double.Parse(configHero.light_resist_up_streng_lv.Split(',')[i-1]);
+			hpGrowFromJinJie+=double.Parse(configHero.hp_up_streng_lv.Split(',')[i-1], System.Globalization.CultureInfo.InvariantCulture);
+			atkGrowFromJinJie+=double.Parse(configHero.atk_up_streng_lv.Split(',')[i-1], System.Globalization.CultureInfo.InvariantCulture);
+			defGrowFromJinJie+=double.Parse(configHero.def_up_streng_lv.Split(',')[i-1], System.Globalization.CultureInfo.InvariantCulture);
+			lightGrowFromJinJie+=double.Parse(configHero.light_resist_up_streng_lv.Split(',')[i-1], System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		attri.Add(hpGrowFromQuality-hpGrowFromJinJie);

@@ -46,7 +46,7 @@ public class Debuff_1031_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float ratio = float.Parse(deBuff.paramters[0]);
+        float ratio = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // The amount is based on lightResist, not curLightResist, so repeated calls remove the
         // same amount each time. Example: lightResist 50 and ratio 0.2 remove 10 per call.
         float ratioValue = fightData.lightResist * ratio;
@@ -69,7 +69,7 @@ public class Debuff_1032_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float ratio = float.Parse(deBuff.paramters[0]);
+        float ratio = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // Same calculation as 1031: a share of lightResist is taken from curLightResist.
         float ratioValue = fightData.lightResist * ratio;
         fightData.curLightResist -= ratioValue;
@@ -87,7 +87,7 @@ public class Debuff_1039_Unit : DeBuffUnit
     public override void BeforeUse()
     {
         // AfterUse parses the same parameter again, so it gives back exactly what was taken here.
-        reduceRate = float.Parse(deBuff.paramters[0]);
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
 
         // AttackSpeedRate feeds the animators' normal-attack speed of 1 + AttackSpeedRate.
         // Example: a rate of 0.25 plays attacks at 0.75 speed.
@@ -100,7 +100,7 @@ public class Debuff_1039_Unit : DeBuffUnit
 
     public override void AfterUse()
     {
-        reduceRate = float.Parse(deBuff.paramters[0]);
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         owner.AttackSpeedRate += reduceRate;
         float value = fightData.atkSpeed * reduceRate;
         fightData.curAtkSpeed += value;
@@ -133,7 +133,7 @@ public class Debuff_1045_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float ratio = float.Parse(deBuff.paramters[0]);
+        float ratio = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // The reduction is a share of the base luckRate, so the same amount goes on each call.
         float ratioValue = fightData.luckRate * ratio;
         fightData.curLuckRate -= ratioValue;
@@ -155,7 +155,7 @@ public class Debuff_1049_Unit : DeBuffUnit
     public override void OnEffect()
     {
         base.OnEffect();
-        float ratio = float.Parse(deBuff.paramters[0]);
+        float ratio = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // The reduction is a share of the base missRate, so the same amount goes on each call.
         float ratioValue = fightData.missRate * ratio;
         fightData.curMissRate -= ratioValue;
@@ -175,7 +175,7 @@ public class Debuff_2032_Unit : DeBuffUnit
         base.BeforeUse();
         // Only stores the rate; the unit is held in place by DebuffMgr.BeControl, which checks for
         // the freeze type.
-        addRate = float.Parse(deBuff.paramters[0]);
+        addRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
     }
     public override void AfterUse()
     {
@@ -201,7 +201,7 @@ public class Debuff_2033_Unit : DeBuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        reduceRate = float.Parse(deBuff.paramters[0]);
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         addNum = int.Parse(deBuff.paramters[1]);
 
         // A directly created burn asks the manager for extra stacks, up to addNum. Appended copies
@@ -251,7 +251,7 @@ public class Debuff_2035_Unit : DeBuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        adJustRate = float.Parse(deBuff.paramters[0]);
+        adJustRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         // This replaces the initial 1, so corrosion also ticks on the first Update.
         timer = 0f;
     }
@@ -294,7 +294,7 @@ public class Debuff_2036_Unit : DeBuffUnit
     public override void BeforeUse()
     {
         base.BeforeUse();
-        reduceRate = float.Parse(deBuff.paramters[0]);
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
         addNum = int.Parse(deBuff.paramters[1]);
 
         if (!isByAppend)

@@ -68,13 +68,13 @@ public class SkillDataV2 : PropertyMgr
                 var hurtData = data.effectParamters as SkillHurtEffectParamtersV2;
                 if (hurtData.calType == CalType.formula)
                 {
-                    hurtData.baseNum = float.Parse(paramters[3]);
-                    hurtData.hurtRate = float.Parse(paramters[4]);
+                    hurtData.baseNum = float.Parse(paramters[3], System.Globalization.CultureInfo.InvariantCulture);
+                    hurtData.hurtRate = float.Parse(paramters[4], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     hurtData.attribute = (com.lorlatra.battlemodule.Attribute)Enum.Parse(typeof(com.lorlatra.battlemodule.Attribute), paramters[3]);
-                    hurtData.rate = float.Parse(paramters[4]);
+                    hurtData.rate = float.Parse(paramters[4], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 hurtData.waveNum = int.Parse(paramters[5]);
                 break;
@@ -85,7 +85,7 @@ public class SkillDataV2 : PropertyMgr
                     effectType=enumType,
                     effectParamters=new SkillSpecialHurtParamtersV2()
                     {
-                        rate=float.Parse(paramters[3]),
+                        rate=float.Parse(paramters[3], System.Globalization.CultureInfo.InvariantCulture),
                     }
                 };
                 break;
@@ -103,13 +103,13 @@ public class SkillDataV2 : PropertyMgr
                 var treatData = data.effectParamters as SkillTreatEffectParamtersV2;
                 if (treatData.calType == CalType.formula)
                 {
-                    treatData.baseNum = float.Parse(paramters[2]);
-                    treatData.hurtRate = float.Parse(paramters[3]);
+                    treatData.baseNum = float.Parse(paramters[2], System.Globalization.CultureInfo.InvariantCulture);
+                    treatData.hurtRate = float.Parse(paramters[3], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     treatData.attribute = (com.lorlatra.battlemodule.Attribute)Enum.Parse(typeof(com.lorlatra.battlemodule.Attribute), paramters[2]);
-                        treatData.rate = float.Parse(paramters[3]);
+                        treatData.rate = float.Parse(paramters[3], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 treatData.waveNum=int.Parse(paramters[4]);
                 break;
@@ -122,7 +122,7 @@ public class SkillDataV2 : PropertyMgr
                     effectParamters = new SkillBuffEffectParamters()
                     {
                         buffType=(BuffType)int.Parse( paramters[1]),
-                        continueTime=float.Parse(paramters[2]),
+                        continueTime=float.Parse(paramters[2], System.Globalization.CultureInfo.InvariantCulture),
                         paramters=paramters.Where((t,index)=>index>2&&index<paramters.Length).ToList()
                     }
                 };                   
@@ -135,7 +135,7 @@ public class SkillDataV2 : PropertyMgr
                     effectParamters = new SkillDebuffEffectParamters()
                     {
                         deBuffType = (DeBuffType)int.Parse(paramters[1]),
-                        continueTime = float.Parse(paramters[2]),
+                        continueTime = float.Parse(paramters[2], System.Globalization.CultureInfo.InvariantCulture),
                         paramters = paramters.Where((t, index) => index > 2 && index < paramters.Length).ToList()
                     }
                 };
@@ -146,7 +146,7 @@ public class SkillDataV2 : PropertyMgr
                     effectType = enumType,
                     effectParamters = new SkillFangZhuEffectParamters()
                     {
-                        fangZhuTime = float.Parse(paramters[1]),
+                        fangZhuTime = float.Parse(paramters[1], System.Globalization.CultureInfo.InvariantCulture),
                     }
                 };
                 break;
@@ -156,7 +156,7 @@ public class SkillDataV2 : PropertyMgr
                     effectType = enumType,
                     effectParamters = new SkillFuYouPaoParamters()
                     {
-                        liveTime=float.Parse(paramters[1])
+                        liveTime=float.Parse(paramters[1], System.Globalization.CultureInfo.InvariantCulture)
                     }
                 };
                 break;                

@@ -413,7 +413,7 @@ public class SkillEffectMgr : Singleton<SkillEffectMgr>
                 // The entries after the first are the durations, e.g. "1,0.5,2" starts in front
                 // and alternates with 0.5s and 2s.
                 var time =
-                    array.Where((t, index) => index > 0).Select(t => float.Parse(t)).ToArray();
+                    array.Where((t, index) => index > 0).Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 
                 return _Create_Buff_1034_Effect(owner, prePath, fxName, localPos, localScale, isStartFront, time, isFacingEffect);
               
@@ -438,6 +438,6 @@ public class SkillEffectMgr : Singleton<SkillEffectMgr>
     {
         var tmpList = content.Split(',');
 
-        return new Vector3(float.Parse(tmpList[0]), float.Parse(tmpList[1]), float.Parse(tmpList[2]));
+        return new Vector3(float.Parse(tmpList[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(tmpList[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(tmpList[2], System.Globalization.CultureInfo.InvariantCulture));
     }
 }

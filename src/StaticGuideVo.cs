@@ -39,9 +39,7 @@ public class StaticGuideVo {
 			Path = arr[4];
 			BtnName = arr[5];
             Really_btn = arr[6];
-            // float.Parse reads the cell with the current culture. A delay written as "0.5"
-            // depends on the device using '.' as its decimal separator.
-            Btn_delay = float.Parse(arr[7]);
+            Btn_delay = float.Parse(arr[7], global::System.Globalization.CultureInfo.InvariantCulture);
             GuideType = int.Parse(arr[8]);
             // Column 9 holds a numeric text code, not the text itself. The description is resolved
             // when the row is loaded.

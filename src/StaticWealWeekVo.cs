@@ -15,15 +15,13 @@ public class StaticWealWeekVo  {
     public StaticWealWeekVo (string[] arr) {
 		if (arr != null){
 			id = int.Parse (arr[0]);
-			// The bonus columns are floats parsed with the current culture, so the decimal
-			// separator in the table must match the device.
-			ectype_exp_gold = float.Parse (arr[1]);
-			tower_jade = float.Parse (arr[2]);
-			black_store_cost = float.Parse (arr[3]);
-			buy_gold = float.Parse (arr[4]);
-			ectype_soul_frag = float.Parse (arr[5]);
-			arena = float.Parse (arr[6]);
-			eventDouble = float.Parse (arr[7]);
+			ectype_exp_gold = float.Parse (arr[1], System.Globalization.CultureInfo.InvariantCulture);
+			tower_jade = float.Parse (arr[2], System.Globalization.CultureInfo.InvariantCulture);
+			black_store_cost = float.Parse (arr[3], System.Globalization.CultureInfo.InvariantCulture);
+			buy_gold = float.Parse (arr[4], System.Globalization.CultureInfo.InvariantCulture);
+			ectype_soul_frag = float.Parse (arr[5], System.Globalization.CultureInfo.InvariantCulture);
+			arena = float.Parse (arr[6], System.Globalization.CultureInfo.InvariantCulture);
+			eventDouble = float.Parse (arr[7], System.Globalization.CultureInfo.InvariantCulture);
             // The last column is a text code resolved to the description.
             desc = GameTools.GetErrCodeText(int.Parse(arr[8]));
         }

@@ -61,7 +61,7 @@ public class zhaohuan
 	
 		get{
             string[] p = this.paramters.Split('|');
-            return float.Parse(p[2]);
+            return float.Parse(p[2], System.Globalization.CultureInfo.InvariantCulture);
         }
 
     }
@@ -71,7 +71,7 @@ public class zhaohuan
         
 		get{
             string[] p = this.paramters.Split('|');
-            return float.Parse(p[3]);
+            return float.Parse(p[3], System.Globalization.CultureInfo.InvariantCulture);
 		}
 	
 	}

@@ -53,7 +53,7 @@ public class cfg_ship_const
 	    curMotherShipEquipSlotNum = int.Parse(arr[3]);
 	    min_Ecm = int.Parse(arr[4]);
 	    max_Ecm = int.Parse(arr[5]);
-	    calShipFireMixLimit = float.Parse(arr[6]);
+	    calShipFireMixLimit = float.Parse(arr[6], System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 

@@ -17,7 +17,7 @@ public class cfg_ship_fight
 
     public cfg_ship_fight(string[] arr)
     {
-        ratio_min = float.Parse(arr[0]);
+        ratio_min = float.Parse(arr[0], System.Globalization.CultureInfo.InvariantCulture);
         A_lock_skill_probability = int.Parse(arr[1]);
         A_lock_skill_value_min = int.Parse(arr[2]);
         A_lock_skill_value_max = int.Parse(arr[3]);

@@ -50,12 +50,12 @@ public class mothership_SKill : ISkill
                 {
                     case "hurt":
 
-                        var delayHurt = float.Parse(c.content[0]);
+                        var delayHurt = float.Parse(c.content[0], System.Globalization.CultureInfo.InvariantCulture);
                         var isOn = c.content[1] == "1";
                         // When the on flag is "1" the hurt plays once with no loop delay, so the
                         // timer equals the first delay.
                         var loopTimes = !isOn ? int.Parse(c.content[2]) : 1;
-                        var loopDelay = !isOn ? float.Parse(c.content[3]) : 0;
+                        var loopDelay = !isOn ? float.Parse(c.content[3], System.Globalization.CultureInfo.InvariantCulture) : 0;
                         // The skill lasts until the last hurt lands; for example a 0.5 delay with
                         // 4 loops 0.3 apart gives 3 × 0.3 + 0.5 = 1.4 seconds. With several hurt
                         // commands the last one sets the timer.

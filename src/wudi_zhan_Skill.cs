@@ -17,10 +17,10 @@ public class wudi_zhan_Skill : HeroSkill
         // Parameters are colon-separated: delay, isOne, num, interval, fx name; fewer than five
         // parts or bad numbers throw here.
         var strs = showtype_paramters.Split(':');
-        var de = float.Parse(strs[0]);
+        var de = float.Parse(strs[0], System.Globalization.CultureInfo.InvariantCulture);
         var io = strs[1];
         var nu = int.Parse(strs[2]);
-        var it = float.Parse(strs[3]);
+        var it = float.Parse(strs[3], System.Globalization.CultureInfo.InvariantCulture);
         var fx = strs[4];
 
         delay = de;
@@ -123,10 +123,10 @@ public class wudi_zhan_Skill : HeroSkill
                             command = "hurt"
                             ,content = new string[]
                             {
-                                delay.ToString(),
+                                delay.ToString(System.Globalization.CultureInfo.InvariantCulture),
                                 isOne,
                                 num.ToString(),
-                                interval.ToString()
+                                interval.ToString(System.Globalization.CultureInfo.InvariantCulture)
                             }
                       }
                   }

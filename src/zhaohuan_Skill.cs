@@ -168,7 +168,7 @@ public class zhaohuan_Skill : mothership_SKill
                 // An effect without a parameter spawns its soldier with no delay.
                 if (!String.IsNullOrEmpty(param))
                 {
-                     delayTime = float.Parse(param);
+                     delayTime = float.Parse(param, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {

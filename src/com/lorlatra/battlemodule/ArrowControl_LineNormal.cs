@@ -18,7 +18,7 @@ namespace com.lorlatra.battlemodule
             StaticBulletVo curstate = StaticBulletDataPool.Instatnce.bullets.Where(t => t.id == bulletId).First();
             // The parameters are "|"-separated floats and only the first (speed) is read; a
             // non-numeric entry makes float.Parse throw.
-            List<float> list = curstate.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t)).ToList();
+            List<float> list = curstate.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToList();
             moveSpeed = list[0];
             SwitchState(SummonState.followGoal);
         }

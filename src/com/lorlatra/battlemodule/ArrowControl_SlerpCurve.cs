@@ -26,7 +26,7 @@ namespace com.lorlatra.battlemodule
         {
             base.InitModel(args);
             StaticBulletVo curstate = StaticBulletDataPool.Instatnce.bullets.Where(t => t.id == bulletId).First();
-            List<float> list = curstate.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t)).ToList();
+            List<float> list = curstate.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToList();
             // The parameters are baseDis|adjustRate|speed, and all three are needed.
             baseDis = list[0];
             adjustRate = list[1];

@@ -39,7 +39,7 @@ namespace com.lorlatra.battlemodule
         {
             base.InitModel(args);
             // The parameters are min|max|stretchSpeed|moveSpeed|backSpeed; five values are needed.
-            List<float> list = bulletVo.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t)).ToList();
+            List<float> list = bulletVo.paramters.Split(new char[] { '|' }).Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToList();
             minLength = list[0];
             maxLength = list[1];
             stretchSpeed = list[2];

@@ -178,7 +178,7 @@ public class CameraShakeMgr : UnityNormalSingleton<CameraShakeMgr>
         {
             string shakeName = content[0];
             // content must hold a name and a float start delay; float.Parse throws on bad input.
-            startInfos = float.Parse(content[1]);
+            startInfos = float.Parse(content[1], System.Globalization.CultureInfo.InvariantCulture);
             // Find returns null if no shake has that name, and on_before_shake would then fail
             // reading vo.name.
             vo = Singleton<StaticDataPool>.Instance.configCameraShakeInfoPoolV2._datapool.Find(t => t.name == shakeName);

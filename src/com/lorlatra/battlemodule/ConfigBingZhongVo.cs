@@ -28,25 +28,25 @@ namespace com.lorlatra.battlemodule
         public float atk_speedRate;
         public float crit_multiRate;
         /// <summary>
-        /// float.Parse depends on culture, and any missing column throws.
+        /// Any missing column throws.
         /// </summary>
         public ConfigBingZhongVo(string[] arr)
         {
             this.bingzhong_Id = int.Parse(arr[0]);
             this.type = int.Parse(arr[1]);
-            this.searching_Area = float.Parse(arr[2]);
-            this.fight_Area = float.Parse(arr[3]);
+            this.searching_Area = float.Parse(arr[2], System.Globalization.CultureInfo.InvariantCulture);
+            this.fight_Area = float.Parse(arr[3], System.Globalization.CultureInfo.InvariantCulture);
 
-            this.hpRate = float.Parse(arr[4]);
-            this.atkRate = float.Parse(arr[5]);
-            this.defRate = float.Parse(arr[6]);
-            this.lightResistRate = float.Parse(arr[7]);
-            this.critRate = float.Parse(arr[8]);
-            this.dodgeRate = float.Parse(arr[9]);
-            this.fire_rangeRate = float.Parse(arr[10]);
-            this.move_speedRate = float.Parse(arr[11]);
-            this.atk_speedRate = float.Parse(arr[12]);
-            this.crit_multiRate = float.Parse(arr[13]);
+            this.hpRate = float.Parse(arr[4], System.Globalization.CultureInfo.InvariantCulture);
+            this.atkRate = float.Parse(arr[5], System.Globalization.CultureInfo.InvariantCulture);
+            this.defRate = float.Parse(arr[6], System.Globalization.CultureInfo.InvariantCulture);
+            this.lightResistRate = float.Parse(arr[7], System.Globalization.CultureInfo.InvariantCulture);
+            this.critRate = float.Parse(arr[8], System.Globalization.CultureInfo.InvariantCulture);
+            this.dodgeRate = float.Parse(arr[9], System.Globalization.CultureInfo.InvariantCulture);
+            this.fire_rangeRate = float.Parse(arr[10], System.Globalization.CultureInfo.InvariantCulture);
+            this.move_speedRate = float.Parse(arr[11], System.Globalization.CultureInfo.InvariantCulture);
+            this.atk_speedRate = float.Parse(arr[12], System.Globalization.CultureInfo.InvariantCulture);
+            this.crit_multiRate = float.Parse(arr[13], System.Globalization.CultureInfo.InvariantCulture);
         }
         public AIType ai_Type
         {

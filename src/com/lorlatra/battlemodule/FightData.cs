@@ -280,7 +280,7 @@ namespace com.lorlatra.battlemodule
                         if (Singleton<BuffMgr>.Instance.DetectSingleBuff(owner, BuffType.youliang, out BuffUnit BuffU))
                         {
                             // This throws if the buff's first parameter is not a number.
-                            effectRate += float.Parse(BuffU.buff.paramters[0]);
+                            effectRate += float.Parse(BuffU.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                         }
                     effectRate += curHuiFuAdd;
                     // The heal multiplier is 1 plus the buff and recovery bonuses, floored at 0.

@@ -362,7 +362,7 @@ namespace com.lorlatra.battlemodule
                     // crit; ranged damage is handled by the projectile.
                     if (heroVo.ai_Type == AIType.JinZhang)
                     {
-                        curAttakeTarget.PopEntry(float.Parse(act.arg_1), int.Parse(act.arg_2)==1);
+                        curAttakeTarget.PopEntry(float.Parse(act.arg_1, System.Globalization.CultureInfo.InvariantCulture), int.Parse(act.arg_2)==1);
                     }
                     break;
                 case HeroState.dead:

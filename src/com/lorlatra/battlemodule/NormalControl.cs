@@ -367,7 +367,7 @@ namespace com.lorlatra.battlemodule
                 {
                     // Each add_hp_2 buff heals separately on every dodge. With hpLimit 1000 and
                     // param 0.05, two buffs heal 100.
-                    var hpAdd = fightData.hpLimit * float.Parse(bt.buff.paramters[0]);
+                    var hpAdd = fightData.hpLimit * float.Parse(bt.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                     fightData.curhp += hpAdd;
                 }
             }
@@ -442,7 +442,7 @@ namespace com.lorlatra.battlemodule
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(this, BuffType.at, out buff))
                 {
                     WhenYouMianyi();
-                    if (damage < fightData.hpLimit * float.Parse(buff.buff.paramters[0]))
+                    if (damage < fightData.hpLimit * float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return 0;
                     }
@@ -450,7 +450,7 @@ namespace com.lorlatra.battlemodule
 
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(this, BuffType.at, out buff))
                 {
-                    if (damage < fightData.hpLimit * float.Parse(buff.buff.paramters[0]))
+                    if (damage < fightData.hpLimit * float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return 0;
                     }
@@ -459,7 +459,7 @@ namespace com.lorlatra.battlemodule
                 //保命
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(this, BuffType.dixian, out buff))
                 {
-                    var c = float.Parse(buff.buff.paramters[0]);
+                    var c = float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                     var d = fightData.hpLimit * c;
 
                     damage = Mathf.Min(d, damage);
@@ -473,7 +473,7 @@ namespace com.lorlatra.battlemodule
                 {
                     if (shuxingType == ShuXingType.shiti)
                     {
-                        damage *= (1 - float.Parse(buff.buff.paramters[0]));
+                        damage *= (1 - float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
                 
@@ -483,7 +483,7 @@ namespace com.lorlatra.battlemodule
                 {
                     if (shuxingType == ShuXingType.none)
                     {
-                        damage *= (1 - float.Parse(buff.buff.paramters[0]));
+                        damage *= (1 - float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
                 
@@ -631,7 +631,7 @@ namespace com.lorlatra.battlemodule
             if (Singleton<DebuffMgr>.Instance.isNeedClear(debuff.deBuffType) &&
                 Singleton<BuffMgr>.Instance.DetectSingleBuff(this, BuffType.mianyi_4, out buff))
             {
-                float a = float.Parse(buff.buff.paramters[0]);
+                float a = float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 // This resists clearable debuffs with the probability in param 0. Index 0 is the
                 // weight a branch, which blocks the debuff.
                 int index = SkillManager.Choose(a, 1 - a);
@@ -856,7 +856,7 @@ namespace com.lorlatra.battlemodule
                     int xSpace = int.Parse(d.buff.paramters[0]);
                     int ySpace = int.Parse(d.buff.paramters[1]);
 
-                    float rate = float.Parse(d.buff.paramters[2]);
+                    float rate = float.Parse(d.buff.paramters[2], System.Globalization.CultureInfo.InvariantCulture);
 
                     float finalDamage = rate * curDamage;
                     var tempList = SkillManager.ReSide_AllUnits(fightData.side_Type);
@@ -906,7 +906,7 @@ namespace com.lorlatra.battlemodule
             {
                 foreach (BuffUnit bt in list)
                 {
-                    var hpAdd = fightData.hpLimit * float.Parse(bt.buff.paramters[0]);
+                    var hpAdd = fightData.hpLimit * float.Parse(bt.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                     fightData.curhp = fightData.curhp + hpAdd;
                 }
             }

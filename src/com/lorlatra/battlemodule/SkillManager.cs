@@ -287,7 +287,7 @@ namespace com.lorlatra.battlemodule
 
                 // The fx component's paramter string holds its play length in seconds and must
                 // parse as a float.
-                effectPlayTime = float.Parse(fangZhuSkillEffect.com.paramter);
+                effectPlayTime = float.Parse(fangZhuSkillEffect.com.paramter, System.Globalization.CultureInfo.InvariantCulture);
 
                 fangZhuSkillEffectV2 = null;
             }
@@ -338,7 +338,7 @@ namespace com.lorlatra.battlemodule
                                                                                             this.curSkill.mainGoal.transform.position);
 
 
-                backeffectPlayTime = float.Parse(huiShouSkillEffect.com.paramter);
+                backeffectPlayTime = float.Parse(huiShouSkillEffect.com.paramter, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             public void OnHuiShou()
@@ -581,7 +581,7 @@ namespace com.lorlatra.battlemodule
             {
                 int targetCount = int.Parse(buff.buff.paramters[0]);
 
-                float rate = float.Parse(buff.buff.paramters[1]);
+                float rate = float.Parse(buff.buff.paramters[1], System.Globalization.CultureInfo.InvariantCulture);
 
                 // Choose returns 0 with probability rate, so the rate must lie between 0 and 1 for
                 // the second weight to stay non-negative.
@@ -649,7 +649,7 @@ namespace com.lorlatra.battlemodule
             // forced crit can never become a miss.
             if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.bidingBoaji, out bidingBoaji))
             {
-                var hpRate = float.Parse(bidingBoaji.buff.paramters[0]);
+                var hpRate = float.Parse(bidingBoaji.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
 
                 if (beAtkerFightData.curhp < beAtkerFightData.hpLimit * hpRate)
                 {
@@ -682,7 +682,7 @@ namespace com.lorlatra.battlemodule
                         if (buffList != null && buffList.Count > 0)
                         {
                             float rate = 0;
-                            buffList.ForEach(t => rate += float.Parse(t.buff.paramters[0]));
+                            buffList.ForEach(t => rate += float.Parse(t.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture));
                             atkerRate *= (1 + rate);
                         }
                     }
@@ -705,22 +705,22 @@ namespace com.lorlatra.battlemodule
             {
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.jingZhunDaJI, out buff) && Singleton<DebuffMgr>.Instance.DetectSingleDeBuff(beAtker, DeBuffType.knock, out debuff))
                 {
-                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.dianZiGanRao, out buff) && Singleton<DebuffMgr>.Instance.DetectSingleDeBuff(beAtker, DeBuffType.fenYing, out debuff))
                 {
-                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.lieRen, out buff) && Singleton<DebuffMgr>.Instance.DetectSingleDeBuff(beAtker, DeBuffType.ranshao, out debuff))
                 {
-                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.shangHaiJiaShen, out buff) && Singleton<DebuffMgr>.Instance.DetectSingleDeBuff(beAtker, DeBuffType.fushi, out debuff))
                 {
-                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 // danDaoXiuZheng is assumed to be a Buff_2049_Unit; a crit resets it and any other
@@ -742,13 +742,13 @@ namespace com.lorlatra.battlemodule
                 {
                     if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.tuXi, out buff))
                     {
-                        atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                        atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
 
                 if (Singleton<BuffMgr>.Instance.DetectSingleBuff(atker, BuffType.poJia, out buff))
                 {
-                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0]);
+                    atkerRate *= 1 + float.Parse(buff.buff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 
@@ -1001,30 +1001,30 @@ namespace com.lorlatra.battlemodule
                 switch (key)
                 {
                     case "hurt":
-                        float delay = float.Parse(command.content[0]);
+                        float delay = float.Parse(command.content[0], System.Globalization.CultureInfo.InvariantCulture);
                         var isEnough = command.content[1] != "1";
                         var times = isEnough ? int.Parse(command.content[2]) : 1;
-                        var spirit = isEnough ? float.Parse(command.content[3]) : 0;
+                        var spirit = isEnough ? float.Parse(command.content[3], System.Globalization.CultureInfo.InvariantCulture) : 0;
                         for (int i = 0; i < times; i++)
                         {
                             AddSkillEffect(delay + (i * spirit), curSkill, command, Handle_hurt);
                         }
                         break;
                     case "specail_hurt":
-                        float delay2 = float.Parse(command.content[0]);
+                        float delay2 = float.Parse(command.content[0], System.Globalization.CultureInfo.InvariantCulture);
                         var isEnough2 = command.content[1] != "1";
                         var times2 = isEnough2 ? int.Parse(command.content[2]) : 1;
-                        var spirit2 = isEnough2 ? float.Parse(command.content[3]) : 0;
+                        var spirit2 = isEnough2 ? float.Parse(command.content[3], System.Globalization.CultureInfo.InvariantCulture) : 0;
                         for (int i = 0; i < times2; i++)
                         {
                             AddSkillEffect(delay2 + (i * spirit2), curSkill, command, Handle_specail_hurt);
                         }
                         break;
                     case "treat":
-                        float delay3 = float.Parse(command.content[0]);
+                        float delay3 = float.Parse(command.content[0], System.Globalization.CultureInfo.InvariantCulture);
                         var isEnough3 = command.content[1] != "1";
                         var times3 = isEnough3 ? int.Parse(command.content[2]) : 1;
-                        var spirit3 = isEnough3 ? float.Parse(command.content[3]) : 0; 
+                        var spirit3 = isEnough3 ? float.Parse(command.content[3], System.Globalization.CultureInfo.InvariantCulture) : 0; 
                         for (int i = 0; i < times3; i++)
                         {
                             AddSkillEffect(delay3 + (i * spirit3), curSkill, command, Handle_treat);

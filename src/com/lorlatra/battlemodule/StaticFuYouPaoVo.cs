@@ -39,9 +39,7 @@ namespace com.lorlatra.battlemodule
                         }
                         else if (curInfo.FieldType == typeof(float))
                         {
-                            // float.Parse uses the current culture, so a decimal comma or point
-                            // depends on device locale.
-                            curInfo.SetValue(this, float.Parse(paramters[item]));
+                            curInfo.SetValue(this, float.Parse(paramters[item], System.Globalization.CultureInfo.InvariantCulture));
                         }
                     }
                     catch (Exception e)

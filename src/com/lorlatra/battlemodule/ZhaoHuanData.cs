@@ -22,9 +22,9 @@ namespace com.lorlatra.battlemodule
             this.AddProp(BaseFightProp.shuXing_Type, shipData.GetProp<ShuXingType>(BaseFightProp.shuXing_Type.ToString()).Value);
             // prop needs at least 12 fields, grow 5 and shipGrow 1. A short list or a non-numeric
             // field throws.
-            var stringArrayOne = zhaohuanVo.prop.Split('|').Select(t => float.Parse(t)).ToArray();
-            var stringArrayTwo = zhaohuanVo.grow.Split('|').Select(t => float.Parse(t)).ToArray();
-            var stringArrayThree = zhaohuanVo.shipGrow.Split('|').Select(t => float.Parse(t)).ToArray();
+            var stringArrayOne = zhaohuanVo.prop.Split('|').Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            var stringArrayTwo = zhaohuanVo.grow.Split('|').Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            var stringArrayThree = zhaohuanVo.shipGrow.Split('|').Select(t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
             // prop[0]=100, grow[0]=20 at level 3 gives 140 for both hp and hpLimit.
             this.AddProp(FightProp.hp, stringArrayOne[0] + (skillData.skillLevel - 1) * stringArrayTwo[0]);
             this.AddProp(FightProp.hpLimit, stringArrayOne[0] + (skillData.skillLevel - 1) * stringArrayTwo[0]);
