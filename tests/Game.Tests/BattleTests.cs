@@ -193,6 +193,34 @@ public class BattleTests
     }
 
     [Fact]
+    public void StackingBuffsStackUpToTheirCapAndTakeOffOnlyWhatTheyAdded()
+    {
+        NewBattle();
+        var unit = Army(SideType.Left, Vector3.zero).nomalControlList[0];
+        unit.fightData.AddProp(FightProp.def, 50f);
+        unit.fightData.AddProp(FightProp.lightResist, 20f);
+        unit.fightData.AddProp(FightProp.atk_speed, 2f);
+
+        // add_def_4: each hp change adds a tenth of defence, up to a quarter in all (three stacks).
+        var defence = new Buff_1025_Unit(unit, new SkillBuffEffectParamters { buffType = BuffType.add_def_4, paramters = new List<string> { "0.1", "0.25" } });
+        defence.BeforeUse();
+        for (int i = 0; i < 5; i++)
+            unit.addHpSignal(1000f, 900f);
+        Assert.Equal(65f, unit.fightData.curDefense, 3);
+
+        // add_atk_speed_2: each miss adds a tenth of attack speed; its end takes off the two stacks.
+        var speed = new Buff_1037_Unit(unit, new SkillBuffEffectParamters { buffType = BuffType.add_atk_speed_2, paramters = new List<string> { "0.1", "0.25" } });
+        speed.BeforeUse();
+        unit.whenBeNoramlAttackYouMiSS();
+        unit.whenBeNoramlAttackYouMiSS();
+        Assert.Equal(0.2f, unit.AttackSpeedRate, 3);
+        Assert.Equal(2.4f, unit.fightData.curAtkSpeed, 3);
+        speed.AfterUse();
+        Assert.Equal(0f, unit.AttackSpeedRate, 3);
+        Assert.Equal(2f, unit.fightData.curAtkSpeed, 3);
+    }
+
+    [Fact]
     public void AnArmyAttacksTheMostThreateningEnemyInSightAndTheNearestOfThose()
     {
         NewBattle();

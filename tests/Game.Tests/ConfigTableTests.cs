@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using com.lorlatra.battlemodule;
 using UnityEngine;
@@ -113,5 +114,29 @@ public class ConfigTableTests
         var fights = new ConfigShipFightPoolV2();
         fights.AddData(EndingInANewline(tables, "cfg_ship_fight"));
         Assert.Equal(tables.configShipFightPoolV2._datapool.Count, fights._datapool.Count);
+    }
+
+    [Fact]
+    public void DecimalCellsReadTheSameWhereACommaIsTheDecimalSeparator()
+    {
+        var tables = LoadTables();
+        string[] Row(string table, int line) => tables.LoadData("Data/" + table)[line].Replace("\r", "").Split('\t');
+        var saved = CultureInfo.CurrentCulture;
+        var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        CultureInfo.CurrentCulture = comma;
+        try
+        {
+            Assert.Equal(0.5, new CfgEquipStrenthVo(Row("cfg_equip_strenth", 1)).attributeUp);
+            Assert.Equal(6f, new CfgActLuckyVo(Row("cfg_act_lucky", 1)).rmb);
+            Assert.Equal(1.5, new CfgTowerEventVo(Row("cfg_tower_event", 2)).next_treasure_gold_multi);
+            Assert.Equal(100f, new Cfg_Suit_Equip_Pro(Row("cfg_suit_equip_pro", 1)).hp);
+            Assert.Equal(30f, new CfgActGrowUpFundVo("1\t8116\t30.0\t10\t300\tgp\ttk\tios\tss".Split('\t')).rmb);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = saved;
+        }
     }
 }
