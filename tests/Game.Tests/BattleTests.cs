@@ -221,6 +221,56 @@ public class BattleTests
     }
 
     [Fact]
+    public void ABurnAppendsItsExtraStacksUpToTheBuffsCanAdd()
+    {
+        NewBattle();
+        Singleton<StaticDataPool>.Instance.configBuffPoolV2.AddData(new[] { "buffId\tbuffName\tbuffDescription\tbuffType\tcanAdd", "2033\t0\t0\t2\t3" });
+        var unit = Army(SideType.Left, Vector3.zero).nomalControlList[0];
+
+        // A burn with 2 extra stacks: the appended two, then the burn itself.
+        unit.AddDeBuff(new SkillDebuffEffectParamters { deBuffType = DeBuffType.ranshao, continueTime = 10, paramters = new List<string> { "0.02", "2" } });
+        Singleton<DebuffMgr>.Instance.DetectDeBuff(unit, DeBuffType.ranshao, out List<DeBuffUnit> burns);
+        Assert.Equal(3, burns.Count);
+    }
+
+    [Fact]
+    public void ADebuffReadsItsRatioAlikeWhereTheDecimalSeparatorIsAComma()
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            NewBattle();
+            var unit = Army(SideType.Left, Vector3.zero).nomalControlList[0];
+            unit.fightData.AddProp(FightProp.def, 200f);
+            unit.AddDeBuff(new SkillDebuffEffectParamters { deBuffType = DeBuffType.reduce_def_1, continueTime = 10, paramters = new List<string> { "0.1" } });
+            Assert.Equal(180f, unit.fightData.GetProp<float>(FightProp.def).Value);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void EachUnitJoinsTheLevelsEndOnceBesideOtherHandlers()
+    {
+        NewBattle();
+        var left = Army(SideType.Left, Vector3.zero);
+        var right = Army(SideType.Right, Vector3.zero);
+        CurLevelManager.current.levelToEndSignal += left.SwtichToGameOver;
+        CurLevelManager.current.levelToEndSignal += right.SwtichToGameOver;
+
+        // As NormalControl.InitView adds each unit, twice over for the second.
+        var units = new[] { left.nomalControlList[0], right.nomalControlList[0], right.nomalControlList[0] };
+        foreach (NormalControl unit in units)
+            GameTools.AddDelegate(ref CurLevelManager.current.levelToEndSignal, unit.SwitchToFinishState, "SwitchToFinishState", unit.GetType());
+        var targets = CurLevelManager.current.levelToEndSignal.GetInvocationList().Select(t => t.Target).ToList();
+        Assert.Equal(1, targets.Count(t => ReferenceEquals(t, units[0])));
+        Assert.Equal(1, targets.Count(t => ReferenceEquals(t, units[1])));
+    }
+
+    [Fact]
     public void AnArmyAttacksTheMostThreateningEnemyInSightAndTheNearestOfThose()
     {
         NewBattle();

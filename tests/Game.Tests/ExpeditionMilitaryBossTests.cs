@@ -48,6 +48,20 @@ public class ExpeditionMilitaryBossTests
     }
 
     [Fact]
+    public void AClearedReadyExpeditionIsNotRestoredOnTheNextStart()
+    {
+        using var game = new GameSession().Start().LogIn();
+        var model = new GameObject("ready").AddComponent<ExpeditionReadyModel>();
+        model.SetDicStartExpedition(1, new StartExpeditionRequest { expeditionId = 1, shipDbId = game.server.role.ship.id, soulDbId1 = 101 });
+        model.RemoveDicStartExpedition(1);
+
+        // The next start reads the saved choices afresh.
+        var restarted = new GameObject("ready again").AddComponent<ExpeditionReadyModel>();
+        restarted.Init();
+        Assert.Null(restarted.GetDicStartExpedition(1));
+    }
+
+    [Fact]
     public void AnExpeditionOutIsRecalledFromItsGoBackPanelAndOneNotOutSendsNothing()
     {
         using var game = new GameSession().Start().LogIn();
