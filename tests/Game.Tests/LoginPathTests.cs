@@ -15,7 +15,9 @@ public class LoginPathTests
         Assert.Equal(GameTools.GetErrCodeText(8031), game.tips.Single());
         Assert.Null(Singleton<SelectServerData>.Instance.curSelectServer);
 
-        game.LogIn();
+        // A password holding '&' and '+' reaches the platform as typed.
+        game.server.AddAccount("tester", "s&cret+1");
+        game.LogIn("tester", "s&cret+1");
         DataPool pool = game.pool;
         var server = game.server;
         Assert.Empty(pool.cachePackerVec);
