@@ -110,7 +110,7 @@ public class ScreenTableTests
             3096, 3097, 3098, 3099, 3100, 3101,
             CODE.FASHION_OPENTIPS, CODE.FASHION_CHANFGE_SUCCESS,
             (int)ERR_CODE.WAR_INT_RANK_TIP, (int)EtShow.Morra_Time, (int)CommandId.REQUIRE_LEVEL_OUT };
-        // The server's refusals, shown by their code (GGameMsgProcess.3.cs).
+        // The server's refusals, shown by their code (GGameMsgProcess.Handlers.cs).
         var named = Enum.GetValues<KXSGErrorCode>().Cast<int>().Concat(Enum.GetValues<Error_code>().Cast<int>())
             .Concat(Enum.GetValues<Errcode>().Where(code => code != Errcode.SUCCESS).Cast<int>());
         Assert.All(written.Concat(ids).Concat(named).Distinct().OrderBy(id => id), id => Assert.NotEqual(string.Empty, GameTools.GetErrCodeText(id)));
