@@ -668,9 +668,9 @@ public class EquipInfoView : MonoBehaviour
         for (int i = 0; i < equipsBtn.Count; ++i)
         {
             var t = equipsBtn[i].transform;
-            var ssss = t.Find("xuanzhong");
-            if (ssss)
-                ssss.gameObject.SetActive(i == pos);
+            var selectedMark = t.Find("xuanzhong");
+            if (selectedMark)
+                selectedMark.gameObject.SetActive(i == pos);
         }
     }
 

@@ -109,8 +109,8 @@ public class LoginNetLogicHandler : UnitySingleton<LoginNetLogicHandler>
         {
             case NotifyType.NOTIFY_COMMON:
                 // For common notices the message is a numeric text code. Non-numeric text throws.
-                int jj = int.Parse(nm.message);
-                chat_world.message = GameTools.GetErrCodeText(jj);
+                int textCode = int.Parse(nm.message);
+                chat_world.message = GameTools.GetErrCodeText(textCode);
                 break;
             case NotifyType.NOTIFY_WORLDBOSS:
                 // World boss format is comma-separated: field 0 is a language id. For "12", fields

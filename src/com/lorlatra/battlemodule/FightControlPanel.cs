@@ -423,17 +423,17 @@ namespace com.lorlatra.battlemodule
         public void ShowSoulDeadTip(ConfigHeroVo heroVo, SideType sideType)
         {
             SoulDeadTip[] scs = mRoot.transform.GetComponentsInChildren<SoulDeadTip>();
-            List<SoulDeadTip> dsgs = scs.ToList<SoulDeadTip>();
-            if (dsgs != null && dsgs.Count > 0)
+            List<SoulDeadTip> deadTips = scs.ToList<SoulDeadTip>();
+            if (deadTips != null && deadTips.Count > 0)
             {
                 // Keeps at most five death tips: the oldest is hidden, and the rest move up by
                 // their background height to make room for the new one.
-                if (dsgs.Count >= 5)
+                if (deadTips.Count >= 5)
                 {
-                    dsgs[0].Hide();
-                    dsgs.RemoveAt(0);
+                    deadTips[0].Hide();
+                    deadTips.RemoveAt(0);
                 }
-                foreach (var item in dsgs)
+                foreach (var item in deadTips)
                 {
                     item.transform.localPosition = new Vector3(item.transform.localPosition.x, item.transform.localPosition.y + item.bg.height);
                 }

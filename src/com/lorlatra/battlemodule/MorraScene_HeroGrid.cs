@@ -47,8 +47,8 @@ namespace com.lorlatra.battlemodule
                 if (!hasPush)
                 {
                     hasPush = true;
-                    MorraScene_DragHeroGrid srdhs = Singleton<MorradragHeroPool>.Instance.HasHeroModel(dbId);
-                    if (srdhs == null)
+                    MorraScene_DragHeroGrid dragHeroGrid = Singleton<MorradragHeroPool>.Instance.HasHeroModel(dbId);
+                    if (dragHeroGrid == null)
                     {
                         Singleton<MorradragHeroPool>.Instance.SpawnDragHeroModel(pkData);
                         Singleton<MorradragHeroPool>.Instance.PushDragHeroModel(dbId);
