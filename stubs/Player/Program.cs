@@ -32,8 +32,8 @@ public static class Program
             EngineLoop.RunFrame();
             // The player's own log of what it sees: the game state and the level asked for. No scene
             // is here, so a level's objects (its TriggerGameState, its panels) are not created.
-            string s2 = Singleton<GameStateManager>.Instance.fsm.curStateName;
-            if (s2 != state) Console.WriteLine("player: game state " + (state = s2));
+            string stateName = Singleton<GameStateManager>.Instance.fsm.curStateName;
+            if (stateName != state) Console.WriteLine("player: game state " + (state = stateName));
             if (Application.loadedLevelName != (level ?? "")) Console.WriteLine("player: level " + (level = Application.loadedLevelName) + " asked for; no scene here");
             System.Threading.Thread.Sleep((int)(EngineLoop.FrameDelta * 1000));
         }

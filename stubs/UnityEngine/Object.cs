@@ -114,8 +114,8 @@ namespace UnityEngine
             }
             foreach (Transform child in ot.children.ToArray())
             {
-                GameObject cc = CloneObject(child.gameObject, map, pairs);
-                cc.transform.AttachTo(nt);
+                GameObject childCopy = CloneObject(child.gameObject, map, pairs);
+                childCopy.transform.AttachTo(nt);
             }
             return go;
         }
