@@ -40,12 +40,12 @@ public class BookSoulBreatkDetialPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
     }
 
     public bool BaoYiState

@@ -66,14 +66,14 @@ public class BookSoulDetialPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_CHANGEAVATAR,new CallBackFunctionWithObject(changeAvatar));
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGEAVATAR,new CallBackFunctionWithObject(changeAvatar));
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_CHANGEAVATAR, new CallBackFunctionWithObject(changeAvatar));
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGEAVATAR, new CallBackFunctionWithObject(changeAvatar));
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FashionSoul, Response_FashionSoul_Handler);
     }
 
     public override void OnEnable()

@@ -23,7 +23,7 @@ public class DialogGuidePanel : MonoBehaviour
     private int id = 1;
     void Start()
     {
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_SaveGuideStepResponse, OnGuide);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SaveGuideStepResponse, OnGuide);
         UIEventListener.Get(gameObject).onClick = BtnClick;
     }
 
@@ -87,6 +87,6 @@ public class DialogGuidePanel : MonoBehaviour
 
     private void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_SaveGuideStepResponse, OnGuide);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SaveGuideStepResponse, OnGuide);
     }
 }

@@ -25,14 +25,14 @@ public class FriendPanel_AddFriendPanel : BaseFriendPanel
     protected override void OnAddListener()
     {
         Singleton<FriendModel>.Instance.isOneKeyApply=false;
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_ADD_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void GetPanelInfo()

@@ -169,14 +169,14 @@ public class FriendPanel_FriendInfoPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_ROLE_INFO, OnGetFriendInfo);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_ADD_FRIEND, OnAddFriend);
     }
 
     private void BtnClick(GameObject goObj)

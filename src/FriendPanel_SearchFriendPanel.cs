@@ -48,12 +48,12 @@ public class FriendPanel_SearchFriendPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_SEARCH_FRIEND, OnSearchFriend);
     }
 
     private void BtnClick(GameObject goObj)

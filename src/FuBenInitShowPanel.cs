@@ -197,13 +197,13 @@ public class FuBenInitShowPanel : PanelUnit
     protected override void OnAddListener()
     {
         GameMain.Instance.dataPool.ectypeModel.curSelectChapterChangeSignal += OnSelectedChapterIdChanged;
-        GameMain.Instance.evt.AddListener((ushort)Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
     }
 
     protected override void OnRemoveListener()
     {
         GameMain.Instance.dataPool.ectypeModel.curSelectChapterChangeSignal -= OnSelectedChapterIdChanged;
-        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
     }
 
     private void SweepEctypeResponseHandler(object param)

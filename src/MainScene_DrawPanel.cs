@@ -19,15 +19,15 @@ public class MainScene_DrawPanel : BaeTab_ItemModelPanel
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((ushort)Opcodes.RESPONSE_SELLITEM, resp_onSell);
-        GameMain.Instance.evt.AddListener((ushort)Opcodes.RESPONSE_USEITEM, OnResponseUseDrawItem);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEITEM, OnResponseUseDrawItem);
         GameMain.Instance.dataPool.packageModel.drawTabSelectChangeSignal += FreshCurSelectItem;
     }
     
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.RESPONSE_SELLITEM, resp_onSell);
-        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.RESPONSE_USEITEM, OnResponseUseDrawItem);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEITEM, OnResponseUseDrawItem);
         GameMain.Instance.dataPool.packageModel.drawTabSelectChangeSignal -= FreshCurSelectItem;
     }
     public override void InitWidget()

@@ -31,14 +31,14 @@ public class MainScene_FrgmentPanel : BaeTab_ItemModelPanel
     }
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener((ushort)Opcodes.RESPONSE_USEITEM, resp_onUse);
-        GameMain.Instance.evt.AddListener((ushort)Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEITEM, resp_onUse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
         GameMain.Instance.dataPool.packageModel.fragmentSelectChangeSignal += FreshCurSelectItem;
     }
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.RESPONSE_USEITEM, resp_onUse);
-        GameMain.Instance.evt.RemoveListener((ushort)Opcodes.RESPONSE_SELLITEM, resp_onSell);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEITEM, resp_onUse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SELLITEM, resp_onSell);
         GameMain.Instance.dataPool.packageModel.fragmentSelectChangeSignal -= FreshCurSelectItem;
     }
     public override void BtnClick(GameObject goObj)

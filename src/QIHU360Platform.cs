@@ -127,7 +127,7 @@ public class QIHU360Platform : AndroidPlatform
     public void GetFriendList()
     {
         Debug.Log("-- silent -- get Friend List proto --");
-        GameMain.Instance.evt.AddListener((int)Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriendGetFriendList);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriendGetFriendList);
 
         FriendGetFriendListPacket getMailPacket = new FriendGetFriendListPacket();
 
@@ -140,7 +140,7 @@ public class QIHU360Platform : AndroidPlatform
     public void OnFriendGetFriendList( object obj )
     {
         Debug.Log("-- silent -- get friend list onResponse -- ");
-        GameMain.Instance.evt.RemoveListener((int)Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriendGetFriendList);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriendGetFriendList);
 
         //转入回调
         DoSdkGetUserInfoByCP(obj);

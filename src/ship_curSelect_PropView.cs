@@ -42,9 +42,9 @@ public class ship_curSelect_PropView : MonoBehaviour {
     void OnEnable()
     {
         Messenger.AddListener(3000104, InitView);
-        (GameMain.Instance.evt as EventManager).AddListener(2104, resp_useShipSkill);
-        (GameMain.Instance.evt as EventManager).AddListener(2105, resp_UpdateShip);
-        (GameMain.Instance.evt as EventManager).AddListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.AddListener(2104, resp_useShipSkill);
+        GameMain.Instance.evt.AddListener(2105, resp_UpdateShip);
+        GameMain.Instance.evt.AddListener(2102, RESPONSE_UnLockShipSkillSlot);
     }
 
     /// <summary>
@@ -61,9 +61,9 @@ public class ship_curSelect_PropView : MonoBehaviour {
     void OnDisable()
     {
         Messenger.RemoveListener(3000104, InitView);
-        (GameMain.Instance.evt as EventManager).RemoveListener(2104, resp_useShipSkill);
-        (GameMain.Instance.evt as EventManager).RemoveListener(2105, resp_UpdateShip);
-        (GameMain.Instance.evt as EventManager).RemoveListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.RemoveListener(2104, resp_useShipSkill);
+        GameMain.Instance.evt.RemoveListener(2105, resp_UpdateShip);
+        GameMain.Instance.evt.RemoveListener(2102, RESPONSE_UnLockShipSkillSlot);
     }
 
    
