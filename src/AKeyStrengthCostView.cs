@@ -60,7 +60,7 @@ public class AKeyStrengthCostView : MonoBehaviour {
     {
         // 2033 reruns the preview, so the displayed cost follows server-side changes while the
         // view is open.
-        GameMain.Instance.evt.AddListener(2033, RefreshInitView);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, RefreshInitView);
         costGold = 0;
 		costDic.Clear ();
 		initView ();
@@ -68,7 +68,7 @@ public class AKeyStrengthCostView : MonoBehaviour {
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2033, RefreshInitView);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, RefreshInitView);
     }
 
     void RefreshInitView(object param)

@@ -47,14 +47,14 @@ public class AttributeInfoView : MonoBehaviour {
 	void OnEnable()
 	{
 		Create();
-		GameMain.Instance.evt.AddListener(2054, resp_upgradeSoul);
-		GameMain.Instance.evt.AddListener(2055, resp_reformSoul);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_STRENGSOUL, resp_upgradeSoul);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
 	}
 	
 	void OnDisable()
 	{
-		GameMain.Instance.evt.RemoveListener(2054, resp_upgradeSoul);
-		GameMain.Instance.evt.RemoveListener(2055, resp_reformSoul);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_STRENGSOUL, resp_upgradeSoul);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
 	}
 
 	private void resp_upgradeSoul( object obj )

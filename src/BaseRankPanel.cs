@@ -27,12 +27,12 @@ public abstract class BaseRankPanel : PanelUnit
     {
         // Every enabled subclass listens on the same event id, so a response is drawn by whichever
         // tabs are listening at that moment.
-        GameMain.Instance.evt.AddListener(2160, new CallBackFunctionWithObject(OnRank));
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RANKLIST, new CallBackFunctionWithObject(OnRank));
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2160, new CallBackFunctionWithObject(OnRank));
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RANKLIST, new CallBackFunctionWithObject(OnRank));
     }
 
     public void GetPanelInfo(int type)

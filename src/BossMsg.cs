@@ -8,7 +8,7 @@ public class BossGetBossMainPacket : BasePacket
     public GetBossMainRequest data = new GetBossMainRequest();
     public BossGetBossMainPacket()
     {
-        pktType = 181;
+        pktType = Opcodes.REQUEST_BOSS_GET_BOSSMAIN;
     }
 }
 public class BossInspirePacket : BasePacket
@@ -16,7 +16,7 @@ public class BossInspirePacket : BasePacket
     public InspireRequest data = new InspireRequest();
     public BossInspirePacket()
     {
-        pktType = 182;
+        pktType = Opcodes.REQUEST_BOSS_INSPIRE;
     }
 }
 public class BossPeekPacket : BasePacket
@@ -24,7 +24,7 @@ public class BossPeekPacket : BasePacket
     public PeekRequest data = new PeekRequest();
     public BossPeekPacket()
     {
-        pktType = 183;
+        pktType = Opcodes.REQUEST_BOSS_PEEK;
     }
 }
 
@@ -33,7 +33,7 @@ public class BossPeekFinishPacket : BasePacket
     public PeekFinishRequest data = new PeekFinishRequest();
     public BossPeekFinishPacket()
     {
-        pktType = 184;
+        pktType = Opcodes.REQUEST_BOSS_PEEKFINISH;
     }
 }
 
@@ -42,7 +42,7 @@ public class BossClearReviveCdPacket : BasePacket
     public ClearReviveCdRequest data = new ClearReviveCdRequest();
     public BossClearReviveCdPacket()
     {
-        pktType = 185;
+        pktType = Opcodes.REQUEST_BOSS_CLEARREVIVECD;
     }
 }
 public class BossAccelerationReviveCdPacket : BasePacket
@@ -50,7 +50,7 @@ public class BossAccelerationReviveCdPacket : BasePacket
     public AccelerationReviveCdRequest data = new AccelerationReviveCdRequest();
     public BossAccelerationReviveCdPacket()
     {
-        pktType = 186;
+        pktType = Opcodes.REQUEST_BOSS_ACCELERATIONREVIVECD;
     }
 }
 /// <summary>
@@ -61,7 +61,7 @@ public class BossPickPrizePacket : BasePacket
     public PickPrizeRequest data = new PickPrizeRequest();
     public BossPickPrizePacket()
     {
-        pktType = 188;
+        pktType = Opcodes.REQUEST_BOSS_PICKPRIZE;
     }
 }
 public class BossExitPacket : BasePacket
@@ -69,7 +69,7 @@ public class BossExitPacket : BasePacket
     public ExitRequest data = new ExitRequest();
     public BossExitPacket()
     {
-        pktType = 189;
+        pktType = Opcodes.REQUEST_BOSS_EXIT;
     }
 }
 /// <summary>
@@ -81,7 +81,7 @@ public class BossStateAndTime : BasePacket
     public GetWBStateAndTimeRequest data = new GetWBStateAndTimeRequest();
     public BossStateAndTime()
     {
-        pktType = 190;
+        pktType = Opcodes.REQUEST_BOSS_STATEANDTIME;
     }
 }
 /// <summary>
@@ -92,7 +92,7 @@ public class BossRetentionInfo: BasePacket
     public GetRetentionInfoRequest data = new GetRetentionInfoRequest();
     public BossRetentionInfo()
     {
-        pktType = 187;
+        pktType = Opcodes.REQUEST_BOSS_RETENTIONINFO;
     }
 }
 public class BossPickPrizeReceive : BasePacket
@@ -100,6 +100,6 @@ public class BossPickPrizeReceive : BasePacket
     public PickPrizeReceiveRequest data = new PickPrizeReceiveRequest();
     public BossPickPrizeReceive()
     {
-        pktType = 191;
+        pktType = Opcodes.REQUEST_BOSS_PICKPRIZERECEIVE;
     }
 }

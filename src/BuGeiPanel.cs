@@ -38,14 +38,14 @@ public class BuGeiPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2138, resp_GetFreeEnergy);
-        GameMain.Instance.evt.AddListener(2139, resp_RecFreeEnergy);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETFREEENERGY, resp_GetFreeEnergy);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RECFREEENERGY, resp_RecFreeEnergy);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2138, resp_GetFreeEnergy);
-        GameMain.Instance.evt.RemoveListener(2139, resp_RecFreeEnergy);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETFREEENERGY, resp_GetFreeEnergy);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RECFREEENERGY, resp_RecFreeEnergy);
     }
 
 

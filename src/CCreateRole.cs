@@ -11,7 +11,7 @@ public class CCreateRole : BasePacket
     {
         // Packet type 2 identifies character creation; field order must match what the server
         // reads: type then name.
-        pktType = 2;
+        pktType = Opcodes.REQUEST_CREATE_ROLE;
     }
 
     public override ArrayList GetData()

@@ -10,7 +10,7 @@ public class CLogin : BasePacket
     public CLogin()
     {
         // Packet type 1 identifies login; the payload order is role name, then session id.
-        pktType = 1;
+        pktType = Opcodes.REQUEST_LOGIN_MSG;
     }
 
     public override ArrayList GetData()

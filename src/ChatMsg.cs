@@ -12,6 +12,6 @@ public class ChatMsg : BasePacket
     public ChatRequest data = new ChatRequest();
     public ChatMsg()
     {
-        pktType = 41;
+        pktType = Opcodes.REQUEST_CHATMSG;
     }
 }

@@ -21,7 +21,7 @@ public class ChatNetLogicHandler : UnitySingleton<ChatNetLogicHandler>
         if (error != 0)
         {
             Debugger.Log(" HandleLogic   error " + error);
-            GameMain.Instance.evt.CallEvent(5000, error);
+            GameMain.Instance.evt.CallEvent(Opcodes.SocketMsgError, error);
         }
         else
         {
@@ -30,10 +30,10 @@ public class ChatNetLogicHandler : UnitySingleton<ChatNetLogicHandler>
             {
                 // Only 2042 (chat notice) and 2041 (send result) are handled. Other packet types
                 // are ignored.
-                case 2042:
+                case Opcodes.NOTIFY_CHAT:
 					ON_NOTIFY_CHAT(al);
                         break;
-                case 2041:
+                case Opcodes.RESPONSE_CHATMSG:
                     UnitySingleton<ChatCtrl>.Instance.chatSuccess(al);
                     break;
 

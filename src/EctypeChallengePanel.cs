@@ -66,14 +66,14 @@ public class EctypeChallengePanel : MonoBehaviour
 	/// </summary>
 	protected void OnEnable()
 	{
-		GameMain.Instance.evt.AddListener(2064, new CallBackFunctionWithObject(this.Response_ResetEctypeAtkNum_Handler));
-		GameMain.Instance.evt.AddListener(2063, new CallBackFunctionWithObject(this.SweepEctypeResponseHandler));
+		GameMain.Instance.evt.AddListener(Opcodes.Response_ResetEctypeAtkNum, new CallBackFunctionWithObject(this.Response_ResetEctypeAtkNum_Handler));
+		GameMain.Instance.evt.AddListener(Opcodes.Response_SweepEctype, new CallBackFunctionWithObject(this.SweepEctypeResponseHandler));
 	}
 
 	protected void OnDisable()
 	{
-		GameMain.Instance.evt.RemoveListener(2064, new CallBackFunctionWithObject(this.Response_ResetEctypeAtkNum_Handler));
-		GameMain.Instance.evt.RemoveListener(2063, new CallBackFunctionWithObject(this.SweepEctypeResponseHandler));
+		GameMain.Instance.evt.RemoveListener(Opcodes.Response_ResetEctypeAtkNum, new CallBackFunctionWithObject(this.Response_ResetEctypeAtkNum_Handler));
+		GameMain.Instance.evt.RemoveListener(Opcodes.Response_SweepEctype, new CallBackFunctionWithObject(this.SweepEctypeResponseHandler));
 	}
 
 	public void OnKaizhan(GameObject button)

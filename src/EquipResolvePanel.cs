@@ -33,13 +33,13 @@ public class EquipResolvePanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2031, resp_onResolve);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SELLITEM, resp_onResolve);
         GameMain.Instance.dataPool.packageModel.resolvePackChangeSignal += OnResolvePackChange;
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2031, resp_onResolve);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SELLITEM, resp_onResolve);
         GameMain.Instance.dataPool.packageModel.resolvePackChangeSignal -= OnResolvePackChange;
     }
 

@@ -86,12 +86,12 @@ public class EventChallengPanel : PanelUnit {
 
 	protected override void OnAddListener()
 	{
-		GameMain.Instance.evt.AddListener(2084, OnResponseGetEventEnemy);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_EVENT_ENEMY, OnResponseGetEventEnemy);
 	}
 
 	protected override void OnRemoveListener()
 	{
-		GameMain.Instance.evt.RemoveListener(2084, OnResponseGetEventEnemy);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_EVENT_ENEMY, OnResponseGetEventEnemy);
 	}
 
 

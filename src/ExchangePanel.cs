@@ -14,12 +14,12 @@ public class ExchangePanel : MonoBehaviour {
 		// Handlers are assigned, not added, so these buttons have only this handler.
 		UIEventListener.Get (okBtn).onClick = onClick;
 		UIEventListener.Get (cancelBtn).onClick = onClick;
-		GameMain.Instance.evt.AddListener(2014,resp_useKey);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USECDKEY,resp_useKey);
 	}
 	
 	void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(2014, resp_useKey);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USECDKEY, resp_useKey);
     }
 	void Update () {
 		

@@ -9,13 +9,13 @@ public class FightCtrl : Singleton<FightCtrl>
 
     public void Init()
     {
-        GameMain.Instance.evt.AddListener(2098, Response_GetCheerList);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_GetCheerList, Response_GetCheerList);
         
     }
 
     public void Release()
     {
-        GameMain.Instance.evt.RemoveListener(2098, Response_GetCheerList);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetCheerList, Response_GetCheerList);
     }
 
     // 设置助阵队伍

@@ -9,7 +9,7 @@ public class GetFistInfoPacket : BasePacket
     public GetFistInfoRequest data = new GetFistInfoRequest();
     public GetFistInfoPacket()
     {
-        pktType = 210;
+        pktType = Opcodes.REQUEST_GET_FIST_INFO;
     }
 }
 public class MatchFistPacket : BasePacket
@@ -17,7 +17,7 @@ public class MatchFistPacket : BasePacket
     public MatchFistRequest data = new MatchFistRequest();
     public MatchFistPacket()
     {
-        pktType = 211;
+        pktType = Opcodes.REQUEST_MATCH_FIST;
     }
 }
 public class FistPacket : BasePacket
@@ -25,7 +25,7 @@ public class FistPacket : BasePacket
     public FistRequest data = new FistRequest();
     public FistPacket()
     {
-        pktType = 212;
+        pktType = Opcodes.REQUEST_FIST;
     }
 }
 public class AtkFistPacket : BasePacket
@@ -33,7 +33,7 @@ public class AtkFistPacket : BasePacket
     public AtkFistRequest data = new AtkFistRequest();
     public AtkFistPacket()
     {
-        pktType = 213;
+        pktType = Opcodes.REQUEST_ATK_FIST;
     }
 }
 
@@ -42,6 +42,6 @@ public class GetFistOpenStatePacket : BasePacket
     public GetFistOpenStateRequest data = new GetFistOpenStateRequest();
     public GetFistOpenStatePacket()
     {
-        pktType = 214;
+        pktType = Opcodes.REQUEST_GET_FIST_OPEN_STATE;
     }
 }

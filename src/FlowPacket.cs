@@ -10,7 +10,7 @@ public class SweepEctypePacket : BasePacket
     public SweepEctypeRequest data = new SweepEctypeRequest();
     public SweepEctypePacket()
     {
-        pktType = 63;
+        pktType = Opcodes.Request_SweepEctype;
     }
 }
 public class RecChapterStarRewardPacket : BasePacket
@@ -18,7 +18,7 @@ public class RecChapterStarRewardPacket : BasePacket
     public RecChapterStarRewardRequest data = new RecChapterStarRewardRequest();
     public RecChapterStarRewardPacket()
     {
-        pktType = 60;
+        pktType = Opcodes.Request_RecChapterStarReward;
     }
 }
 /// <summary>
@@ -30,7 +30,7 @@ public class AtkEctypePacket : BasePacket
     public AtkEctypeRequest data = new AtkEctypeRequest();
     public AtkEctypePacket()
     {
-        pktType = 61;
+        pktType = Opcodes.Request_AtkEctype;
     }
 }
 public class ResetEctypeAtkNumPacket : BasePacket
@@ -38,7 +38,7 @@ public class ResetEctypeAtkNumPacket : BasePacket
     public ResetEctypeAtkNumRequest data = new ResetEctypeAtkNumRequest();
     public ResetEctypeAtkNumPacket()
     {
-        pktType = 64;
+        pktType = Opcodes.Request_ResetEctypeAtkNum;
     }
 }
 public class GetEctypeEnemyPacket : BasePacket
@@ -46,7 +46,7 @@ public class GetEctypeEnemyPacket : BasePacket
     public GetEctypeEnemyRequest data = new GetEctypeEnemyRequest();
     public GetEctypeEnemyPacket()
     {
-        pktType = 65;
+        pktType = Opcodes.REQUEST_GET_ECTYPE_ENEMY;
     }
 }
 
@@ -58,7 +58,7 @@ public class GetArenaMainPacket : BasePacket
     public GetArenaMainRequest data = new GetArenaMainRequest();
     public GetArenaMainPacket()
     {
-        pktType = 70;
+        pktType = Opcodes.Request_GetArenaMain;
     }
 }
 public class AtkArenaPacket : BasePacket
@@ -66,7 +66,7 @@ public class AtkArenaPacket : BasePacket
     public AtkArenaRequest data = new AtkArenaRequest();
     public AtkArenaPacket()
     {
-        pktType = 73;
+        pktType = Opcodes.Request_AtkArena;
     }
 }
 public class SaveDefMatrixPacket : BasePacket
@@ -74,7 +74,7 @@ public class SaveDefMatrixPacket : BasePacket
     public SaveDefMatrixRequest data = new SaveDefMatrixRequest();
     public SaveDefMatrixPacket()
     {
-        pktType = 77;
+        pktType = Opcodes.Request_SaveDefMatrix;
     }
 }
 public class BuyArenaStorePacket : BasePacket
@@ -82,7 +82,7 @@ public class BuyArenaStorePacket : BasePacket
     public BuyArenaStoreRequest data = new BuyArenaStoreRequest();
     public BuyArenaStorePacket()
     {
-        pktType = 76;
+        pktType = Opcodes.Request_BuyArenaStore;
     }
 }
 public class GetArenaStorePacket : BasePacket
@@ -90,7 +90,7 @@ public class GetArenaStorePacket : BasePacket
     public GetArenaStoreRequest data = new GetArenaStoreRequest();
     public GetArenaStorePacket()
     {
-        pktType = 75;
+        pktType = Opcodes.Request_GetArenaStore;
     }
 }
 public class BuyArenaAtkNumPacket : BasePacket
@@ -98,7 +98,7 @@ public class BuyArenaAtkNumPacket : BasePacket
     public BuyArenaAtkNumRequest data = new BuyArenaAtkNumRequest();
     public BuyArenaAtkNumPacket()
     {
-        pktType = 78;
+        pktType = Opcodes.Request_BuyArenaAtkNum;
     }
 }
 public class ClearArenaAtkCdPacket : BasePacket
@@ -106,7 +106,7 @@ public class ClearArenaAtkCdPacket : BasePacket
     public ClearArenaAtkCdRequest data = new ClearArenaAtkCdRequest();
     public ClearArenaAtkCdPacket()
     {
-        pktType = 79;
+        pktType = Opcodes.Request_ClearArenaAtkCd;
     }
 }
 /// <summary>
@@ -117,7 +117,7 @@ public class GetArenaTitleRewardPacket : BasePacket
     public GetTitleRewardRequest data = new GetTitleRewardRequest();
     public GetArenaTitleRewardPacket()
     {
-        pktType = 86;
+        pktType = Opcodes.Request_GetTitleReward;
     }
 }
 /// <summary>
@@ -129,7 +129,7 @@ public class GetArenaEnemyPacket : BasePacket
     public GetArenaEnemyRequest data = new GetArenaEnemyRequest();
     public GetArenaEnemyPacket()
     {
-        pktType = 801;
+        pktType = Opcodes.REQUEST_GET_ARENA_ENEMY;
     }
 }
 
@@ -143,7 +143,7 @@ public class GetEventMainPacket : BasePacket
     public GetEventMainRequest data = new GetEventMainRequest();
     public GetEventMainPacket()
     {
-        pktType = 80;
+        pktType = Opcodes.Request_GetEventMain;
     }
 }
 
@@ -152,7 +152,7 @@ public class BuyEventDoubleDropNumPacket : BasePacket
     public BuyEventDoubleDropNumRequest data = new BuyEventDoubleDropNumRequest();
     public BuyEventDoubleDropNumPacket()
     {
-        pktType = 81;
+        pktType = Opcodes.Request_BuyEventDoubleDropNum;
     }
 }
 public class AtkEventPacket : BasePacket
@@ -160,7 +160,7 @@ public class AtkEventPacket : BasePacket
     public AtkEventRequest data = new AtkEventRequest();
     public AtkEventPacket()
     {
-        pktType = 82;
+        pktType = Opcodes.Request_AtkEvent;
     }
 }
 public class SweepEventPacket : BasePacket
@@ -168,7 +168,7 @@ public class SweepEventPacket : BasePacket
     public SweepEventRequest data = new SweepEventRequest();
     public SweepEventPacket()
     {
-        pktType = 83;
+        pktType = Opcodes.Request_SweepEvent;
     }
 }
 public class GetEventEnemyPacket : BasePacket
@@ -176,7 +176,7 @@ public class GetEventEnemyPacket : BasePacket
     public GetEventEnemyRequest data = new GetEventEnemyRequest();
     public GetEventEnemyPacket()
     {
-        pktType = 84;
+        pktType = Opcodes.REQEUST_GET_EVENT_ENEMY;
     }
 }
 public class OpenBoxPacket : BasePacket
@@ -184,7 +184,7 @@ public class OpenBoxPacket : BasePacket
     public OpenBoxRequest data = new OpenBoxRequest();
     public OpenBoxPacket()
     {
-        pktType = 85;
+        pktType = Opcodes.REQUEST_OPEN_BOX;
     }
 }
 
@@ -196,7 +196,7 @@ public class GetTowerMainPacket : BasePacket
     public GetTowerMainRequest data = new GetTowerMainRequest();
     public GetTowerMainPacket()
     {
-        pktType = 90;
+        pktType = Opcodes.Request_GetTowerMain;
     }
 }
 public class AtkTowerPacket : BasePacket
@@ -204,7 +204,7 @@ public class AtkTowerPacket : BasePacket
     public AtkTowerRequest data = new AtkTowerRequest();
     public AtkTowerPacket()
     {
-        pktType = 91;
+        pktType = Opcodes.Request_AtkTower;
     }
 }
 public class RecTowerRewardPacket : BasePacket
@@ -212,7 +212,7 @@ public class RecTowerRewardPacket : BasePacket
     public RecTowerRewardRequest data = new RecTowerRewardRequest();
     public RecTowerRewardPacket()
     {
-        pktType = 92;
+        pktType = Opcodes.Request_RecTowerReward;
     }
 }
 public class ResetTowerPacket : BasePacket
@@ -220,7 +220,7 @@ public class ResetTowerPacket : BasePacket
     public ResetTowerRequest data = new ResetTowerRequest();
     public ResetTowerPacket()
     {
-        pktType = 93;
+        pktType = Opcodes.Request_ResetTower;
     }
 }
 public class RecTowerEventPacket : BasePacket
@@ -228,7 +228,7 @@ public class RecTowerEventPacket : BasePacket
     public RecTowerEventRequest data = new RecTowerEventRequest();
     public RecTowerEventPacket()
     {
-        pktType = 96;
+        pktType = Opcodes.Request_RecTowerEvent;
     }
 }
 public class ModifyDifficultyPacket : BasePacket
@@ -236,7 +236,7 @@ public class ModifyDifficultyPacket : BasePacket
     public ModifyDifficultyRequest data = new ModifyDifficultyRequest();
     public ModifyDifficultyPacket()
     {
-        pktType = 97;
+        pktType = Opcodes.Request_ModifyDifficulty;
     }
 }
 public class GetCheerListPacket : BasePacket
@@ -244,7 +244,7 @@ public class GetCheerListPacket : BasePacket
     public GetCheerListRequest data = new GetCheerListRequest();
     public GetCheerListPacket()
     {
-        pktType = 98;
+        pktType = Opcodes.Request_GetCheerList;
     }
 }
 public class GetTowerEnemyPacket : BasePacket
@@ -252,7 +252,7 @@ public class GetTowerEnemyPacket : BasePacket
     public GetTowerEnemyRequest data = new GetTowerEnemyRequest();
     public GetTowerEnemyPacket()
     {
-        pktType = 99;
+        pktType = Opcodes.REQUEST_GET_TOWER_ENEMY;
     }
 }
 
@@ -265,7 +265,7 @@ public class ChangeSoulBattleStatePacket : BasePacket
     public ChangeSoulBattleStateRequest data = new ChangeSoulBattleStateRequest();
     public ChangeSoulBattleStatePacket()
     {
-        pktType = 280;
+        pktType = Opcodes.Request_ChangeSoulBattleState;
     }
 }
 public class StartExpeditionPacket : BasePacket
@@ -273,7 +273,7 @@ public class StartExpeditionPacket : BasePacket
     public StartExpeditionRequest data = new StartExpeditionRequest();
     public StartExpeditionPacket()
     {
-        pktType = 281;
+        pktType = Opcodes.Request_StartExpedition;
     }
 }
 public class CompleteExpeditionPacket : BasePacket
@@ -281,7 +281,7 @@ public class CompleteExpeditionPacket : BasePacket
     public CompleteExpeditionRequest data = new CompleteExpeditionRequest();
     public CompleteExpeditionPacket()
     {
-        pktType = 282;
+        pktType = Opcodes.Request_CompleteExpedition;
     }
 }
 public class CancelExpeditionPacket : BasePacket
@@ -289,7 +289,7 @@ public class CancelExpeditionPacket : BasePacket
     public CancelExpeditionRequest data = new CancelExpeditionRequest();
     public CancelExpeditionPacket()
     {
-        pktType = 283;
+        pktType = Opcodes.Request_CancelExpedition;
     }
 }
 /// <summary>
@@ -300,6 +300,6 @@ public class BattleFinishRequestPacket : BasePacket
     public BattleFinishRequest data = new BattleFinishRequest();
     public BattleFinishRequestPacket()
     {
-        pktType = 62;
+        pktType = Opcodes.Request_BattleFinish;
     }
 }

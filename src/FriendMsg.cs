@@ -13,7 +13,7 @@ public class FriendGetRoleInfoPacket : BasePacket
     public GetRoleInfoRequest data = new GetRoleInfoRequest();
     public FriendGetRoleInfoPacket()
     {
-        pktType = 270;
+        pktType = Opcodes.REQUEST_FRIEND_GET_ROLE_INFO;
     }
 }
 public class FriendAddFriendPacket : BasePacket
@@ -21,7 +21,7 @@ public class FriendAddFriendPacket : BasePacket
     public AddFriendRequest data = new AddFriendRequest();
     public FriendAddFriendPacket()
     {
-        pktType = 271;
+        pktType = Opcodes.REQUEST_FRIEND_ADD_FRIEND;
     }
 }
 public class FriendGetFriendListPacket : BasePacket
@@ -29,7 +29,7 @@ public class FriendGetFriendListPacket : BasePacket
     public GetFriendListRequest data = new GetFriendListRequest();
     public FriendGetFriendListPacket()
     {
-        pktType = 272;
+        pktType = Opcodes.REQUEST_FRIEND_GET_FRIEND_LIST;
     }
 }
 public class FriendDelFriendPacket : BasePacket
@@ -37,7 +37,7 @@ public class FriendDelFriendPacket : BasePacket
     public DelFriendRequest data = new DelFriendRequest();
     public FriendDelFriendPacket()
     {
-        pktType = 273;
+        pktType = Opcodes.REQUEST_FRIEND_DEL_FRIEND;
     }
 }
 public class FriendGetApplyForFriendListPacket : BasePacket
@@ -45,7 +45,7 @@ public class FriendGetApplyForFriendListPacket : BasePacket
     public GetApplyForFriendListRequest data = new GetApplyForFriendListRequest();
     public FriendGetApplyForFriendListPacket()
     {
-        pktType = 274;
+        pktType = Opcodes.REQUEST_FRIEND_GET_APPLY_FOR_FRIEND_LIST;
     }
 }
 public class FriendPassApplyForFriendPacket : BasePacket
@@ -53,7 +53,7 @@ public class FriendPassApplyForFriendPacket : BasePacket
     public PassApplyForFriendRequest data = new PassApplyForFriendRequest();
     public FriendPassApplyForFriendPacket()
     {
-        pktType = 275;
+        pktType = Opcodes.REQUEST_FRIEND_PASS_APPLY_FOR_FRIEND;
     }
 }
 public class FriendGetAddFriendListPacket : BasePacket
@@ -61,7 +61,7 @@ public class FriendGetAddFriendListPacket : BasePacket
     public GetAddFriendListRequest data = new GetAddFriendListRequest();
     public FriendGetAddFriendListPacket()
     {
-        pktType = 276;
+        pktType = Opcodes.REQUEST_FRIEND_GET_ADD_FRIEND_LIST;
     }
 }
 public class FriendSearchFriendPacket : BasePacket
@@ -69,6 +69,6 @@ public class FriendSearchFriendPacket : BasePacket
     public SearchFriendRequest data = new SearchFriendRequest();
     public FriendSearchFriendPacket()
     {
-        pktType = 277;
+        pktType = Opcodes.REQUEST_FRIEND_SEARCH_FRIEND;
     }
 }

@@ -200,8 +200,8 @@ public class FriendPanel_FriendListPanel : BaseFriendPanel
     
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2272, OnFriend);
-        GameMain.Instance.evt.AddListener(2273, OnDelFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_DEL_FRIEND, OnDelFriend);
         // Bars broadcast 2000201 on private chat; each sub-panel handles it while its listeners
         // are on.
         Messenger.AddListener<ChatRole>(2000201, OnToPrivateChat);
@@ -209,8 +209,8 @@ public class FriendPanel_FriendListPanel : BaseFriendPanel
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2272, OnFriend);
-        GameMain.Instance.evt.RemoveListener(2273, OnDelFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_DEL_FRIEND, OnDelFriend);
         Messenger.RemoveListener<ChatRole>(2000201, OnToPrivateChat);
     }
 
@@ -342,15 +342,15 @@ public class FriendPanel_ApplyFriendPanel : BaseFriendPanel
     {
         // Clears any accept-all flag left over, so a new apply panel does not continue an old run.
         Singleton<FriendModel>.Instance.isOneKeyPass = false;
-        GameMain.Instance.evt.AddListener(2274, OnFriend);
-        GameMain.Instance.evt.AddListener(2275, OnPassFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_APPLY_FOR_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_PASS_APPLY_FOR_FRIEND, OnPassFriend);
         Messenger.AddListener<ChatRole>(2000201, OnToPrivateChat);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2274, OnFriend);
-        GameMain.Instance.evt.RemoveListener(2275, OnPassFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_APPLY_FOR_FRIEND_LIST, OnFriend);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_PASS_APPLY_FOR_FRIEND, OnPassFriend);
         Messenger.RemoveListener<ChatRole>(2000201, OnToPrivateChat);
     }
 

@@ -6,6 +6,6 @@ public class GetChatCache : BasePacket
     public GetChatCacheRequest data = new GetChatCacheRequest();
     public GetChatCache()
     {
-        pktType = 43;
+        pktType = Opcodes.REQUEST_GETCHATCACHE;
     }
 }

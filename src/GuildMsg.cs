@@ -9,7 +9,7 @@ public class GuildCreatePacket : BasePacket
 
     public GuildCreatePacket()
     {
-        pktType = 220;
+        pktType = Opcodes.REQUEST_GUILD_CREATE;
     }
 }
 public class GuildInfoPacket : BasePacket
@@ -18,7 +18,7 @@ public class GuildInfoPacket : BasePacket
 
     public GuildInfoPacket()
     {
-        pktType = 221;
+        pktType = Opcodes.REQUEST_GUILD_INFO;
     }
 }
 public class GuildListPacket : BasePacket
@@ -27,7 +27,7 @@ public class GuildListPacket : BasePacket
 
     public GuildListPacket()
     {
-        pktType = 222;
+        pktType = Opcodes.REQUEST_GUILD_LIST;
     }
 }
 public class GuildApplyPacket : BasePacket
@@ -36,7 +36,7 @@ public class GuildApplyPacket : BasePacket
 
     public GuildApplyPacket()
     {
-        pktType = 223;
+        pktType = Opcodes.REQUEST_GUILD_APPLY;
     }
 }
 public class GuildMessagePacket : BasePacket
@@ -45,7 +45,7 @@ public class GuildMessagePacket : BasePacket
 
     public GuildMessagePacket()
     {
-        pktType = 224;
+        pktType = Opcodes.REQUEST_GUILD_MESSAGE;
     }
 }
 public class GuildSearchPacket : BasePacket
@@ -54,7 +54,7 @@ public class GuildSearchPacket : BasePacket
 
     public GuildSearchPacket()
     {
-        pktType = 225;
+        pktType = Opcodes.REQUEST_GUILD_SEARCH;
     }
 }
 public class GuildMemberListPacket : BasePacket
@@ -63,7 +63,7 @@ public class GuildMemberListPacket : BasePacket
 
     public GuildMemberListPacket()
     {
-        pktType = 226;
+        pktType = Opcodes.REQUEST_GUILD_MEMBER_LIST;
     }
 }
 public class GuildInvitePacket : BasePacket
@@ -72,7 +72,7 @@ public class GuildInvitePacket : BasePacket
 
     public GuildInvitePacket()
     {
-        pktType = 227;
+        pktType = Opcodes.REQUEST_GUILD_INVITE;
     }
 }
 public class GuildOperateMemberJobPacket : BasePacket
@@ -81,7 +81,7 @@ public class GuildOperateMemberJobPacket : BasePacket
 
     public GuildOperateMemberJobPacket()
     {
-        pktType = 228;
+        pktType = Opcodes.REQUEST_GUILD_OPERATE_MEMBER_JOB;
     }
 }
 public class GuildChangeNamePacket : BasePacket
@@ -90,7 +90,7 @@ public class GuildChangeNamePacket : BasePacket
 
     public GuildChangeNamePacket()
     {
-        pktType = 229;
+        pktType = Opcodes.REQUEST_GUILD_CHANGE_NAME;
     }
 }
 /// <summary>
@@ -102,7 +102,7 @@ public class GuildChangeNoticePacket : BasePacket
 
     public GuildChangeNoticePacket()
     {
-        pktType = 231;
+        pktType = Opcodes.REQUEST_GUILD_CHANGE_NOTICE;
     }
 }
 public class GuildChangeJoinRulePacket : BasePacket
@@ -111,7 +111,7 @@ public class GuildChangeJoinRulePacket : BasePacket
 
     public GuildChangeJoinRulePacket()
     {
-        pktType = 232;
+        pktType = Opcodes.REQUEST_GUILD_CHANGE_JOIN_RULE;
     }
 }
 public class GuildDismissPacket : BasePacket
@@ -120,7 +120,7 @@ public class GuildDismissPacket : BasePacket
 
     public GuildDismissPacket()
     {
-        pktType = 233;
+        pktType = Opcodes.REQUEST_GUILD_DISMISS;
     }
 }
 public class GuildHandleApplyPacket : BasePacket
@@ -129,7 +129,7 @@ public class GuildHandleApplyPacket : BasePacket
 
     public GuildHandleApplyPacket()
     {
-        pktType = 234;
+        pktType = Opcodes.REQUEST_GUILD_HANDLE_APPLY;
     }
 }
 public class GuildMemberDonatePacket : BasePacket
@@ -138,7 +138,7 @@ public class GuildMemberDonatePacket : BasePacket
 
     public GuildMemberDonatePacket()
     {
-        pktType = 235;
+        pktType = Opcodes.REQUEST_GUILD_MEMBER_DONATE;
     }
 }
 public class GuildRandomListPacket : BasePacket
@@ -147,7 +147,7 @@ public class GuildRandomListPacket : BasePacket
 
     public GuildRandomListPacket()
     {
-        pktType = 236;
+        pktType = Opcodes.REQUEST_GUILD_RANDOM_LIST;
     }
 }
 public class GuildExitPacket : BasePacket
@@ -156,7 +156,7 @@ public class GuildExitPacket : BasePacket
 
     public GuildExitPacket()
     {
-        pktType = 237;
+        pktType = Opcodes.REQUEST_GUILD_EXIT;
     }
 }
 
@@ -171,7 +171,7 @@ public class GuildGetResWarMainPanelPacket : BasePacket
 	
 	public GuildGetResWarMainPanelPacket()
 	{
-		pktType = 1000;
+		pktType = Opcodes.REQUEST_GUILD_GET_RESWAR_MAIN;
 	}
 }
 
@@ -181,7 +181,7 @@ public class GuildGetDefenceSoulRequestPacket : BasePacket
 	
 	public GuildGetDefenceSoulRequestPacket()
 	{
-		pktType = 1001;
+		pktType = Opcodes.REQUEST_GUILD_GET_DEF_SOULS;
 	}
 }
 
@@ -191,7 +191,7 @@ public class GuildAddDefenceSoulRequestPacket : BasePacket
 	
 	public GuildAddDefenceSoulRequestPacket()
 	{
-		pktType = 1002;
+		pktType = Opcodes.REQUEST_GUILD_ADD_DEF_SOUL;
 	}
 }
 
@@ -201,7 +201,7 @@ public class GuildRemoveDefenceSoulRequestPacket : BasePacket
 	
 	public GuildRemoveDefenceSoulRequestPacket()
 	{
-		pktType = 1003;
+		pktType = Opcodes.REQUEST_GUILD_REMOVE_DEF_SOUL;
 	}
 }
 
@@ -211,7 +211,7 @@ public class GuildGetDefenceRewardRequestPacket : BasePacket
 	
 	public GuildGetDefenceRewardRequestPacket()
 	{
-		pktType = 1004;
+		pktType = Opcodes.REQUEST_GUILD_GET_DEF_REWARD;
 	}
 }
 
@@ -225,7 +225,7 @@ public class GuildReadyBattleRequestPacket : BasePacket
 	
 	public GuildReadyBattleRequestPacket()
 	{
-		pktType = 1005;
+		pktType = Opcodes.REQUEST_GUILD_READY_BATTLE;
 	}
 }
 
@@ -235,7 +235,7 @@ public class GuildJoinReadyWarRequestPacket : BasePacket
 	
 	public GuildJoinReadyWarRequestPacket()
 	{
-		pktType = 1007;
+		pktType = Opcodes.REQUEST_GUILD_JOIN_BATTLE;
 	}
 }
 
@@ -245,7 +245,7 @@ public class GuildLeaveBattleRequestPacket : BasePacket
 	
 	public GuildLeaveBattleRequestPacket()
 	{
-		pktType = 1008;
+		pktType = Opcodes.REQUEST_GUILD_LEAVE_BATTLE;
 	}
 }
 
@@ -259,7 +259,7 @@ public class GuildJoinBattleRequestPacket : BasePacket
 	
 	public GuildJoinBattleRequestPacket()
 	{
-		pktType = 1006;
+		pktType = Opcodes.REQUEST_GUILD_SHOW_READY_BATTLE;
 	}
 }
 
@@ -272,7 +272,7 @@ public class GuildReadyStartWarRequestPacket : BasePacket
 	
 	public GuildReadyStartWarRequestPacket()
 	{
-		pktType = 1012;
+		pktType = Opcodes.REQUEST_GUILD_START_WAR;
 	} 
 }
 
@@ -285,7 +285,7 @@ public class GuildClientLoadedRequestPacket : BasePacket
 	
 	public GuildClientLoadedRequestPacket()
 	{
-		pktType = 1014;
+		pktType = Opcodes.REQUEST_GUILD_WAR_READY;
 	}
 }
 
@@ -295,6 +295,6 @@ public class GuildSetSoulInPosRequestPacket : BasePacket
 	
 	public GuildSetSoulInPosRequestPacket()
 	{
-		pktType = 1018;
+		pktType = Opcodes.REQUEST_GUILD_WAR_SET_SOUL_IN_POS;
 	}
 }

@@ -87,8 +87,8 @@ public class LevelUpReformView : MonoBehaviour
 
         // Both server replies rebuild the labels; the listeners are added on enable and removed on
         // disable so they stay paired.
-        GameMain.Instance.evt.AddListener(2054, resp_upgradeSoul);
-        GameMain.Instance.evt.AddListener(2055, resp_reformSoul);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_STRENGSOUL, resp_upgradeSoul);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
     }
 
     public void updataIcon()
@@ -98,8 +98,8 @@ public class LevelUpReformView : MonoBehaviour
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2054, resp_upgradeSoul);
-        GameMain.Instance.evt.RemoveListener(2055, resp_reformSoul);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_STRENGSOUL, resp_upgradeSoul);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
     }
 
     private void Update()

@@ -48,7 +48,7 @@ public class LoginNetLogicHandler : UnitySingleton<LoginNetLogicHandler>
             }
             else
             {
-                GameMain.Instance.evt.CallEvent(5000, error);
+                GameMain.Instance.evt.CallEvent(Opcodes.SocketMsgError, error);
             }           
 			// Clears the wait on any error. The return then skips the ptkType event.
 			UnitySingleton<NetworkManager>.Instance.isWaiting = false;
@@ -62,7 +62,7 @@ public class LoginNetLogicHandler : UnitySingleton<LoginNetLogicHandler>
 		}
         switch (ptkType)
         {
-            case 2015:
+            case Opcodes.RESPONSE_CACHE:
                 CacheResponse cacheResponse = UnitySingleton<NetworkManager>.Instance.Parse<CacheResponse>(al);
                 //保存数据到datapool中
                 Singleton<DataPool>.Instance.handleCache(cacheResponse);
@@ -73,12 +73,12 @@ public class LoginNetLogicHandler : UnitySingleton<LoginNetLogicHandler>
                     return;
                 }
                 break;
-            case 2200:
+            case Opcodes.RESPONSE_NOTIFYMESSAGE:
                 {
                     EnQueueChatModel(al);
                     break;
                 }
-            case 2205:
+            case Opcodes.RESPONSE_NOTIFY_GUILD_RES_MAKE_GROUP:
                 NotifyGuildResMakeGroup guildMakeGroup = UnitySingleton<NetworkManager>.Instance.Parse<NotifyGuildResMakeGroup>(al);
                 
                 // Text 2170 is filled with the leader name and the target guild name, then shown

@@ -27,14 +27,14 @@ public class MainScene_AreanShopPanel : BaseShopPanel
     #region 监听初始化
     override protected void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2075, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2076, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_GetArenaStore, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_BuyArenaStore, OnBuyItemResponse);
     }
 
     override protected void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2075, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2076, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetArenaStore, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_BuyArenaStore, OnBuyItemResponse);
     }
     #endregion
 

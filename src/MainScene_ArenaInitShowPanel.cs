@@ -128,9 +128,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
     /// </summary>
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2070, Response_GetArenaMain_Handler);
-        GameMain.Instance.evt.AddListener(2078, Response_BuyArenaAtkNum_Handler);
-        GameMain.Instance.evt.AddListener(2079, Response_ClearArenaAtkCd_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_GetArenaMain, Response_GetArenaMain_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_BuyArenaAtkNum, Response_BuyArenaAtkNum_Handler);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_ClearArenaAtkCd, Response_ClearArenaAtkCd_Handler);
         GameMain.Instance.dataPool.roleModel.vipLevelChangeSignal += OnVipChanged;
     }
 
@@ -139,9 +139,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
     /// </summary>
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2070, Response_GetArenaMain_Handler);
-        GameMain.Instance.evt.RemoveListener(2078, Response_BuyArenaAtkNum_Handler);
-        GameMain.Instance.evt.RemoveListener(2079, Response_ClearArenaAtkCd_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetArenaMain, Response_GetArenaMain_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_BuyArenaAtkNum, Response_BuyArenaAtkNum_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_ClearArenaAtkCd, Response_ClearArenaAtkCd_Handler);
         GameMain.Instance.dataPool.roleModel.vipLevelChangeSignal -= OnVipChanged;
     }
 

@@ -28,16 +28,16 @@ public class MainScene_BlackShopPanel :BaseShopPanel
     #region 监听初始化
     override protected void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2173, OnResponseGetAllActState);
-        GameMain.Instance.evt.AddListener(2131, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2132, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ALL_ACT_STATE, OnResponseGetAllActState);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETBLACKSTORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYBLACKSTORE, OnBuyItemResponse);
     }
 
     override protected void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2173, OnResponseGetAllActState);
-        GameMain.Instance.evt.RemoveListener(2131, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2132, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_ALL_ACT_STATE, OnResponseGetAllActState);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETBLACKSTORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYBLACKSTORE, OnBuyItemResponse);
     }
     #endregion
 

@@ -18,14 +18,14 @@ public class MainScene_GuildShopPanel : BaseShopPanel {
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2261, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2262, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_UNION_STORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUY_UNION_STORE, OnBuyItemResponse);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2261, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2262, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_UNION_STORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUY_UNION_STORE, OnBuyItemResponse);
     }
 
     public override void ManualFreshQuest()

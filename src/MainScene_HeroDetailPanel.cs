@@ -239,8 +239,8 @@ public class MainScene_HeroDetailPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2051, resp_dress);
-        GameMain.Instance.evt.AddListener(2055, resp_reformSoul);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_DRESSEQUIP, resp_dress);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
         Messenger.AddListener(3000015, FreshHeroFightBySkill);
     }
 
@@ -251,8 +251,8 @@ public class MainScene_HeroDetailPanel : PanelUnit
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2051, resp_dress);
-        GameMain.Instance.evt.RemoveListener(2055, resp_reformSoul);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_DRESSEQUIP, resp_dress);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
         Messenger.RemoveListener(3000015, FreshHeroFightBySkill);
     }
 

@@ -32,14 +32,14 @@ public class MainScene_HuoXingKeJiPanel : BaseShopPanel
     #region 监听初始化
     override protected void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2122, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2123, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETGUNDAM, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYGUN, OnBuyItemResponse);
     }
 
     override protected void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2122, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2123, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETGUNDAM, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYGUN, OnBuyItemResponse);
     }
     #endregion
 

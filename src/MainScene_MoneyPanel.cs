@@ -101,7 +101,7 @@ public class MainScene_MoneyPanel : PanelUnit
         Messenger.AddListener(2000102, On_uiLogic_trigger_ShopPanelClose_Signal);
 
         Messenger.AddListener<int>(60001001, buyEnergyResult);
-        GameMain.Instance.evt.AddListener(2016, buyGoldResult);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYGOLD, buyGoldResult);
         Messenger.AddListener(60001002, EnergyChangeRuby);
 
     }
@@ -156,7 +156,7 @@ public class MainScene_MoneyPanel : PanelUnit
         Messenger.RemoveListener(2000102, On_uiLogic_trigger_ShopPanelClose_Signal);
 
         Messenger.RemoveListener<int>(60001001, buyEnergyResult);
-        GameMain.Instance.evt.RemoveListener(2016, buyGoldResult);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYGOLD, buyGoldResult);
         Messenger.RemoveListener(60001002, EnergyChangeRuby);
         
     }

@@ -21,14 +21,14 @@ public class MainScene_MorraShopPanel : BaseShopPanel {
     {
         // 2218 carries both the current-shop reply and the refresh reply, so a single handler
         // covers both request types.
-        GameMain.Instance.evt.AddListener(2218, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2219, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FIST_STORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUY_FIST_STORE, OnBuyItemResponse);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2218, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2219, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_FIST_STORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUY_FIST_STORE, OnBuyItemResponse);
     }
 
     public override void ManualFreshQuest()

@@ -32,12 +32,12 @@ public class MainScene_SellItemPanel : MainScene_BaseUseConfirmPanel
 	
 	protected override void OnAddListener ()
 	{
-		GameMain.Instance.evt.AddListener (2031, resp_onSell);
+		GameMain.Instance.evt.AddListener (Opcodes.RESPONSE_SELLITEM, resp_onSell);
 	}
 	
 	protected override void OnRemoveListener ()
 	{
-		GameMain.Instance.evt.RemoveListener (2031, resp_onSell);
+		GameMain.Instance.evt.RemoveListener (Opcodes.RESPONSE_SELLITEM, resp_onSell);
 	}
 
 	public override void ShiYongBtnClick ()

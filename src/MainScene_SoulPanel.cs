@@ -97,12 +97,12 @@ public class MainScene_SoulPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2057, onCreateSoul);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CREATESOUL, onCreateSoul);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2057, onCreateSoul);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CREATESOUL, onCreateSoul);
     }
 
     #endregion

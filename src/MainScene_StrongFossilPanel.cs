@@ -44,13 +44,13 @@ public class MainScene_StrongFossilPanel : BaeTab_ItemModelPanel
 	{
 		// Event 2033 refreshes the list after a sell or exchange; it is removed again in
 		// OnRemoveListener so a hidden panel does not react.
-		GameMain.Instance.evt.AddListener (2033, resp_onSell);
+		GameMain.Instance.evt.AddListener (Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, resp_onSell);
 		GameMain.Instance.dataPool.packageModel.strongFossilTabSelectChangeSignal += FreshCurSelectItem;
 	}
 
 	protected override void OnRemoveListener ()
 	{
-		GameMain.Instance.evt.RemoveListener (2033, resp_onSell);
+		GameMain.Instance.evt.RemoveListener (Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, resp_onSell);
 		GameMain.Instance.dataPool.packageModel.strongFossilTabSelectChangeSignal -= FreshCurSelectItem;
 	}
 

@@ -129,15 +129,15 @@ public class MainScene_TaskPanel : GroupListPanel
     {
 
         // Events 2015 and 2010 refresh the daily dot; 2140 refreshes the achievement dots.
-        GameMain.Instance.evt.AddListener(2015, UpdateIcon);
-        GameMain.Instance.evt.AddListener(2010, UpdateIcon);
-        GameMain.Instance.evt.AddListener(2140, GetAchievementInfo);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CACHE, UpdateIcon);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ROLE_INFO, UpdateIcon);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETTASKLIST, GetAchievementInfo);
     }
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2015, UpdateIcon);
-        GameMain.Instance.evt.RemoveListener(2010, UpdateIcon);
-        GameMain.Instance.evt.RemoveListener(2140, GetAchievementInfo);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CACHE, UpdateIcon);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_ROLE_INFO, UpdateIcon);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETTASKLIST, GetAchievementInfo);
     }
     void UpdateIcon(object obj)
     {

@@ -27,14 +27,14 @@ public class MainScene_TowerShopPanel : BaseShopPanel
     #region 监听初始化
     override protected void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2094, OnGetNewShopResponse);
-        GameMain.Instance.evt.AddListener(2095, OnBuyItemResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETTOWERSTORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYTOWERSTORE, OnBuyItemResponse);
     }
 
     override protected void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2094, OnGetNewShopResponse);
-        GameMain.Instance.evt.RemoveListener(2095, OnBuyItemResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETTOWERSTORE, OnGetNewShopResponse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYTOWERSTORE, OnBuyItemResponse);
     }
     #endregion
     #endregion

@@ -215,14 +215,14 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 	{
 		// The response handler is registered only while the panel listens, so a reply arriving
 		// after removal is not shown here.
-		GameMain.Instance.evt.AddListener(2052, resp_upEquipLv);
-		GameMain.Instance.evt.AddListener(2033, RefreshInitView);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UPEQUIPLV, resp_upEquipLv);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, RefreshInitView);
 	}
 
 	protected override void OnRemoveListener()
 	{
-		GameMain.Instance.evt.RemoveListener(2052, resp_upEquipLv);
-		GameMain.Instance.evt.RemoveListener(2033, RefreshInitView);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UPEQUIPLV, resp_upEquipLv);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, RefreshInitView);
 	}
 
 	private void BtnClick(GameObject goObj)

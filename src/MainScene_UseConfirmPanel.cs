@@ -26,12 +26,12 @@ public class MainScene_UseConfirmPanel : MainScene_BaseUseConfirmPanel
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2030, resp_onUse);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEITEM, resp_onUse);
     }
 
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2030, resp_onUse);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEITEM, resp_onUse);
     }
 
    public override void FreshModel()

@@ -9,7 +9,7 @@ public class MilitaryAddMilitaryNumPacket : BasePacket
     public AddMilitaryNumRequest data = new AddMilitaryNumRequest();
     public MilitaryAddMilitaryNumPacket()
     {
-        pktType = 500;
+        pktType = Opcodes.REQUEST_ADD_MILITARY_NUM;
     }
 }
 public class MilitaryGetForcesWarMainPacket : BasePacket
@@ -17,7 +17,7 @@ public class MilitaryGetForcesWarMainPacket : BasePacket
     public GetForcesWarMainRequest data = new GetForcesWarMainRequest();
     public MilitaryGetForcesWarMainPacket()
     {
-        pktType = 501;
+        pktType = Opcodes.REQUEST_GET_FORCES_WAR_MAIN;
     }
 }
 public class MilitaryGetForcesWarAttackTargetPacket : BasePacket
@@ -25,7 +25,7 @@ public class MilitaryGetForcesWarAttackTargetPacket : BasePacket
     public GetForcesWarAttackTargetRequest data = new GetForcesWarAttackTargetRequest();
     public MilitaryGetForcesWarAttackTargetPacket()
     {
-        pktType = 502;
+        pktType = Opcodes.REQUEST_GET_FORCES_WAR_ATTACK_TARGET;
     }
 }
 public class MilitaryForcesWarAttackPacket : BasePacket
@@ -33,7 +33,7 @@ public class MilitaryForcesWarAttackPacket : BasePacket
     public ForcesWarAttackRequest data = new ForcesWarAttackRequest();
     public MilitaryForcesWarAttackPacket()
     {
-        pktType = 503;
+        pktType = Opcodes.REQUEST_FORCES_WAR_ATTACK;
     }
 }
 public class MilitaryForcesWarBattleFinishPacket : BasePacket
@@ -41,7 +41,7 @@ public class MilitaryForcesWarBattleFinishPacket : BasePacket
     public ForcesWarBattleFinishRequest data = new ForcesWarBattleFinishRequest();
     public MilitaryForcesWarBattleFinishPacket()
     {
-        pktType = 504;
+        pktType = Opcodes.REQUEST_FORCES_WAR_BATTLE_FINISH;
     }
 }
 public class MilitaryForcesWarScoreRankRequestPacket : BasePacket
@@ -49,7 +49,7 @@ public class MilitaryForcesWarScoreRankRequestPacket : BasePacket
     public ForcesWarScoreRankRequest data = new ForcesWarScoreRankRequest();
     public MilitaryForcesWarScoreRankRequestPacket()
     {
-        pktType = 505;
+        pktType = Opcodes.REQUEST_FORCES_WAR_SCORE_RANK;
     }
 }
 public class MilitaryBuyMilitaryPacket : BasePacket
@@ -57,7 +57,7 @@ public class MilitaryBuyMilitaryPacket : BasePacket
     public BuyMilitaryNumRequest data = new BuyMilitaryNumRequest();
     public MilitaryBuyMilitaryPacket()
     {
-        pktType = 506;
+        pktType = Opcodes.REQUEST_BUY_MILITARY_NUM;
     }
 }
 public class GetMilitaryEnemyPacket : BasePacket
@@ -66,6 +66,6 @@ public class GetMilitaryEnemyPacket : BasePacket
 
     public GetMilitaryEnemyPacket()
     {
-        pktType = 507;
+        pktType = Opcodes.REQUEST_GET_MILITARY_ENEMY;
     }
 }

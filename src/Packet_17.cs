@@ -6,7 +6,7 @@ public class GetDialPacket : BasePacket
     public GetDialRequest data = new GetDialRequest();
     public GetDialPacket()
     {
-        pktType = 170;
+        pktType = Opcodes.REQUEST_GET_DIAL_INFO;
     }
 }
 
@@ -16,6 +16,6 @@ public class DialPacket : BasePacket
     public DialRequest data = new DialRequest();
     public DialPacket()
     {
-        pktType = 171;
+        pktType = Opcodes.REQUEST_DIAL;
     }
 }

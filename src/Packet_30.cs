@@ -6,7 +6,7 @@ public class Get_Carnival_Expedition_Reward_Packet : BasePacket
     public CarnivalExpeditionRewardRequest data = new CarnivalExpeditionRewardRequest();
     public Get_Carnival_Expedition_Reward_Packet()
     {
-        pktType = 349;                    
+        pktType = Opcodes.REQUEST_GET_CARNIVAL_EXPEDITION_REWARD;                    
     }
 }
 
@@ -16,7 +16,7 @@ public class Get_Carnival_Forces_War_Win_Packet : BasePacket
     public CarnivalForcesWarWinRequest data = new CarnivalForcesWarWinRequest();
     public Get_Carnival_Forces_War_Win_Packet()
     {
-        pktType = 350;                    
+        pktType = Opcodes.REQUEST_GET_CARNIVAL_FORCES_WAR_WIN;                    
     }
 }
 
@@ -26,7 +26,7 @@ public class Get_Carnival_Forces_War_Win_Reward_Packet : BasePacket
     public CarnivalForcesWarWinRewardRequest data = new CarnivalForcesWarWinRewardRequest();
     public Get_Carnival_Forces_War_Win_Reward_Packet()
     {
-        pktType = 351;                    
+        pktType = Opcodes.REQUEST_GET_CARNIVAL_FORCES_WAR_WIN_REWARD;                    
     }
 }
 
@@ -36,7 +36,7 @@ public class Get_Carnival_Final_Packet : BasePacket
     public CarnivalFinalRequest data = new CarnivalFinalRequest();
     public Get_Carnival_Final_Packet()
     {
-        pktType = 352;                    
+        pktType = Opcodes.REQUEST_GET_CARNIVAL_FINAL;                    
     }
 }
 
@@ -46,7 +46,7 @@ public class Get_Carnival_Final_Reward_Packet : BasePacket
     public CarnivalFinalRewardRequest data = new CarnivalFinalRewardRequest();
     public Get_Carnival_Final_Reward_Packet()
     {
-        pktType = 353;                    
+        pktType = Opcodes.REQUEST_GET_CARNIVAL_FINAL_REWARD;                    
     }
 }
 
@@ -56,7 +56,7 @@ public class Get_FuLi_Act_State_Packet : BasePacket
     public GetFuLiActStateRequest data = new GetFuLiActStateRequest();
     public Get_FuLi_Act_State_Packet()
     {
-        pktType = 354;                    
+        pktType = Opcodes.REQUEST_GET_FULI_ACTIVITY_STATE;                    
     }
 }
 
@@ -66,7 +66,7 @@ public class Get_Level_Reward_Packet : BasePacket
     public GetLevelRewardRequest data = new GetLevelRewardRequest();
     public Get_Level_Reward_Packet()
     {
-        pktType = 355;                    
+        pktType = Opcodes.REQUEST_GETLEVELREWARD;                    
     }
 }
 
@@ -76,7 +76,7 @@ public class Level_Reward_Packet : BasePacket
     public LevelRewardRequest data = new LevelRewardRequest();
     public Level_Reward_Packet()
     {
-        pktType = 356;                    
+        pktType = Opcodes.REQUEST_LEVELREWARD;                    
     }
 }
 
@@ -86,7 +86,7 @@ public class Get_SevenLand_Reward_Packet : BasePacket
     public GetSevenLandRewardRequest data = new GetSevenLandRewardRequest();
     public Get_SevenLand_Reward_Packet()
     {
-        pktType = 357;                    
+        pktType = Opcodes.REQUEST_GETSEVENLANDREWARD;                    
     }
 }
 
@@ -96,7 +96,7 @@ public class SevenLand_Reward_Packet : BasePacket
     public SevenLandRewardRequest data = new SevenLandRewardRequest();
     public SevenLand_Reward_Packet()
     {
-        pktType = 358;                    
+        pktType = Opcodes.REQUEST_SEVENLANDREWARD;                    
     }
 }
 
@@ -106,7 +106,7 @@ public class Get_Login_Reward_Info_Packet : BasePacket
     public GetLoginRewardInfoRequest data = new GetLoginRewardInfoRequest();
     public Get_Login_Reward_Info_Packet()
     {
-        pktType = 359;                    
+        pktType = Opcodes.REQUEST_GET_LOGIN_REWARD_INFO;                    
     }
 }
 
@@ -116,7 +116,7 @@ public class Receive_Login_Reward_Packet : BasePacket
     public ReceiveLoginRewardRequest data = new ReceiveLoginRewardRequest();
     public Receive_Login_Reward_Packet()
     {
-        pktType = 360;                    
+        pktType = Opcodes.REQUEST_RECEIVE_LOGIN_REWARD;                    
     }
 }
 
@@ -126,7 +126,7 @@ public class Facebook_Gift_Packet : BasePacket
     public FacebookGiftRequest data = new FacebookGiftRequest();
     public Facebook_Gift_Packet()
     {
-        pktType = 361;                    
+        pktType = Opcodes.REQUEST_FACEBOOK_GIFT;                    
     }
 }
 
@@ -136,7 +136,7 @@ public class Get_Facebook_Gift_Packet : BasePacket
     public GetFacebookGiftRequest data = new GetFacebookGiftRequest();
     public Get_Facebook_Gift_Packet()
     {
-        pktType = 362;                    
+        pktType = Opcodes.REQUEST_GET_FACEBOOK_GIFT;                    
     }
 }
 
@@ -146,7 +146,7 @@ public class XMTFBSharePacket : BasePacket
     public XinmataiFbShareRequest data = new XinmataiFbShareRequest();
     public XMTFBSharePacket()
     {
-        pktType = 376;
+        pktType = Opcodes.REQUEST_RENLEVEL_FB_SHARE;
     }
 }
 
@@ -157,7 +157,7 @@ public class Get_Comment_Packet : BasePacket
     public GetCommentRequest data = new GetCommentRequest();
     public Get_Comment_Packet()
     {
-        pktType = 363;                    
+        pktType = Opcodes.REQUEST_GET_COMMENT;                    
     }
 }
 
@@ -167,7 +167,7 @@ public class Get_Comment_Gift_Packet : BasePacket
     public GetCommentGiftRequest data = new GetCommentGiftRequest();
     public Get_Comment_Gift_Packet()
     {
-        pktType = 364;                    
+        pktType = Opcodes.REQUEST_GET_COMMENT_GIFT;                    
     }
 }
 
@@ -238,7 +238,7 @@ public class GetActArenaPacket : BasePacket
     public GetActArenaRequest data = new GetActArenaRequest();
     public GetActArenaPacket()
     {
-        pktType = 370;
+        pktType = Opcodes.REQUEST_GET_ACT_ARENA;
     }
 }
 
@@ -248,7 +248,7 @@ public class GetExclusiveExchangePacket : BasePacket
     public GetExclusiveExchangeRequest data = new GetExclusiveExchangeRequest();
     public GetExclusiveExchangePacket()
     {
-        pktType = 371;
+        pktType = Opcodes.REQUEST_GET_EXCLUSIVE_EXCHANGE;
     }
 }
 
@@ -258,7 +258,7 @@ public class GetExclusiveExchangeItemPacket : BasePacket
     public ExclusiveExchangeItemRequest data = new ExclusiveExchangeItemRequest();
     public GetExclusiveExchangeItemPacket()
     {
-        pktType = 372;
+        pktType = Opcodes.REQUEST_EXCLUSIVE_EXCHANGE_ITEM;
     }
 }
 

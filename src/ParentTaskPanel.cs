@@ -24,15 +24,15 @@ public abstract class BaseTaskPanel : PanelUnit
 
     protected override void OnAddListener()
     {
-        GameMain.Instance.evt.AddListener(2140, OnRequestTaskList);
-        GameMain.Instance.evt.AddListener(2141, OnGetTaskReward);
-        GameMain.Instance.evt.AddListener(2016, ReuqestTaskList);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETTASKLIST, OnRequestTaskList);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RECTASK, OnGetTaskReward);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYGOLD, ReuqestTaskList);
     }
     protected override void OnRemoveListener()
     {
-        GameMain.Instance.evt.RemoveListener(2140, OnRequestTaskList);
-        GameMain.Instance.evt.RemoveListener(2141, OnGetTaskReward);
-        GameMain.Instance.evt.RemoveListener(2016, ReuqestTaskList);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GETTASKLIST, OnRequestTaskList);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RECTASK, OnGetTaskReward);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYGOLD, ReuqestTaskList);
     }
 
     public void OnRequestTaskList(object arg)

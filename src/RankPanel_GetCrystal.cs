@@ -30,12 +30,12 @@ using UnityEngine;
         protected override void OnAddListener()
         {
             // Event 2238 carries the crystal ranking.
-            GameMain.Instance.evt.AddListener(2238, new CallBackFunctionWithObject(OnRank));
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RANKLISTGUILDCRYSTAL, new CallBackFunctionWithObject(OnRank));
         }
 
         protected override void OnRemoveListener()
         {
-            GameMain.Instance.evt.RemoveListener(2238, new CallBackFunctionWithObject(OnRank));
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RANKLISTGUILDCRYSTAL, new CallBackFunctionWithObject(OnRank));
         }
 
 

@@ -31,12 +31,12 @@ public class RankPanel_GuildLevel: PanelUnit
         protected override void OnAddListener()
         {
             // Event 2239 carries the guild level ranking.
-            GameMain.Instance.evt.AddListener(2239, new CallBackFunctionWithObject(OnRank));
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RANKLISTGUILDLEVEL, new CallBackFunctionWithObject(OnRank));
         }
 
         protected override void OnRemoveListener()
         {
-            GameMain.Instance.evt.RemoveListener(2239, new CallBackFunctionWithObject(OnRank));
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_RANKLISTGUILDLEVEL, new CallBackFunctionWithObject(OnRank));
         }
 
 

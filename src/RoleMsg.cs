@@ -8,7 +8,7 @@ public class LoginMsg : BasePacket
     public LoginRequest data = new LoginRequest();
     public LoginMsg()
     {
-        pktType = 1;
+        pktType = Opcodes.REQUEST_LOGIN_MSG;
     }
 }
 /// <summary>
@@ -18,7 +18,7 @@ public class HeatPacket : BasePacket
 {
     public HeatPacket()
     {
-        pktType = 999;
+        pktType = Opcodes.REQUEST_CONNECT;
     }
 }
 public class CreateRolePacket : BasePacket
@@ -26,7 +26,7 @@ public class CreateRolePacket : BasePacket
     public CreateRoleRequest data = new CreateRoleRequest();
     public CreateRolePacket()
     {
-        pktType = 2;
+        pktType = Opcodes.REQUEST_CREATE_ROLE;
     }
 }
 /// <summary>
@@ -38,7 +38,7 @@ public class RoleInfoPacket : BasePacket
     public RoleRequest data = new RoleRequest();
     public RoleInfoPacket()
     {
-        pktType = 10;
+        pktType = Opcodes.REQUEST_ROLE_INFO;
     }
 }
 public class CachePacket : BasePacket
@@ -46,7 +46,7 @@ public class CachePacket : BasePacket
     public CacheRequest data = new CacheRequest();
     public CachePacket()
     {
-        pktType = 15;
+        pktType = Opcodes.REQUEST_CACHE;
     }
 }
 /// <summary>
@@ -57,7 +57,7 @@ public class BindingGoogleOrFBRequestPacket : BasePacket
     public BindingGoogleOrFBRequest data = new BindingGoogleOrFBRequest();
     public BindingGoogleOrFBRequestPacket()
     {
-        pktType = 3;
+        pktType = Opcodes.REQUEST_BINDINGGOOGLEORFB;
     }
 }
 public class UseCdkeyPacket : BasePacket
@@ -65,7 +65,7 @@ public class UseCdkeyPacket : BasePacket
     public UseCdkeyRequest data = new UseCdkeyRequest();
     public UseCdkeyPacket()
     {
-        pktType = 14;
+        pktType = Opcodes.REQUEST_USECDKEY;
     }
 }
 public class BuyEnergyPacket : BasePacket
@@ -73,7 +73,7 @@ public class BuyEnergyPacket : BasePacket
     public BuyEnergyRequest data = new BuyEnergyRequest();
     public BuyEnergyPacket()
     {
-        pktType = 12;
+        pktType = Opcodes.REQUEST_BUYENERGY;
     }
 }
 public class BuyGoldPacket : BasePacket
@@ -81,7 +81,7 @@ public class BuyGoldPacket : BasePacket
     public BuyGoldRequest data = new BuyGoldRequest();
     public BuyGoldPacket()
     {
-        pktType = 16;
+        pktType = Opcodes.REQUEST_BUYGOLD;
     }
 }
 public class GetHeadFramePacket : BasePacket
@@ -89,7 +89,7 @@ public class GetHeadFramePacket : BasePacket
     public GetHeadframesRequest data = new GetHeadframesRequest();
     public GetHeadFramePacket()
     {
-        pktType = 13;
+        pktType = Opcodes.REQUEST_HEADFRAME;
     }
 }
 public class ChangeNamePacket : BasePacket
@@ -97,7 +97,7 @@ public class ChangeNamePacket : BasePacket
     public ChangeNameRequest data = new ChangeNameRequest();
     public ChangeNamePacket()
     {
-        pktType = 17;
+        pktType = Opcodes.REQUEST_CHANGENAME;
     }
 }
 public class ChangeAvatarPacket : BasePacket
@@ -105,7 +105,7 @@ public class ChangeAvatarPacket : BasePacket
     public ChangeAvatarRequest data = new ChangeAvatarRequest();
     public ChangeAvatarPacket()
     {
-        pktType = 18;
+        pktType = Opcodes.REQUEST_CHANGEAVATAR;
     }
 }
 public class SaveGuideStepPacket : BasePacket
@@ -113,6 +113,6 @@ public class SaveGuideStepPacket : BasePacket
     public SaveGuideStepRequest data = new SaveGuideStepRequest();
     public SaveGuideStepPacket()
     {
-        pktType = 19;
+        pktType = Opcodes.REQUEST_SaveGuideStepRequest;
     }
 }

@@ -36,7 +36,7 @@ public class SetNamePanel : MonoBehaviour {
         UIEventListener.Get(okBtn1).onClick = onClick;
         UIEventListener.Get(cancelBtn).onClick = onClick;
         UIEventListener.Get(randomBtn).onClick = onClick;
-        GameMain.Instance.evt.AddListener(2017, resp_changeName);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
 		labHeFuTip.gameObject.SetActive (false);
         // Guide and server-merge renames are free, so the cost section is hidden and the free
         // confirm button is shown.
@@ -190,7 +190,7 @@ public class SetNamePanel : MonoBehaviour {
 	void close(){
 		// The listener is added in Start, so it must be removed on every close path to stop a
 		// destroyed panel from receiving events.
-		GameMain.Instance.evt.RemoveListener(2017, resp_changeName);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
 		Destroy(gameObject);
 	}
 }

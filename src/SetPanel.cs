@@ -73,10 +73,10 @@ public class SetPanel : MonoBehaviour
 		UIEventListener.Get(roleIdTxt.gameObject).onClick = BtnClickOfRoleId;
 		// Event 2017 refreshes the name, and 2018, 2010 and 2015 all refresh avatar and frame.
 		// Each must be removed in OnDestroy or the bus keeps calling into a destroyed panel.
-		GameMain.Instance.evt.AddListener(2017, resp_changeName);
-		GameMain.Instance.evt.AddListener(2018, resp_changeImg);
-		GameMain.Instance.evt.AddListener(2010, resp_changeImg);
-		GameMain.Instance.evt.AddListener(2015, resp_changeImg);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGEAVATAR, resp_changeImg);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ROLE_INFO, resp_changeImg);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CACHE, resp_changeImg);
 		// Exit and logout are mutually exclusive, and only the Tencent platform gets logout. The
 		// LoginOutBtn case casts the platform to TencentPlatform, so the button must stay hidden
 		// elsewhere.
@@ -128,10 +128,10 @@ public class SetPanel : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		GameMain.Instance.evt.RemoveListener(2017, resp_changeName);
-		GameMain.Instance.evt.RemoveListener(2018, resp_changeImg);
-		GameMain.Instance.evt.RemoveListener(2010, resp_changeImg);
-		GameMain.Instance.evt.RemoveListener(2015, resp_changeImg);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGENAME, resp_changeName);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGEAVATAR, resp_changeImg);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_ROLE_INFO, resp_changeImg);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CACHE, resp_changeImg);
 	}
 
 	private void onClick(GameObject goObj)

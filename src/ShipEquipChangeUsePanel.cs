@@ -43,7 +43,7 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
         {
             return;
         }
-        GameMain.Instance.evt.AddListener(2107, Response_DressShipEquip);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_DressShipEquip, Response_DressShipEquip);
         Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal += Hide;
     }
     void Start()
@@ -58,7 +58,7 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
         InitView();
         // Event 2107 rebuilds the list after a dress, replace or unload reply, so the
         // "use/replace/unload" state stays in step with the slot.
-        GameMain.Instance.evt.AddListener(2107, Response_DressShipEquip);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_DressShipEquip, Response_DressShipEquip);
         // When the selected slot position changes, this panel hides instead of rebuilding, because
         // its list belongs to the old slot.
         Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal += Hide;
@@ -69,7 +69,7 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
     /// </summary>
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2107, Response_DressShipEquip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_DressShipEquip, Response_DressShipEquip);
         Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal -= Hide;
     }
 

@@ -62,12 +62,12 @@ public class ShipSkillDetailGrid : DragItemPanel
     {
         // Listens for event 2101 only while enabled, so hidden grids do not refresh; OnDisable
         // removes it to keep handlers from piling up.
-        GameMain.Instance.evt.AddListener(2101, resp_upSkillLv);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UPSHIPSKILL, resp_upSkillLv);
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2101, resp_upSkillLv);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UPSHIPSKILL, resp_upSkillLv);
     }
 
     /// <summary>

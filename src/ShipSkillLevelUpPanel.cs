@@ -39,14 +39,14 @@ public class ShipSkillLevelUpPanel : MonoBehaviour
 
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(2101, ResponseShipSkillUpFinish);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UPSHIPSKILL, ResponseShipSkillUpFinish);
         UIEventListener.Get(btnSure).onClick += this.BtnOnClick;
         UIEventListener.Get(btnCanel).onClick += this.BtnOnClick;
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2101, ResponseShipSkillUpFinish);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UPSHIPSKILL, ResponseShipSkillUpFinish);
         UIEventListener.Get(btnSure).onClick -= this.BtnOnClick;
         UIEventListener.Get(btnCanel).onClick -= this.BtnOnClick;
     }

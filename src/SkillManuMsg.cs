@@ -10,7 +10,7 @@ public class CManuPacket : BasePacket
     public ManuRequest data = new ManuRequest();
     public CManuPacket()
     {
-        pktType = 20;
+        pktType = Opcodes.REQUEST_MANU;
     }
 }
 
@@ -19,6 +19,6 @@ public class GetManuPacket : BasePacket
     public GetManuRequest data = new GetManuRequest();
     public GetManuPacket()
     {
-        pktType = 23;
+        pktType = Opcodes.REQUEST_GETMANU;
     }
 }

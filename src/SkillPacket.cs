@@ -11,7 +11,7 @@ public class UseItemPacket : BasePacket
     public UseItemRequest data = new UseItemRequest();
     public UseItemPacket()
     {
-        pktType = 30;
+        pktType = Opcodes.REQUEST_USEITEM;
     }
 }
 public class SellItemPacket : BasePacket
@@ -19,7 +19,7 @@ public class SellItemPacket : BasePacket
     public SellItemRequest data = new SellItemRequest();
     public SellItemPacket()
     {
-        pktType = 31;
+        pktType = Opcodes.REQUEST_SELLITEM;
     }
 }
 public class UseEnergyPacket : BasePacket
@@ -27,7 +27,7 @@ public class UseEnergyPacket : BasePacket
     public UseEnergyDrugRequest data = new UseEnergyDrugRequest();
     public UseEnergyPacket()
     {
-        pktType = 32;
+        pktType = Opcodes.REQUEST_USEENERGY;
     }
 }
 public class EquipStoneTransformPacket : BasePacket
@@ -35,7 +35,7 @@ public class EquipStoneTransformPacket : BasePacket
     public EquipStoneTransformRequest data = new EquipStoneTransformRequest();
     public EquipStoneTransformPacket()
     {
-        pktType = 33;
+        pktType = Opcodes.REQUEST_EQUIPSTONEEXCHAGE;
     }
 }
 
@@ -49,7 +49,7 @@ public class SaveMatrixPacket : BasePacket
     /// This packet has no body, so only the type code 50 is sent.
     /// </summary>
     public SaveMatrixPacket() {
-        pktType = 50;
+        pktType = Opcodes.REQUEST_SAVEMATRIX;
     }
 }
 
@@ -61,7 +61,7 @@ public class DressEquipPacket : BasePacket
     public DressEquipRequest data = new DressEquipRequest();
     public DressEquipPacket()
     {
-        pktType = 51;
+        pktType = Opcodes.REQUEST_DRESSEQUIP;
     }
 }
 
@@ -71,7 +71,7 @@ public class UpEquipLvPacket : BasePacket
     public UpEquipLvRequest data = new UpEquipLvRequest();
     public UpEquipLvPacket()
     {
-        pktType = 52;
+        pktType = Opcodes.REQUEST_UPEQUIPLVR;
     }
 }
 
@@ -84,7 +84,7 @@ public class OneKeyEquipPacket : BasePacket
     public OneKeyEquipRequest data = new OneKeyEquipRequest();
     public OneKeyEquipPacket()
     {
-        pktType = 900;
+        pktType = Opcodes.REQUEST_ONEKEYDRESS;
     }
 }
 /// <summary>
@@ -95,7 +95,7 @@ public class OneKeyRemoveEquipPacket : BasePacket
     public OneKeyUninstallRequest data = new OneKeyUninstallRequest();
     public OneKeyRemoveEquipPacket()
     {
-        pktType = 902;
+        pktType = Opcodes.REQUEST_ONEKEYREMOVE;
     }
 }
 public class OneKeyStrengthenPacket : BasePacket
@@ -103,7 +103,7 @@ public class OneKeyStrengthenPacket : BasePacket
     public OneKeyStrengthenRequest data = new OneKeyStrengthenRequest();
     public OneKeyStrengthenPacket()
     {
-        pktType = 901;
+        pktType = Opcodes.REQUEST_ONEKEYSTRENTH;
     }
 }
 
@@ -112,6 +112,6 @@ public class RefactorPreparedPacket : BasePacket
     public RefactorPreparedRequest data = new RefactorPreparedRequest();
     public RefactorPreparedPacket()
     {
-        pktType = 920;
+        pktType = Opcodes.REQUEST_REFACTOR_PREPARED;
     }
 }

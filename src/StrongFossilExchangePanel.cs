@@ -50,11 +50,11 @@ public class StrongFossilExchangePanel: MonoBehaviour {
     }
 
     void OnAddListener() {
-        GameMain.Instance.evt.AddListener(2033, OnResponseUseDrawItem);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, OnResponseUseDrawItem);
     }
 
     void OnRemoveListener() {
-        GameMain.Instance.evt.RemoveListener(2033, OnResponseUseDrawItem);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_EQUIPSTONEEXCHAGE, OnResponseUseDrawItem);
     }
 
     /// <summary>

@@ -25,13 +25,13 @@ public class SystemGuideTaskMgr
     public void OnEnable()
     {
         Messenger.AddListener<SystemGuideBaseTask>("system_task_finish", OnTaskFinished);
-        GameMain.Instance.evt.AddListener(2019, GetSaveGuideStep);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SaveGuideStepResponse, GetSaveGuideStep);
     }
 
     public void OnDisable()
     {
         Messenger.RemoveListener<SystemGuideBaseTask>("system_task_finish", OnTaskFinished);
-        GameMain.Instance.evt.RemoveListener(2019, GetSaveGuideStep);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SaveGuideStepResponse, GetSaveGuideStep);
     }
     #endregion
 

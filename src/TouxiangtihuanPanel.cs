@@ -27,7 +27,7 @@ public class TouxiangtihuanPanel : MonoBehaviour
 		UIEventListener.Get(btnClose).onClick = BtnClick;
 		// The listener is added before the request is sent so the reply to it cannot arrive
 		// unheard.
-		GameMain.Instance.evt.AddListener(2013, OnHeadFrame);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_HEADFRAME, OnHeadFrame);
 		GetHeadFramePacket packet = new GetHeadFramePacket();
 		GameMain.Instance.Send(packet);
 	}
@@ -81,6 +81,6 @@ public class TouxiangtihuanPanel : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		GameMain.Instance.evt.RemoveListener(2013, OnHeadFrame);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_HEADFRAME, OnHeadFrame);
 	}
 }

@@ -85,16 +85,16 @@ public class TowerInitPanel : PanelUnit {
 	{
         // 2090 is the main tower state, 2092 is the box reward result and 2096 is the event
         // result. Each must be removed in OnRemoveListener with the same handler.
-        GameMain.Instance.evt.AddListener(2090, Response_GetTowerMain_Handler);	
-        GameMain.Instance.evt.AddListener(2092, Response_RecTowerReward_Handler);	
-        GameMain.Instance.evt.AddListener(2096, Response_RecTowerEvent_Handler);	
+        GameMain.Instance.evt.AddListener(Opcodes.Response_GetTowerMain, Response_GetTowerMain_Handler);	
+        GameMain.Instance.evt.AddListener(Opcodes.Response_RecTowerReward, Response_RecTowerReward_Handler);	
+        GameMain.Instance.evt.AddListener(Opcodes.Response_RecTowerEvent, Response_RecTowerEvent_Handler);	
     }
 	
     protected override void OnRemoveListener()
 	{
-        GameMain.Instance.evt.RemoveListener(2090, Response_GetTowerMain_Handler);    
-        GameMain.Instance.evt.RemoveListener(2092, Response_RecTowerReward_Handler);
-        GameMain.Instance.evt.RemoveListener(2096, Response_RecTowerEvent_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_GetTowerMain, Response_GetTowerMain_Handler);    
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_RecTowerReward, Response_RecTowerReward_Handler);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_RecTowerEvent, Response_RecTowerEvent_Handler);
     }
 
 

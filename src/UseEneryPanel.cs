@@ -15,11 +15,11 @@ public class UseEneryPanel : MonoBehaviour {
 	void OnEnable(){
         // The listener is added and removed with enable and disable so a hidden panel never
         // handles replies to 2032.
-        GameMain.Instance.evt.AddListener(2032, this.ResultUseEnergy);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USEENERGY, this.ResultUseEnergy);
 	}
 
 	void OnDisable(){
-		GameMain.Instance.evt.RemoveListener(2032, this.ResultUseEnergy);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USEENERGY, this.ResultUseEnergy);
     }
 
 	// Use this for initialization

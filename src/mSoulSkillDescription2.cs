@@ -160,13 +160,13 @@ public class mSoulSkillDescription2 : DragItemPanel
 		Singleton<RoleModel>.Instance.updateSignal += OnUpdate;
 		// Both subscriptions are paired with OnDisable so a hidden panel never refreshes or plays
 		// the animation.
-		GameMain.Instance.evt.AddListener(2058, on_soulskill_up);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SOULSKILLUP, on_soulskill_up);
 	}
 
 	void OnDisable()
 	{
 		Singleton<RoleModel>.Instance.updateSignal -= OnUpdate;
-		GameMain.Instance.evt.RemoveListener(2058, on_soulskill_up);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_SOULSKILLUP, on_soulskill_up);
 	}
 
 	public HeroDetailModel heroModel

@@ -42,9 +42,9 @@ public class ship_curSelect_PropView : MonoBehaviour {
     void OnEnable()
     {
         Messenger.AddListener(3000104, InitView);
-        GameMain.Instance.evt.AddListener(2104, resp_useShipSkill);
-        GameMain.Instance.evt.AddListener(2105, resp_UpdateShip);
-        GameMain.Instance.evt.AddListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USESHIPSKILL, resp_useShipSkill);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);
     }
 
     /// <summary>
@@ -61,9 +61,9 @@ public class ship_curSelect_PropView : MonoBehaviour {
     void OnDisable()
     {
         Messenger.RemoveListener(3000104, InitView);
-        GameMain.Instance.evt.RemoveListener(2104, resp_useShipSkill);
-        GameMain.Instance.evt.RemoveListener(2105, resp_UpdateShip);
-        GameMain.Instance.evt.RemoveListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USESHIPSKILL, resp_useShipSkill);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);
     }
 
    

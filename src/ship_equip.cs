@@ -356,13 +356,13 @@ public class ShipEquipItemGrid_HeChengSign : ShipEquipItemGrid
     {
         // Refreshes on message 3000101 and after the craft reply, event 2108.
         Messenger.AddListener(3000101, InitView);
-        GameMain.Instance.evt.AddListener(2108, Response_MakeShipEquip);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
 
     public void OnDisable()
     {
         Messenger.RemoveListener(3000101, InitView);
-        GameMain.Instance.evt.RemoveListener(2108, Response_MakeShipEquip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
 
     void Response_MakeShipEquip(object obj)

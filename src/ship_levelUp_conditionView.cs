@@ -37,12 +37,12 @@ public class ship_levelUp_conditionView : MonoBehaviour
 
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(2105, resp_UpdateShip);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2105, resp_UpdateShip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
     }
 
     private void resp_UpdateShip(object obj)

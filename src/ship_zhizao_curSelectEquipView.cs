@@ -18,7 +18,7 @@ public class ship_zhizao_curSelectEquipView : MonoBehaviour
     {
         // Refreshed when message 3000101 arrives or when a craft reply comes in as event 2108.
         Messenger.AddListener(3000101, InitView);
-        GameMain.Instance.evt.AddListener(2108, Response_MakeShipEquip);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
     void Start()
     {
@@ -44,7 +44,7 @@ public class ship_zhizao_curSelectEquipView : MonoBehaviour
     public void OnDisable()
     {
         Messenger.RemoveListener(3000101, InitView);
-        GameMain.Instance.evt.RemoveListener(2108, Response_MakeShipEquip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
     void Response_MakeShipEquip(object obj)
     {

@@ -17,11 +17,11 @@ public class ship_zhuangpei_panel : MonoBehaviour
 
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(2107, Response_DressShipEquip);
+        GameMain.Instance.evt.AddListener(Opcodes.Response_DressShipEquip, Response_DressShipEquip);
     }
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2107, Response_DressShipEquip);
+        GameMain.Instance.evt.RemoveListener(Opcodes.Response_DressShipEquip, Response_DressShipEquip);
     }
     public void Awake()
     {

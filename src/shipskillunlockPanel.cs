@@ -13,12 +13,12 @@ public class shipskillunlockPanel : MonoBehaviour
    
     void OnEnable()
     {
-        GameMain.Instance.evt.AddListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);
     }
 
     void OnDisable()
     {
-        GameMain.Instance.evt.RemoveListener(2102, RESPONSE_UnLockShipSkillSlot);
+        GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);
     }
 
     public void RESPONSE_UnLockShipSkillSlot(object obj)

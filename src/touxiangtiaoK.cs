@@ -28,9 +28,9 @@ public class touxiangtiaoK : MonoBehaviour
 		UIEventListener.Get(base.gameObject).onClick = BtnClick;
 		// These are the same events SetPanel uses for avatar and frame changes; they move the "in
 		// use" marker.
-		GameMain.Instance.evt.AddListener(2018, OnUpdate);
-		GameMain.Instance.evt.AddListener(2010, OnUpdate);
-		GameMain.Instance.evt.AddListener(2015, OnUpdate);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHANGEAVATAR, OnUpdate);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ROLE_INFO, OnUpdate);
+		GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CACHE, OnUpdate);
 	}
 
 	private void OnUpdate(object obj)
@@ -81,8 +81,8 @@ public class touxiangtiaoK : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		GameMain.Instance.evt.RemoveListener(2018, OnUpdate);
-		GameMain.Instance.evt.RemoveListener(2010, OnUpdate);
-		GameMain.Instance.evt.RemoveListener(2015, OnUpdate);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CHANGEAVATAR, OnUpdate);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_ROLE_INFO, OnUpdate);
+		GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_CACHE, OnUpdate);
 	}
 }

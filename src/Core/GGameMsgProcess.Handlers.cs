@@ -17,11 +17,11 @@ namespace Core
         /// </summary>
         protected override void Initialize_impl()
         {
-            GameMain.Instance.evt.AddListener(2130, OnResposeSignIn);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SIGNIN, OnResposeSignIn);
 
-            GameMain.Instance.evt.AddListener(2003, OnResponseBindingFBORGoogleResult);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BINDINGGOOGLEORFB, OnResponseBindingFBORGoogleResult);
             GameMain.Instance.evt.AddListener(2204, OnResposeRechargeSuccess);
-            GameMain.Instance.evt.AddListener(2206, OnResposeRoleLevelUpReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_NOTIFY_ROLE_LEVEL_UP, OnResposeRoleLevelUpReward);
 
             GameMain.Instance.evt.AddListener(2152,OnResposeGetUCSign);
             GameMain.Instance.evt.AddListener(2154,OnResposeGetQQRechage);
@@ -32,42 +32,42 @@ namespace Core
             GameMain.Instance.evt.AddListener(2159, OnResposeGetSamSungPayResult);
 
             //称号奖励
-            GameMain.Instance.evt.AddListener(2086, OnResposeTitleReward);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_GetTitleReward, OnResposeTitleReward);
             #region Boss战 
-            GameMain.Instance.evt.AddListener(2185, OnResposeReviveCD);
-            GameMain.Instance.evt.AddListener(2189, OnResposeBossExit);
-            GameMain.Instance.evt.AddListener(2188,OnResposeBossPickPrize);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_CLEARREVIVECD, OnResposeReviveCD);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_EXIT, OnResposeBossExit);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_PICKPRIZE,OnResposeBossPickPrize);
             //世界野攻击CD加速
-            GameMain.Instance.evt.AddListener(2186, OnResposeAccelerationReviveCd);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_ACCELERATIONREVIVECD, OnResposeAccelerationReviveCd);
             //世界Boss窥视协议
-            GameMain.Instance.evt.AddListener(2183, OnResposeGetPeek);
-            GameMain.Instance.evt.AddListener(2184, OnResposePeekFinish);
-            GameMain.Instance.evt.AddListener(2182, OnResposeGetInspire);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_PEEK, OnResposeGetPeek);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_PEEKFINISH, OnResposePeekFinish);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_INSPIRE, OnResposeGetInspire);
             //获取世界Boss战的详细信息协议的监听
-            GameMain.Instance.evt.AddListener(2180, OnResposeWorldBossUnit);
-            GameMain.Instance.evt.AddListener(2181, OnResposeGetBossMain);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_WORLDBOSSUNIT, OnResposeWorldBossUnit);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_GET_BOSSMAIN, OnResposeGetBossMain);
             //服务器通知战斗状态和离战斗开始剩余时间
-            GameMain.Instance.evt.AddListener(2190, onResponseBossStateAndTime);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_STATEANDTIME, onResponseBossStateAndTime);
 
             //响应服务器保留状态
-            GameMain.Instance.evt.AddListener(2187,onResponseRetentionInfo);
-            GameMain.Instance.evt.AddListener(2191,onResponseBossPickPrizeReceive);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_RETENTIONINFO,onResponseRetentionInfo);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BOSS_PickPrizeReceive,onResponseBossPickPrizeReceive);
             #endregion
             #region 数据乐园
-            GameMain.Instance.evt.AddListener(2170, OnResponseGetDialInfo);
-            GameMain.Instance.evt.AddListener(2171, OnResponseDialResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_DIALINFO, OnResponseGetDialInfo);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_DIAL, OnResponseDialResponse);
             #endregion
 
             #region 兑换活动
-            GameMain.Instance.evt.AddListener(2173, OnResponseGetAllActState);
-            GameMain.Instance.evt.AddListener(2174, OnResponseGetTimeExchange);
-            GameMain.Instance.evt.AddListener(2175, OnResponseGetTimeExchangeItem);
-            GameMain.Instance.evt.AddListener(2176, OnResponseGetTimeBuy);
-            GameMain.Instance.evt.AddListener(2177, OnResponseGetTimeBuyItem);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ALL_ACT_STATE, OnResponseGetAllActState);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_TIME_EXCHANGE, OnResponseGetTimeExchange);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_TIME_EXCHANGE_ITEM, OnResponseGetTimeExchangeItem);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_TIME_BUY, OnResponseGetTimeBuy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_TIME_BUY_ITEM, OnResponseGetTimeBuyItem);
             #endregion
             #region 充值活动
-            GameMain.Instance.evt.AddListener(2300, OnResponseGetExpenseGift);
-            GameMain.Instance.evt.AddListener(2301, OnResponseGetExpenseItemGift);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_EXPENSE_GIFT, OnResponseGetExpenseGift);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_EXPENSE_GIFT_ITEM, OnResponseGetExpenseItemGift);
             //充值礼包返利协议
             GameMain.Instance.evt.AddListener(2302, OnResponseGetAllPaymentActState);
             GameMain.Instance.evt.AddListener(2303, OnResponseGetActPaymentDailyRechargeGift);
@@ -76,7 +76,7 @@ namespace Core
             GameMain.Instance.evt.AddListener(2306, OnResponseGetActPaymentOverRechargeGift);
 
             //充值类活动
-            GameMain.Instance.evt.AddListener(2310, OnResponseGetAllChargeActState);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ALL_CHARGEACT, OnResponseGetAllChargeActState);
             GameMain.Instance.evt.AddListener(2311, OnResponseGetWeekMonthCardState);
             GameMain.Instance.evt.AddListener(2312, OnResponseGetWeekMonthCardReward);
             GameMain.Instance.evt.AddListener(2313, OnResponseGetVipRechargeGiftState);
@@ -90,7 +90,7 @@ namespace Core
             GameMain.Instance.evt.AddListener(2377, OnResponseGetRechargeGiftDiamond);			
             GameMain.Instance.evt.AddListener(2179, OnResponseGetRechargeGiftItem);
             GameMain.Instance.evt.AddListener(2378, OnResponseGetRechargeGiftItemDiamond);
-            GameMain.Instance.evt.AddListener(2367, OnResponseGetActBuild);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ACT_BUILD, OnResponseGetActBuild);
             GameMain.Instance.evt.AddListener(2320, OnResponseGetDailyRechargeState);
             GameMain.Instance.evt.AddListener(2381, OnResponseGetDailyRechargeStateDiamond);
             GameMain.Instance.evt.AddListener(2321, OnResponseGetDailyRechargeGift);
@@ -98,142 +98,142 @@ namespace Core
             #endregion
             #region 嘉年华
             //嘉年华
-            GameMain.Instance.evt.AddListener(2322, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2323, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2324, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2325, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2326, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2327, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2328, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2329, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2330, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2331, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2332, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2333, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2334, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2335, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2336, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2337, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2338, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2339, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2340, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2341, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2342, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2343, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2344, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2345, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2346, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2347, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2348, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2349, OnResponseCarnivalReward);
-            GameMain.Instance.evt.AddListener(2350, OnResponseCarnival);
-            GameMain.Instance.evt.AddListener(2351, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ROLE_LEVEL, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ROLE_LEVEL_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ECTYPE_PASS, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ECTYPE_PASS_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_HARD_ECTYPE_PASS, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_HARD_ECTYPE_PASS_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_SKILL_UNLOCK, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_SKILL_UNLOCK_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_SKILL_UP, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_SKILL_UP_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_QUALITY, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_SOUL_QUALITY_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EQUIP_QUALITY, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EQUIP_QUALITY_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EQUIP_STRENGTH, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EQUIP_STRENGTH_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_GET_STRENGTH_MATERIAL, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_GET_STRENGTH_MATERIAL_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_ATK_NUM, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_ATK_NUM_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_WIN_NUM, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_WIN_NUM_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_TOP_RANK, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_ARENA_TOP_RANK_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_TOWER_WIN, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_TOWER_WIN_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EXPEDITION, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_EXPEDITION_REWARD, OnResponseCarnivalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_FORCES_WAR_WIN, OnResponseCarnival);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_FORCES_WAR_WIN_REWARD, OnResponseCarnivalReward);
             // The final stage has its own pair of handlers, separate from the shared ones above.
-            GameMain.Instance.evt.AddListener(2352, OnResponseCarnivalFinal);
-            GameMain.Instance.evt.AddListener(2353, OnResponseCarnivalFinalReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_FINAL, OnResponseCarnivalFinal);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_CARNIVAL_FINAL_REWARD, OnResponseCarnivalFinalReward);
             #endregion
 
             //联盟系统
-            GameMain.Instance.evt.AddListener(2263, OnResponseResetUnionEmblem);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RESET_UNION_EMBLEM, OnResponseResetUnionEmblem);
 
-            GameMain.Instance.evt.AddListener(2220, OnResponseCreateGuild);
-            GameMain.Instance.evt.AddListener(2221, OnGetGuildInfo);
-            GameMain.Instance.evt.AddListener(2222, OnGetGuildList);
-            GameMain.Instance.evt.AddListener(2223, OnResponseApply);
-            GameMain.Instance.evt.AddListener(2224, OnGetMessageList);
-            GameMain.Instance.evt.AddListener(2225, OnResponseSearchGuild);
-            GameMain.Instance.evt.AddListener(2226, OnGetMemberList);
-            GameMain.Instance.evt.AddListener(2227, OnResponseInvite);
-            GameMain.Instance.evt.AddListener(2228, OnResponseOperateMemberJob);
-            GameMain.Instance.evt.AddListener(2229, OnResponseChangeGuildName);
-            GameMain.Instance.evt.AddListener(2231, OnResponseChangeGuildNotice);
-            GameMain.Instance.evt.AddListener(2232, OnResponseChangeJoinRule);
-            GameMain.Instance.evt.AddListener(2233, OnResponseDismissGuild);
-            GameMain.Instance.evt.AddListener(2234, OnResponseHandApply);
-            GameMain.Instance.evt.AddListener(2235, OnResponseMemberDonate);
-            GameMain.Instance.evt.AddListener(2236, OnGetRandomGuildList);
-            GameMain.Instance.evt.AddListener(2237,OnResponseExitGuild);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_CREATE, OnResponseCreateGuild);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_INFO, OnGetGuildInfo);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_LIST, OnGetGuildList);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_APPLY, OnResponseApply);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_MESSAGE, OnGetMessageList);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_SEARCH, OnResponseSearchGuild);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_MEMBER_LIST, OnGetMemberList);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_INVITE, OnResponseInvite);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_OPERATE_MEMBER_JOB, OnResponseOperateMemberJob);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_CHANGE_NAME, OnResponseChangeGuildName);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_CHANGE_NOTICE, OnResponseChangeGuildNotice);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_CHANGE_JOIN_RULE, OnResponseChangeJoinRule);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_DISMISS, OnResponseDismissGuild);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_HANDLE_APPLY, OnResponseHandApply);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_MEMBER_DONATE, OnResponseMemberDonate);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_RANDOM_LIST, OnGetRandomGuildList);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_EXIT,OnResponseExitGuild);
             
-            GameMain.Instance.evt.AddListener(3001, OnResponseGetResDefMain);
-            GameMain.Instance.evt.AddListener(3002, OnResponseAddResDef);
-            GameMain.Instance.evt.AddListener(3003, OnResponseRemoveResDef);
-            GameMain.Instance.evt.AddListener(3004, OnResponseGetResDefReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_GET_DEF_SOULS, OnResponseGetResDefMain);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_ADD_DEF_SOUL, OnResponseAddResDef);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_REMOVE_DEF_SOUL, OnResponseRemoveResDef);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_GET_DEF_REWARD, OnResponseGetResDefReward);
 
-            GameMain.Instance.evt.AddListener(3000, OnResponseGetResWarMain);
-            GameMain.Instance.evt.AddListener(3005, OnResponseReadyBattle);
-            GameMain.Instance.evt.AddListener(3006, OnResponseJoinBattle);
-            GameMain.Instance.evt.AddListener(3009, OnResponseHasRoleJoin);
-            GameMain.Instance.evt.AddListener(3010, OnResponseHasRoleLeave);
-            GameMain.Instance.evt.AddListener(3011, OnResponseSetAttackSouls);
-            GameMain.Instance.evt.AddListener(3013, OnResponseReadyStartWar);
-            GameMain.Instance.evt.AddListener(3014, OnResponseWarReady);
-            GameMain.Instance.evt.AddListener(3015, OnResponseWarStart);
-            GameMain.Instance.evt.AddListener(3016, OnResponseSoulActivity);
-            GameMain.Instance.evt.AddListener(3017, OnResponseCrystalNum);
-            GameMain.Instance.evt.AddListener(3019, OnResponsePushWarPos);
-            GameMain.Instance.evt.AddListener(3020, OnResponsePushWarFinish);
-            GameMain.Instance.evt.AddListener(3021, OnResponsePushBulletCreate);
-            GameMain.Instance.evt.AddListener(3022, OnResponsePushBulletHit);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_GET_RESWAR_MAIN, OnResponseGetResWarMain);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_READY_BATTLE, OnResponseReadyBattle);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_SHOW_READY_BATTLE, OnResponseJoinBattle);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_ON_ROLE_JOIN, OnResponseHasRoleJoin);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_ON_ROLE_LEAVE, OnResponseHasRoleLeave);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_SET_ATTACK_SOULS, OnResponseSetAttackSouls);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_START_READY_WAR, OnResponseReadyStartWar);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_READY, OnResponseWarReady);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_START_WAR, OnResponseWarStart);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_SOUL_ACTION, OnResponseSoulActivity);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_CRYSTAL_NUM, OnResponseCrystalNum);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_SET_SOUL_IN_POS, OnResponsePushWarPos);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_FINISH, OnResponsePushWarFinish);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_BULLET_CREATE, OnResponsePushBulletCreate);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GUILD_WAR_BULLET_HIT, OnResponsePushBulletHit);
             
-            GameMain.Instance.evt.AddListener(2280, OnChangeSoulBattleState);
-            GameMain.Instance.evt.AddListener(2281, OnResponseStartExpedition);
-            GameMain.Instance.evt.AddListener(2282, OnResponseCompleteExpedition);
-            GameMain.Instance.evt.AddListener(2283, OnResponseCancleExpedition);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_ChangeSoulBattleState, OnChangeSoulBattleState);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_StartExpedition, OnResponseStartExpedition);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_CompleteExpedition, OnResponseCompleteExpedition);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_CancelExpedition, OnResponseCancleExpedition);
 
-            GameMain.Instance.evt.AddListener(2500, OnAddMilitaryNumResponse);
-            GameMain.Instance.evt.AddListener(2501, OnGetForcesWarMainResponse);
-            GameMain.Instance.evt.AddListener(2502, OnForcesWarAttackTargetResponse);
-            GameMain.Instance.evt.AddListener(2503, OnForcesWarAttackResponse);
-            GameMain.Instance.evt.AddListener(2504, OnForcesWarBattleFinishResponse);
-            GameMain.Instance.evt.AddListener(2505, OnForcesWarScoreRankMessage);
-            GameMain.Instance.evt.AddListener(2506, OnBuyMilitaryResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ADD_MILITARY_NUM, OnAddMilitaryNumResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FORCES_WAR_MAIN, OnGetForcesWarMainResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FORCES_WAR_ATTACK_TARGET, OnForcesWarAttackTargetResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FORCES_WAR_ATTACK, OnForcesWarAttackResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FORCES_WAR_BATTLE_FINISH, OnForcesWarBattleFinishResponse);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FORCES_WAR_SCORE_RANK, OnForcesWarScoreRankMessage);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_Buy_MILITARY_NUM, OnBuyMilitaryResponse);
 
-            GameMain.Instance.evt.AddListener(2012, buyEnergyResult);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYENERGY, buyEnergyResult);
 
-            GameMain.Instance.evt.AddListener(2110, OnResponseGetMailList);
-            GameMain.Instance.evt.AddListener(2111, OnResponseReadMail);
-            GameMain.Instance.evt.AddListener(2112, OnResponseRecMailReward);
-            GameMain.Instance.evt.AddListener(2113, OnResponseRemoveNoRewardMail);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETMAILLIST, OnResponseGetMailList);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_READMAIL, OnResponseReadMail);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RECMAILREWARD, OnResponseRecMailReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REMOVENOREWARDMAIL, OnResponseRemoveNoRewardMail);
             //礼包协议
-            GameMain.Instance.evt.AddListener(2172, OnResponseOnlineGift);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ONLINE_GIFT, OnResponseOnlineGift);
             #region 福利活动
-            GameMain.Instance.evt.AddListener(2354, onResponseGetFuLiActState);
-            GameMain.Instance.evt.AddListener(2355, onResponseGetLevelReward);
-            GameMain.Instance.evt.AddListener(2356, onResponseLevelReward);
-            GameMain.Instance.evt.AddListener(2357, onResponseGetSevenLandReward);
-            GameMain.Instance.evt.AddListener(2358, onResponseSevenLandReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FULI_ACTIVITY_STATE, onResponseGetFuLiActState);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETLEVELREWARD, onResponseGetLevelReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_LEVELREWARD, onResponseLevelReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GETSEVENLANDREWARD, onResponseGetSevenLandReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_SEVENLANDREWARD, onResponseSevenLandReward);
             #endregion
 
-            GameMain.Instance.evt.AddListener(2900, OnResponseOneKeyEquip);
-            GameMain.Instance.evt.AddListener(2901, OnResponseOneKeyStrength);
-            GameMain.Instance.evt.AddListener(2902, OnResponseOneKeyRemoveEquip);
-            GameMain.Instance.evt.AddListener(2053, OnResponseUpSoulLV);
-            GameMain.Instance.evt.AddListener(2921, OnResponseRefactor);
-            GameMain.Instance.evt.AddListener(2043, OnResponseChatCaChe);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ONEKEYDRESS, OnResponseOneKeyEquip);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ONEKEYSTRENTH, OnResponseOneKeyStrength);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ONEKEYREMOVE, OnResponseOneKeyRemoveEquip);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UPSOULLV, OnResponseUpSoulLV);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REFACTOR, OnResponseRefactor);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_CHATCACHE, OnResponseChatCaChe);
 
-            GameMain.Instance.evt.AddListener(2214, OnResponseGetFistOpenState);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FIST_OPEN_STATE, OnResponseGetFistOpenState);
             //竞技场
-            GameMain.Instance.evt.AddListener(2065, OnResponseGetEctypeEnemy);
-            GameMain.Instance.evt.AddListener(2801, OnResponseGetArenaEnemy);
-            GameMain.Instance.evt.AddListener(2084, OnResponseGetEventEnemy);
-            GameMain.Instance.evt.AddListener(2099, OnResponseGetTowerEnemy);
-            GameMain.Instance.evt.AddListener(2507, OnResponseGetMilitaryEnemy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ECTYPE_ENEMY, OnResponseGetEctypeEnemy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ARENA_ENEMY, OnResponseGetArenaEnemy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_EVENT_ENEMY, OnResponseGetEventEnemy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_TOWER_ENEMY, OnResponseGetTowerEnemy);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_MILITARY_ENEMY, OnResponseGetMilitaryEnemy);
 
-            GameMain.Instance.evt.AddListener(2080, OnResponseGetEventMain);
-            GameMain.Instance.evt.AddListener(2085, OnResponseOpenBox);
-            GameMain.Instance.evt.AddListener(2081, OnResponseBuyEventAtkNum);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_GetEventMain, OnResponseGetEventMain);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_OPEN_BOX, OnResponseOpenBox);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_BuyEventDoubleDropNum, OnResponseBuyEventAtkNum);
 
-            GameMain.Instance.evt.AddListener(2060, OnResponseRecChapterStarReward);
-            GameMain.Instance.evt.AddListener(2359, OnResponseGetLoginRewardInfo);
-            GameMain.Instance.evt.AddListener(2360, OnResponseReceiveLoginReward);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_RecChapterStarReward, OnResponseRecChapterStarReward);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_LOGIN_REWARD_INFO, OnResponseGetLoginRewardInfo);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_RECEIVE_LOGIN_REWARD, OnResponseReceiveLoginReward);
 
             GameMain.Instance.evt.AddListener(153, OnResponseIOSRechar);
 
-            GameMain.Instance.evt.AddListener(2207, OnResponseExchangeCodeState);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_EXCHANGECODESTATE, OnResponseExchangeCodeState);
 
             //评价有礼
-            GameMain.Instance.evt.AddListener(2363, OnResponseComment_Gift);
-            GameMain.Instance.evt.AddListener(2364, OnResponseGetComment_Gift);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_COMMENT, OnResponseComment_Gift);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_COMMENT_GIFT, OnResponseGetComment_Gift);
 
             #region 单笔充值
             GameMain.Instance.evt.AddListener(2365, OnResponseGetActSingleRecharge);
@@ -247,12 +247,12 @@ namespace Core
             GameMain.Instance.evt.AddListener(2369, OnResponseGetActContinuousRechargeReward);
             #endregion
             #region 竞技宝分享有礼
-            GameMain.Instance.evt.AddListener(2370, OnResponseGetActArena);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_ACT_ARENA, OnResponseGetActArena);
             #endregion
 
             #region 组合兑换活动
-            GameMain.Instance.evt.AddListener(2371, OnResponseGetExclusiveExchange);
-            GameMain.Instance.evt.AddListener(2372, OnResponseExclusiveExchangeItem);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_EXCLUSIVE_EXCHANGE, OnResponseGetExclusiveExchange);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_EXCLUSIVE_EXCHANGE_ITEM, OnResponseExclusiveExchangeItem);
             #endregion
             #region 倒体返利活动
             GameMain.Instance.evt.AddListener(2373, OnResponseGetActRechargeRank);

@@ -11,10 +11,10 @@ public class FrameworkTests
         var got = new List<object>();
         CallBackFunctionWithObject onCache = o => got.Add(o);
         evt.AddListener(EventID_Info.CACHE_SYNC, onCache);
-        evt.CallEvent(2015, "cache");
-        evt.CallEvent(2010, "other id");
-        evt.RemoveListener(2015, onCache);
-        evt.CallEvent(2015, "after removal");
+        evt.CallEvent(Opcodes.RESPONSE_CACHE, "cache");
+        evt.CallEvent(Opcodes.RESPONSE_ROLE_INFO, "other id");
+        evt.RemoveListener(Opcodes.RESPONSE_CACHE, onCache);
+        evt.CallEvent(Opcodes.RESPONSE_CACHE, "after removal");
         Assert.Equal(new object[] { "cache" }, got);
 
         // An int id and its decimal text are one event; the entry goes with its last listener.

@@ -88,7 +88,7 @@ public class NetworkTests
             ModifyDifficultyResponse got = null;
             object error = null;
             GameMain.Instance.evt.AddListener(Opcodes.Response_ModifyDifficulty, new CallBackFunctionWithObject(o => got = net.Parse<ModifyDifficultyResponse>(o)));
-            GameMain.Instance.evt.AddListener(5000, new CallBackFunctionWithObject(o => error = o));
+            GameMain.Instance.evt.AddListener(Opcodes.SocketMsgError, new CallBackFunctionWithObject(o => error = o));
             GameMain.Instance.Send(new ModifyDifficultyPacket());
             Assert.True(net.isWaiting);
             Assert.Equal(Opcodes.Request_ModifyDifficulty, ReadFrame(s).code);

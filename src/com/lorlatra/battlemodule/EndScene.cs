@@ -109,7 +109,7 @@ public class EndScene:BaseScene{
 		GameMain.Instance.dataPool.shareFightData.readyFightModel.initEnergy = Singleton<RoleModel>.Instance.energy;
 		// The listener is added before the delayed send so that the reply to message 2062 is not
 		// missed; the handler removes it after one reply.
-		GameMain.Instance.evt.AddListener (2062, Response_BattleFinish_CallBack);
+		GameMain.Instance.evt.AddListener (Opcodes.Response_BattleFinish, Response_BattleFinish_CallBack);
 		var isForcesWar = GameMain.Instance.dataPool.shareFightData.readyFightModel.battleType 
 			== com.torlebex.xxjn.proto.BattleType.BATTLE_MILITARY;
 	        if(isForcesWar)
@@ -125,7 +125,7 @@ public class EndScene:BaseScene{
 	}
 	//战斗结束后返回的操作
 	public void Response_BattleFinish_CallBack (object arg) { 
-		GameMain.Instance.evt.RemoveListener(2062, Response_BattleFinish_CallBack);
+		GameMain.Instance.evt.RemoveListener(Opcodes.Response_BattleFinish, Response_BattleFinish_CallBack);
 		vo = UnitySingleton<NetworkManager>.Instance.Parse<BattleFinishResponse> (arg);
 		isWin = vo.win == 1 ? true : false;
 

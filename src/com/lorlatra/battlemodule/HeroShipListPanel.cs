@@ -125,7 +125,7 @@ namespace com.lorlatra.battlemodule
             readyFightModel.addHeroDataSignal += AddOneToSelectHeroList;
             readyFightModel.removeHeroDataSignal += RemoveOneFromSelectHeroList;
             //请求维修母舰回包
-            GameMain.Instance.evt.AddListener(2106, response_RepairShipDurable);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_RepairShipDurable, response_RepairShipDurable);
             Messenger.AddListener("ReadyFight_startMoveCamera", StartMoveCamera);
             Messenger.AddListener("ReadyFight_finishMoveCamera", finishMoveCamera);
             addShipList();
@@ -202,7 +202,7 @@ namespace com.lorlatra.battlemodule
         {
             readyFightModel.addHeroDataSignal -= AddOneToSelectHeroList;
             readyFightModel.removeHeroDataSignal -= RemoveOneFromSelectHeroList;
-            GameMain.Instance.evt.RemoveListener(2106, response_RepairShipDurable);
+            GameMain.Instance.evt.RemoveListener(Opcodes.Response_RepairShipDurable, response_RepairShipDurable);
             Messenger.RemoveListener("ReadyFight_startMoveCamera", StartMoveCamera);
             Messenger.RemoveListener("ReadyFight_finishMoveCamera", finishMoveCamera);
         }

@@ -106,8 +106,8 @@ namespace com.lorlatra.battlemodule
         void OnEnable()
         {
             //开启监听， 监听包回调
-            GameMain.Instance.evt.AddListener(2212, OnResposeFist);
-            GameMain.Instance.evt.AddListener(2213, OnResposeAtkFist);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FIST, OnResposeFist);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_ATK_FIST, OnResposeAtkFist);
 
             Singleton<UIEventHolder>.Instance.UpdateMorraResult += OnUpdateMorraResult;
 
@@ -123,8 +123,8 @@ namespace com.lorlatra.battlemodule
         void OnDisable()
         {
             Singleton<UIEventHolder>.Instance.UpdateMorraResult -= OnUpdateMorraResult;
-            GameMain.Instance.evt.RemoveListener(2212, OnResposeFist);
-            GameMain.Instance.evt.RemoveListener(2213, OnResposeAtkFist);
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FIST, OnResposeFist);
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_ATK_FIST, OnResposeAtkFist);
         }
 
         /// <summary>

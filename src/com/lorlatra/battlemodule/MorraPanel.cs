@@ -136,8 +136,8 @@ namespace com.lorlatra.battlemodule
         {
             // Listeners are removed on disable so a hidden panel does not react to 2210 or 2211
             // replies.
-            GameMain.Instance.evt.RemoveListener(2210, OnResponseGetFistInfo);
-            GameMain.Instance.evt.RemoveListener(2211, OnResponseMatchFist);
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_GET_FIST_INFO, OnResponseGetFistInfo);
+            GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_MATCH_FIST, OnResponseMatchFist);
             ClearPanelData();
         }
 
@@ -147,8 +147,8 @@ namespace com.lorlatra.battlemodule
             // hidden until fresh data is drawn.
             goBgCG.SetActive(false);
             bShowMatchBtn = false;
-            GameMain.Instance.evt.AddListener(2210, OnResponseGetFistInfo);
-            GameMain.Instance.evt.AddListener(2211, OnResponseMatchFist);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_GET_FIST_INFO, OnResponseGetFistInfo);
+            GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_MATCH_FIST, OnResponseMatchFist);
             SendGetFistInfoMessage();
         }
 

@@ -21,7 +21,7 @@ namespace com.lorlatra.battlemodule{
 
 		protected override void OnAddListener(){
 			base.OnAddListener();
-			GameMain.Instance.evt.AddListener(2063, SweepEctypeResponseHandler);
+			GameMain.Instance.evt.AddListener(Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
 			
 			Messenger.AddListener<int> (60001001, buyEnergyOK);
 
@@ -29,7 +29,7 @@ namespace com.lorlatra.battlemodule{
 		
 		protected override void OnRemoveListener(){
 			base.OnRemoveListener();
-			GameMain.Instance.evt.RemoveListener(2063 , SweepEctypeResponseHandler);
+			GameMain.Instance.evt.RemoveListener(Opcodes.Response_SweepEctype , SweepEctypeResponseHandler);
 			Messenger.RemoveListener<int> (60001001, buyEnergyOK);
 		}
 

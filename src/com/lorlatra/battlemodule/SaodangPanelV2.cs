@@ -23,12 +23,12 @@ namespace com.lorlatra.battlemodule{
 
 		protected override void OnAddListener(){
 			base.OnAddListener();
-			GameMain.Instance.evt.AddListener (2083, SweepEctypeResponseHandler);
+			GameMain.Instance.evt.AddListener (Opcodes.Response_SweepEvent, SweepEctypeResponseHandler);
 		}
 		
 		protected override void OnRemoveListener(){
 			base.OnRemoveListener();
-			GameMain.Instance.evt.RemoveListener (2083 , SweepEctypeResponseHandler);
+			GameMain.Instance.evt.RemoveListener (Opcodes.Response_SweepEvent , SweepEctypeResponseHandler);
 		}
 
 		public override void OnSliderChangeHandler(){

@@ -112,7 +112,7 @@ namespace com.lorlatra.battlemodule
 
             // The save-defence reply is handled at every stage, whatever the battle type, while
             // attack replies are registered per type in ListenAtkResponse.
-            GameMain.Instance.evt.AddListener(2077, Response_SaveDefMatrix_Handler);
+            GameMain.Instance.evt.AddListener(Opcodes.Response_SaveDefMatrix, Response_SaveDefMatrix_Handler);
 
             Messenger.AddListener("ReadyFight_finishMoveCamera", finishMoveCamera);
    
@@ -128,7 +128,7 @@ namespace com.lorlatra.battlemodule
             persistentModel.reSetMatrixUnitSignal -= OnPersitSoulReset;
             persistentModel.setCurSelectMotherShipSignal -= showShipIcon;
 
-            GameMain.Instance.evt.RemoveListener(2077, Response_SaveDefMatrix_Handler);
+            GameMain.Instance.evt.RemoveListener(Opcodes.Response_SaveDefMatrix, Response_SaveDefMatrix_Handler);
 
             Messenger.RemoveListener("ReadyFight_finishMoveCamera", finishMoveCamera);
 
@@ -747,23 +747,23 @@ namespace com.lorlatra.battlemodule
             switch (readyFightModel.battleType)
             {
                 case BattleType.BATTLE_ECTYPE:
-                    GameMain.Instance.evt.AddListener(2061, Response_Atk_Handler);
+                    GameMain.Instance.evt.AddListener(Opcodes.Response_AtkEctype, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_ARENA:
-                    GameMain.Instance.evt.AddListener(2073, Response_Atk_Handler);
+                    GameMain.Instance.evt.AddListener(Opcodes.Response_AtkArena, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_EVENT:
-                    GameMain.Instance.evt.AddListener(2082, Response_Atk_Handler);
+                    GameMain.Instance.evt.AddListener(Opcodes.Response_AtkEvent, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_TOWER:
-                    GameMain.Instance.evt.AddListener(2091, Response_Atk_Handler);
+                    GameMain.Instance.evt.AddListener(Opcodes.Response_AtkTower, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_MILITARY:
-                    GameMain.Instance.evt.AddListener(2503, Response_Atk_Handler);
+                    GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FORCES_WAR_ATTACK, Response_Atk_Handler);
                     break;
             }
         }
@@ -774,23 +774,23 @@ namespace com.lorlatra.battlemodule
             switch (readyFightModel.battleType)
             {
                 case BattleType.BATTLE_ECTYPE:
-                    GameMain.Instance.evt.RemoveListener(2061, Response_Atk_Handler);
+                    GameMain.Instance.evt.RemoveListener(Opcodes.Response_AtkEctype, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_ARENA:
-                    GameMain.Instance.evt.RemoveListener(2073, Response_Atk_Handler);
+                    GameMain.Instance.evt.RemoveListener(Opcodes.Response_AtkArena, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_EVENT:
-                    GameMain.Instance.evt.RemoveListener(2082, Response_Atk_Handler);
+                    GameMain.Instance.evt.RemoveListener(Opcodes.Response_AtkEvent, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_TOWER:
-                    GameMain.Instance.evt.RemoveListener(2091, Response_Atk_Handler);
+                    GameMain.Instance.evt.RemoveListener(Opcodes.Response_AtkTower, Response_Atk_Handler);
                     break;
 
                 case BattleType.BATTLE_MILITARY:
-                    GameMain.Instance.evt.RemoveListener(2503, Response_Atk_Handler);
+                    GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FORCES_WAR_ATTACK, Response_Atk_Handler);
                     break;
             }
         }

@@ -56,7 +56,7 @@ namespace com.lorlatra.battlemodule{
 			readyFightModel.removeHeroDataSignal += RemoveOneFromSelectHeroList;
 			persistentModel.setMatrixUnitSignal +=OnPersistSoulSet;
 			persistentModel.reSetMatrixUnitSignal +=OnPersitSoulReset;
-			GameMain.Instance.evt.AddListener(2077,Response_SaveDefMatrix_Handler);
+			GameMain.Instance.evt.AddListener(Opcodes.Response_SaveDefMatrix,Response_SaveDefMatrix_Handler);
 
 
 		}
@@ -67,7 +67,7 @@ namespace com.lorlatra.battlemodule{
 			readyFightModel.removeHeroDataSignal -= RemoveOneFromSelectHeroList;
 			persistentModel.setMatrixUnitSignal -=OnPersistSoulSet;
 			persistentModel.reSetMatrixUnitSignal -=OnPersitSoulReset;
-			GameMain.Instance.evt.RemoveListener(2077,Response_SaveDefMatrix_Handler);
+			GameMain.Instance.evt.RemoveListener(Opcodes.Response_SaveDefMatrix,Response_SaveDefMatrix_Handler);
 
 			
 		}
