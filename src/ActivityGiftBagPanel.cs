@@ -23,7 +23,7 @@ public class ActivityGiftBagPanel : MonoBehaviour
         UIEventListener.Get(btnClose).onClick = BtnClick;
         // Event 100000003 closes this menu and its open sub-panel; the listener is removed in
         // OnDestroy, not OnDisable, so it stays live while the menu is hidden.
-        GameMain.Instance.evt.AddListener(100000003, ClosePanel);
+        GameMain.Instance.evt.AddListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 
     void OnEnable()
@@ -159,6 +159,6 @@ public class ActivityGiftBagPanel : MonoBehaviour
     }
     void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(100000003, ClosePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 }

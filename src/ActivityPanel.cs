@@ -24,7 +24,7 @@ public class ActivityPanel : MonoBehaviour
     void Awake()
     {
         UIEventListener.Get(btnClose).onClick = BtnClick;
-        GameMain.Instance.evt.AddListener(100000003, ClosePanel);
+        GameMain.Instance.evt.AddListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 
     void Start()
@@ -245,6 +245,6 @@ public class ActivityPanel : MonoBehaviour
 
     void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(100000003, ClosePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 }

@@ -20,7 +20,7 @@ public class BonusPanel : MonoBehaviour
     {
         // Uses = rather than += so only this handler stays on the close button.
         UIEventListener.Get(btnClose).onClick = BtnClick;
-        GameMain.Instance.evt.AddListener(100000003, ClosePanel);
+        GameMain.Instance.evt.AddListener(NotiConst.CLOSEPANEL, ClosePanel);
         // Tabs stay hidden until the server state arrives in SetActivityPanelViewBtn.
         hideBtns();
     }
@@ -45,7 +45,7 @@ public class BonusPanel : MonoBehaviour
 
     void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(100000003, ClosePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 
     void UpdateRuby(object obj)

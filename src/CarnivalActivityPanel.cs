@@ -24,7 +24,7 @@ public class CarnivalActivityPanel : MonoBehaviour
     void Awake()
     {
         UIEventListener.Get(btnClose).onClick = btnClick;
-        GameMain.Instance.evt.AddListener(100000003, closePanel);
+        GameMain.Instance.evt.AddListener(NotiConst.CLOSEPANEL, closePanel);
         configCarnivalAct_1 = GameMain.Instance.staticDataPool.configCarnivalActivity_1;
     }
 
@@ -53,7 +53,7 @@ public class CarnivalActivityPanel : MonoBehaviour
     }
     void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(100000003, closePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, closePanel);
     }
     int createRoleDays()
     {

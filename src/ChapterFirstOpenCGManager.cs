@@ -393,11 +393,11 @@ public class ChapterFirstOpenCGManager : UnityNormalSingleton<ChapterFirstOpenCG
 
     public void OnCgCreateLevelStart()
     {
-        Messenger.Broadcast(1000013);
+        Messenger.Broadcast(NotiConst.chapater_level_start);
     }
 
     public void OnCgCreateLevelEnd()
     {
-        Messenger.Broadcast(1000014);
+        Messenger.Broadcast(NotiConst.chapater_level_end);
     }
 }

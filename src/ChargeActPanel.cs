@@ -29,7 +29,7 @@ public class ChargeActPanel : MonoBehaviour
         // arrives.
         HideGroups();
         UIEventListener.Get(btnClose).onClick = BtnClick;
-        GameMain.Instance.evt.AddListener(100000003, ClosePanel);
+        GameMain.Instance.evt.AddListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 
     void Start()
@@ -254,6 +254,6 @@ public class ChargeActPanel : MonoBehaviour
     #endregion
     void OnDestroy()
     {
-        GameMain.Instance.evt.RemoveListener(100000003, ClosePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, ClosePanel);
     }
 }

@@ -17,7 +17,7 @@ public class ChatBar : DragItemPanel {
 			return;
 		}
 		// Event 2000202 carries the sender so a listener can start a private chat with them.
-		Messenger.Broadcast<com.torlebex.xxjn.proto.ChatRole>(2000202,vo.fromRole);
+		Messenger.Broadcast<com.torlebex.xxjn.proto.ChatRole>(NotiConst.uiLogic_open_friend_info_panel,vo.fromRole);
 	}
 	public override void InitModel(object curargs)
 	{

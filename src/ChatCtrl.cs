@@ -15,12 +15,12 @@ public class ChatCtrl : UnitySingleton<ChatCtrl>
         if (oldType != newType)
         {
             Singleton<ChatModel>.Instance.curChat = newType;
-            Messenger.Broadcast<ChatType, ChatType>(3000002.ToString(), oldType, Singleton<ChatModel>.Instance.curChat);
+            Messenger.Broadcast<ChatType, ChatType>(NotiConst.gameModel_chatModle_switchtab_Signal.ToString(), oldType, Singleton<ChatModel>.Instance.curChat);
         }
     }
 
     public void chatSuccess(object obj)
     {
-        Messenger.Broadcast(2000002.ToString());
+        Messenger.Broadcast(NotiConst.uiLogic_chatModle_freshinput_Signal.ToString());
     }
 }

@@ -73,7 +73,7 @@ public class ChatNetLogicHandler : UnitySingleton<ChatNetLogicHandler>
 		}
 		// Every chat goes into allMag whatever its type, including guild chat from other unions.
 		Singleton<ChatModel>.Instance.allMag.Add(chat);
-		Messenger.Broadcast<ChatType>(3000000.ToString(), chat.type);
+		Messenger.Broadcast<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), chat.type);
 		
 	}
 

@@ -66,7 +66,7 @@ public class CurLevelReadyState : FsmState
 
         // The listener is removed again in DoBeforeLeaving, so re-entering this state does not
         // register the handler twice.
-        Messenger.AddListener(2000103, on_uiLogic_trigger_startFight_heroList_finish_Signal);
+        Messenger.AddListener(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal, on_uiLogic_trigger_startFight_heroList_finish_Signal);
     }
 
 
@@ -104,7 +104,7 @@ public class CurLevelReadyState : FsmState
         (UnityNormalSingleton<LevelReady_MatrixMgr>.Instance as LevelReady_MatrixMgr).gameObject.SetActive(false);
 
 
-        Messenger.RemoveListener(2000103, on_uiLogic_trigger_startFight_heroList_finish_Signal);
+        Messenger.RemoveListener(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal, on_uiLogic_trigger_startFight_heroList_finish_Signal);
 
     }
 

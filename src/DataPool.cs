@@ -195,7 +195,7 @@ public class DataPool : Singleton<DataPool>
 					if(!itemsDic.ContainsKey(cache.item.id)){
 						itemsDic.Add(cache.item.id, cache.item);
 						//更新防守阵容碎片
-						Messenger.Broadcast(3000004);
+						Messenger.Broadcast(NotiConst.gameModel_bagModel_addone_item_Signal);
 					}
 				}
 
@@ -391,7 +391,7 @@ public class DataPool : Singleton<DataPool>
 						roleModel.level = cache.roler.level;
 
 						TalkingDataManager.setAccountLevel (roleInfo.level);
-						Messenger.Broadcast (6000001);
+						Messenger.Broadcast (NotiConst.gameModel_PlayInfo_Level_Signal);
 					}
 
 					if (cache.roler.avatarIdSpecified) {
@@ -720,7 +720,7 @@ public class DataPool : Singleton<DataPool>
 					}
 					// Listeners get the hero id after every patch, even one that changed no
 					// fields.
-					Messenger.Broadcast<long>(3000013, cache.soul.id);
+					Messenger.Broadcast<long>(NotiConst.gameModel_soul_changeSingal, cache.soul.id);
 				}
 				
 				if (cache.item != null) {
@@ -751,7 +751,7 @@ public class DataPool : Singleton<DataPool>
 						item.sellPrice = cache.item.sellPrice;
 					}
 
-					Messenger.Broadcast (3000005);
+					Messenger.Broadcast (NotiConst.gameModel_bagModel_changeone_item_Signal);
 				}
 				if (cache.ectype != null) {
 					// The stage must already be cached. The unlock check below compares the old
@@ -964,7 +964,7 @@ public class DataPool : Singleton<DataPool>
 						GameMain.Instance.dataPool.packageModel.drawTabSelect = null;
 					}
 					
-					Messenger.Broadcast (3000006);
+					Messenger.Broadcast (NotiConst.gameModel_bagModel_removeone_item_Signal);
 				}
 				if (cache.ectype != null) {
 					ectypeDic.Remove (cache.ectype.ectypeId);

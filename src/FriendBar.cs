@@ -78,7 +78,7 @@ public class FriendBar : DragItemPanel
                     chatRole.rid = model.unit.id;
                     chatRole.region = model.unit.region;
                     chatRole.name = model.unit.name;
-                    Messenger.Broadcast<ChatRole>(2000201, chatRole);
+                    Messenger.Broadcast<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, chatRole);
                 break;
             case "pass":
                 // Single accepts are blocked while a one-key accept-all is in progress, so the

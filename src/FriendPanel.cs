@@ -204,14 +204,14 @@ public class FriendPanel_FriendListPanel : BaseFriendPanel
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_DEL_FRIEND, OnDelFriend);
         // Bars broadcast 2000201 on private chat; each sub-panel handles it while its listeners
         // are on.
-        Messenger.AddListener<ChatRole>(2000201, OnToPrivateChat);
+        Messenger.AddListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
 
     protected override void OnRemoveListener()
     {
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_FRIEND_LIST, OnFriend);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_DEL_FRIEND, OnDelFriend);
-        Messenger.RemoveListener<ChatRole>(2000201, OnToPrivateChat);
+        Messenger.RemoveListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
 
 
@@ -344,14 +344,14 @@ public class FriendPanel_ApplyFriendPanel : BaseFriendPanel
         Singleton<FriendModel>.Instance.isOneKeyPass = false;
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_GET_APPLY_FOR_FRIEND_LIST, OnFriend);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_FRIEND_PASS_APPLY_FOR_FRIEND, OnPassFriend);
-        Messenger.AddListener<ChatRole>(2000201, OnToPrivateChat);
+        Messenger.AddListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
 
     protected override void OnRemoveListener()
     {
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_GET_APPLY_FOR_FRIEND_LIST, OnFriend);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_FRIEND_PASS_APPLY_FOR_FRIEND, OnPassFriend);
-        Messenger.RemoveListener<ChatRole>(2000201, OnToPrivateChat);
+        Messenger.RemoveListener<ChatRole>(NotiConst.uiLogic_to_private_chat_panel, OnToPrivateChat);
     }
 
 

@@ -62,13 +62,13 @@ public class GuildResWarInfoPanel : PanelUnit {
 	{
 		// The message with id 3000007 refreshes the unread guild-chat badge. The badge is
 		// refreshed right away too, so it is correct when the panel opens.
-		Messenger.AddListener(3000007.ToString(),GuildChatRuby);		
+		Messenger.AddListener(NotiConst.gameModel_chatModle_guild_notread_records_change_singal.ToString(),GuildChatRuby);		
 		GuildChatRuby();
 	}
 	
 	public override void OnDisable ()
 	{
-        Messenger.RemoveListener(3000007.ToString(), GuildChatRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_chatModle_guild_notread_records_change_singal.ToString(), GuildChatRuby);
     }
 	
 	public void showAttakPanel()

@@ -20,12 +20,12 @@ public class JiNiangAnimationSlot : MonoBehaviour {
     void OnEnable() {
         // Message 2000100 carries the name of the animation to play; JiNiangAnimationTrigger sends
         // it with its object name.
-        Messenger.AddListener<string>(2000100, OnJiNiangAnimationTrigger);
+        Messenger.AddListener<string>(NotiConst.uiLogic_trigger_JiNiangAnimtion_Signal, OnJiNiangAnimationTrigger);
         OnJiNiangAnimationTrigger("idle");
     }
 
     void OnDisable() {
-        Messenger.RemoveListener<string>(2000100, OnJiNiangAnimationTrigger);
+        Messenger.RemoveListener<string>(NotiConst.uiLogic_trigger_JiNiangAnimtion_Signal, OnJiNiangAnimationTrigger);
     }
 
     public void OnJiNiangAnimationTrigger(string animtionName) {

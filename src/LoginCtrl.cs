@@ -295,7 +295,7 @@ public class LoginCtrl : Singleton<LoginCtrl>
 
     public void ShowRecvGateServer()
     {
-        Messenger.Broadcast(1000006);
+        Messenger.Broadcast(NotiConst.gameState_start_loginGame);
     }
 
 
@@ -323,7 +323,7 @@ public class LoginCtrl : Singleton<LoginCtrl>
     {
 
         Singleton<SelectServerData>.Instance.curSelectServer = curServer;
-        Messenger.Broadcast(100007);
+        Messenger.Broadcast(NotiConst.gameState_select_loginServer);
     }
 
 

@@ -30,14 +30,14 @@ public class MainCtrl : Singleton<MainCtrl>
     {
         eventData = null;
 
-        Messenger.Broadcast(3000020);
+        Messenger.Broadcast(NotiConst.gameModel_onlinereward_statechange_signal);
     }
 
     public void OnTime()
     {
         Singleton<RoleModel>.Instance.onlineLeftSecs = eventData.leftTime;
 
-        Messenger.Broadcast(3000020);
+        Messenger.Broadcast(NotiConst.gameModel_onlinereward_statechange_signal);
     }
 
     public void Release()

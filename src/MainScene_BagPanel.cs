@@ -46,19 +46,19 @@ public class MainScene_BagPanel : GroupListPanel
         model.curBagTabTypeChangeSignal += OnTabChanged;
         // The three message ids all trigger a red-dot refresh; they must match the strings used in
         // RemoveListener.
-        Messenger.AddListener(3000004.ToString(), UpdateRuby);
-        Messenger.AddListener(3000005.ToString(), UpdateRuby);
+        Messenger.AddListener(NotiConst.gameModel_bagModel_addone_item_Signal.ToString(), UpdateRuby);
+        Messenger.AddListener(NotiConst.gameModel_bagModel_changeone_item_Signal.ToString(), UpdateRuby);
 
-        Messenger.AddListener(3000006.ToString(), UpdateRuby);
+        Messenger.AddListener(NotiConst.gameModel_bagModel_removeone_item_Signal.ToString(), UpdateRuby);
     }
 
     protected override void OnRemoveListener()
     {
         model.curBagTabTypeChangeSignal -= OnTabChanged;
-        Messenger.RemoveListener(3000004.ToString(), UpdateRuby);
-        Messenger.RemoveListener(3000005.ToString(), UpdateRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_bagModel_addone_item_Signal.ToString(), UpdateRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_bagModel_changeone_item_Signal.ToString(), UpdateRuby);
 
-        Messenger.RemoveListener(3000006.ToString(), UpdateRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_bagModel_removeone_item_Signal.ToString(), UpdateRuby);
     }
 
 

@@ -241,7 +241,7 @@ public class MainScene_HeroDetailPanel : PanelUnit
     {
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_DRESSEQUIP, resp_dress);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
-        Messenger.AddListener(3000015, FreshHeroFightBySkill);
+        Messenger.AddListener(NotiConst.gameModel_soul_skill_upgrade, FreshHeroFightBySkill);
     }
 
     public override void OnDisable()
@@ -253,7 +253,7 @@ public class MainScene_HeroDetailPanel : PanelUnit
     {
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_DRESSEQUIP, resp_dress);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_REMOULDSOUL, resp_reformSoul);
-        Messenger.RemoveListener(3000015, FreshHeroFightBySkill);
+        Messenger.RemoveListener(NotiConst.gameModel_soul_skill_upgrade, FreshHeroFightBySkill);
     }
 
     public void InitModel()

@@ -24,7 +24,7 @@ public class MainScene_MoneyPanel : PanelUnit
     {
         // Registered in Init and removed only in Release, so it stays active across enable and
         // disable.
-        Messenger.AddListener(1000010.ToString(), Show);
+        Messenger.AddListener(NotiConst.gameState_mainSceneStart.ToString(), Show);
     }
 
     public override void InitWidget()
@@ -97,12 +97,12 @@ public class MainScene_MoneyPanel : PanelUnit
     protected override void OnAddListener()
     {
         GameMain.Instance.dataPool.roleModel.updateSignal += this.OnRoleModelUpdate;
-        Messenger.AddListener<int>(2000101, On_uiLogic_trigger_ShopTabSwitch_Signal);
-        Messenger.AddListener(2000102, On_uiLogic_trigger_ShopPanelClose_Signal);
+        Messenger.AddListener<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, On_uiLogic_trigger_ShopTabSwitch_Signal);
+        Messenger.AddListener(NotiConst.uiLogic_trigger_ShopPanelClose_Signal, On_uiLogic_trigger_ShopPanelClose_Signal);
 
-        Messenger.AddListener<int>(60001001, buyEnergyResult);
+        Messenger.AddListener<int>(NotiConst.gameModel_BuyEnergy, buyEnergyResult);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_BUYGOLD, buyGoldResult);
-        Messenger.AddListener(60001002, EnergyChangeRuby);
+        Messenger.AddListener(NotiConst.gameModel_energy_change_ruby_signal, EnergyChangeRuby);
 
     }
 
@@ -152,12 +152,12 @@ public class MainScene_MoneyPanel : PanelUnit
     protected override void OnRemoveListener()
     {
         GameMain.Instance.dataPool.roleModel.updateSignal -= this.OnRoleModelUpdate;
-        Messenger.RemoveListener<int>(2000101, On_uiLogic_trigger_ShopTabSwitch_Signal);
-        Messenger.RemoveListener(2000102, On_uiLogic_trigger_ShopPanelClose_Signal);
+        Messenger.RemoveListener<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, On_uiLogic_trigger_ShopTabSwitch_Signal);
+        Messenger.RemoveListener(NotiConst.uiLogic_trigger_ShopPanelClose_Signal, On_uiLogic_trigger_ShopPanelClose_Signal);
 
-        Messenger.RemoveListener<int>(60001001, buyEnergyResult);
+        Messenger.RemoveListener<int>(NotiConst.gameModel_BuyEnergy, buyEnergyResult);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_BUYGOLD, buyGoldResult);
-        Messenger.RemoveListener(60001002, EnergyChangeRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_energy_change_ruby_signal, EnergyChangeRuby);
         
     }
     public void EnergyChangeRuby()
@@ -183,7 +183,7 @@ public class MainScene_MoneyPanel : PanelUnit
 
     public override void Release()
     {
-        Messenger.RemoveListener(1000010.ToString(), Show);
+        Messenger.RemoveListener(NotiConst.gameState_mainSceneStart.ToString(), Show);
     }
 
    

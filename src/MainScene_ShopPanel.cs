@@ -31,7 +31,7 @@ public class MainScene_ShopPanel : GroupListPanel
         base.OnDisable();
         default_panelId = PANEL_ID.MainScene_BlackShopPanel;
         // Lets the money panel reset its tab highlight when the shop closes.
-        Messenger.Broadcast(2000102);
+        Messenger.Broadcast(NotiConst.uiLogic_trigger_ShopPanelClose_Signal);
         
     }
 
@@ -55,27 +55,27 @@ public class MainScene_ShopPanel : GroupListPanel
         switch (newPanaleId)
         {
             case PANEL_ID.MainScene_BlackShopPanel:
-                Messenger.Broadcast<int>(2000101, 0);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 0);
                 switchTab.ChoseOneTab("anahaimu");
                 break;
             case PANEL_ID.MainScene_AreanShopPanel:
-                Messenger.Broadcast<int>(2000101, 1);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 1);
                 switchTab.ChoseOneTab("jingjiduihuan");
                 break;
             case PANEL_ID.MainScene_TowerShopPanel:
-                Messenger.Broadcast<int>(2000101, 2);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 2);
                 switchTab.ChoseOneTab("yuanzhengduihuan");
                 break;
             case PANEL_ID.MainScene_HuoXingShopPanel:
-                Messenger.Broadcast<int>(2000101, 3);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 3);
                 switchTab.ChoseOneTab("huoxingkeji");
                 break;
             case PANEL_ID.MainScene_MorraShopPanel:
-                Messenger.Broadcast<int>(2000101, 4);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 4);
                 switchTab.ChoseOneTab("morraStore");
                 break;
             case PANEL_ID.MainScene_GuildShopPanel:
-                Messenger.Broadcast<int>(2000101, 5);
+                Messenger.Broadcast<int>(NotiConst.uiLogic_trigger_ShopTabSwitch_Signal, 5);
                 // Tab name is case sensitive and must match the button's GameObject name, which
                 // BtnClick also matches.
                 switchTab.ChoseOneTab("GuildStore");

@@ -8,6 +8,6 @@ public class MoneyTweenSignal : MonoBehaviour
 	
 	void OnClick()
 	{
-        Messenger.Broadcast(2000104);
+        Messenger.Broadcast(NotiConst.top_money_tweenSignal);
 	}
 }

@@ -8,13 +8,13 @@ public class MoneyTweenSlot : MonoBehaviour
 	/// </summary>
 	void OnEnable()
 	{
-        Messenger.AddListener(2000104, test);
-        Messenger.AddListener<PANEL_ID>(4000000, OnPanelEnable);
+        Messenger.AddListener(NotiConst.top_money_tweenSignal, test);
+        Messenger.AddListener<PANEL_ID>(NotiConst.gameView_panel_show_signal, OnPanelEnable);
 	}
 	void OnDisable()
 	{
-        Messenger.RemoveListener(2000104, test);
-        Messenger.RemoveListener<PANEL_ID>(4000000, OnPanelEnable);
+        Messenger.RemoveListener(NotiConst.top_money_tweenSignal, test);
+        Messenger.RemoveListener<PANEL_ID>(NotiConst.gameView_panel_show_signal, OnPanelEnable);
 
 	}
 	void test()

@@ -12,7 +12,7 @@ public class OnlineRewardV2 : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        Messenger.AddListener(3000020, UpdateView);
+        Messenger.AddListener(NotiConst.gameModel_onlinereward_statechange_signal, UpdateView);
         UpdateView(); 
     }
 
@@ -74,6 +74,6 @@ public class OnlineRewardV2 : MonoBehaviour
 
     void OnDisable()
     {
-        Messenger.RemoveListener(3000020, UpdateView);
+        Messenger.RemoveListener(NotiConst.gameModel_onlinereward_statechange_signal, UpdateView);
     }
 }

@@ -400,6 +400,6 @@ public class RoleModel : Singleton<RoleModel>
 
 		Debugger.Log("roleModel.onlineId "+this.onlineId+" roleModel.onlineLeftSecs "+this.onlineLeftSecs);
 
-        Messenger.Broadcast(3000020);//显示在线图标
+        Messenger.Broadcast(NotiConst.gameModel_onlinereward_statechange_signal);//显示在线图标
 	}
 }

@@ -39,7 +39,7 @@ public class ShipCtrl : Singleton<ShipCtrl> {
         {
             CloseHeChengPanel();
         }
-        Messenger.Broadcast(3000113);
+        Messenger.Broadcast(NotiConst.gameModel_ship_zhizhao_curSelect_ShipEquip_hecheng_final_signal);
     }
 
     /// <summary>

@@ -22,7 +22,7 @@ public class SubGuildChatShowPanel : MonoBehaviour, ISubChatShowPanel {
         table.onReposition += SetPosition;
         LoadChatUnits();
 
-        Messenger.AddListener<ChatType>(3000000.ToString(), OnAddMail);
+        Messenger.AddListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
     }
 
     void OnDisable() {
@@ -30,7 +30,7 @@ public class SubGuildChatShowPanel : MonoBehaviour, ISubChatShowPanel {
         foreach (Transform item in table.transform) {
             item.GetComponent<DragItemPanel>().Close();
         }
-        Messenger.RemoveListener<ChatType>(3000000.ToString(), OnAddMail);
+        Messenger.RemoveListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
         if (table.onReposition != null) {
             table.onReposition -= SetPosition;
         }

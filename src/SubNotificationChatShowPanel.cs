@@ -33,7 +33,7 @@ public class SubNotificationChatShowPanel : MonoBehaviour, ISubChatShowPanel {
             vp = null;
             LoadChatUnits();
         }, vp);
-        Messenger.AddListener<ChatType>(3000000.ToString(), OnAddMail);
+        Messenger.AddListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
     }
 
     void OnDisable() {
@@ -43,7 +43,7 @@ public class SubNotificationChatShowPanel : MonoBehaviour, ISubChatShowPanel {
             spawnUnits.Stop();
             Debugger.Log("关闭协程");
         }
-        Messenger.RemoveListener<ChatType>(3000000.ToString(), OnAddMail);
+        Messenger.RemoveListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
     }
     #endregion
 

@@ -23,8 +23,8 @@ public class SubPrivateChatShowPanel : MonoBehaviour, ISubChatShowPanel {
         SetPrivateRole();
         spawnUnits = null;
         LoadChatUnits();
-        Messenger.AddListener<ChatType>(3000000.ToString(), OnAddMail);
-        Messenger.AddListener(3000003.ToString(), SetPrivateRole);
+        Messenger.AddListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
+        Messenger.AddListener(NotiConst.gameModel_chatModle_setPrivateRole_Signal.ToString(), SetPrivateRole);
     }
 
     void OnDisable() {
@@ -36,8 +36,8 @@ public class SubPrivateChatShowPanel : MonoBehaviour, ISubChatShowPanel {
         foreach (Transform item in table.transform) {
             item.GetComponent<DragItemPanel>().Close();
         }
-        Messenger.RemoveListener<ChatType>(3000000.ToString(), OnAddMail);
-        Messenger.RemoveListener(3000003.ToString(), SetPrivateRole);
+        Messenger.RemoveListener<ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(), OnAddMail);
+        Messenger.RemoveListener(NotiConst.gameModel_chatModle_setPrivateRole_Signal.ToString(), SetPrivateRole);
     }
     /// <summary>
     /// 设置私聊中的角色信息

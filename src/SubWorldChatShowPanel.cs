@@ -22,7 +22,7 @@ public class SubWorldChatShowPanel : MonoBehaviour,ISubChatShowPanel
 		// here and removed in OnDisable to avoid duplicate calls.
 		table.onReposition += SetPosition;
 		LoadChatUnits();
-		Messenger.AddListener<com.torlebex.xxjn.proto.ChatType>(3000000.ToString(),OnAddMail);
+		Messenger.AddListener<com.torlebex.xxjn.proto.ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(),OnAddMail);
 	}
 	void OnDisable(){
 		foreach (Transform t in table.transform) {
@@ -31,7 +31,7 @@ public class SubWorldChatShowPanel : MonoBehaviour,ISubChatShowPanel
 		if (table.onReposition != null) {
 			table.onReposition -= SetPosition;
 		}
-		Messenger.RemoveListener<com.torlebex.xxjn.proto.ChatType>(3000000.ToString(),OnAddMail);
+		Messenger.RemoveListener<com.torlebex.xxjn.proto.ChatType>(NotiConst.gameModel_chatModle_addChatUnit_Signal.ToString(),OnAddMail);
 	}
 
 	public void LoadChatUnits(){

@@ -12,14 +12,14 @@ public class SystemGuide_Wait_ForSoulShowFinish_Tip : SystemGuide_None_Tip_Task
     {
         base.EnterTask();
         // Blocks tip creation until event 4000001 arrives.
-        Messenger.AddListener(4000001, OnGetSoulPanelFinish);
+        Messenger.AddListener(NotiConst.showGetSoulFinish_signal, OnGetSoulPanelFinish);
         isFinishGetSouPanelShow = true;
     }
 
     public override void ClearTask()
     {
         base.ClearTask();
-        Messenger.RemoveListener(4000001, OnGetSoulPanelFinish);
+        Messenger.RemoveListener(NotiConst.showGetSoulFinish_signal, OnGetSoulPanelFinish);
     }
 
     public override void ExcuseTask()

@@ -140,8 +140,8 @@ public class UseEneryPanel : MonoBehaviour {
             // Counts are read again from the data pool, which is expected to be updated by the
             // time this reply arrives.
             this.InitView();
-            Messenger.Broadcast<int>(60001001, response.reward.energy);
-            Messenger.Broadcast(60001002);
+            Messenger.Broadcast<int>(NotiConst.gameModel_BuyEnergy, response.reward.energy);
+            Messenger.Broadcast(NotiConst.gameModel_energy_change_ruby_signal);
         }
     }
     /// <summary>

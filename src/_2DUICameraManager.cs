@@ -11,13 +11,13 @@ public class _2DUICameraManager : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        Messenger.AddListener(1000013, on_chapater_cg_start);
-        Messenger.AddListener(1000014, chapater_cg_end);
+        Messenger.AddListener(NotiConst.chapater_level_start, on_chapater_cg_start);
+        Messenger.AddListener(NotiConst.chapater_level_end, chapater_cg_end);
     }
     void OnDisable()
     {
-        Messenger.RemoveListener(1000013, on_chapater_cg_start);
-        Messenger.RemoveListener(1000014, chapater_cg_end);
+        Messenger.RemoveListener(NotiConst.chapater_level_start, on_chapater_cg_start);
+        Messenger.RemoveListener(NotiConst.chapater_level_end, chapater_cg_end);
     }
     public void on_chapater_cg_start()
     {

@@ -28,7 +28,7 @@ public class common_WaitingForNetResponse : MonoBehaviour
     public void On_Reconnect()
     {
         //  timer2 done
-        GameMain.Instance.evt.CallEvent(1000002, NetType.login);
+        GameMain.Instance.evt.CallEvent(NotiConst.NetError, NetType.login);
     }
     void OnDisable()
     {

@@ -56,19 +56,19 @@ public class mChatPanel : PanelUnit {
     }
 
     protected override void OnAddListener() {
-        Messenger.AddListener(2000002, FreshView);
+        Messenger.AddListener(NotiConst.uiLogic_chatModle_freshinput_Signal, FreshView);
 
-        Messenger.AddListener<ChatType, ChatType>(3000002.ToString(), OncurChatChanged);
-        Messenger.AddListener(3000001.ToString(), PrivateChatRuby);
-        Messenger.AddListener(3000007.ToString(), GuildChatRuby);
+        Messenger.AddListener<ChatType, ChatType>(NotiConst.gameModel_chatModle_switchtab_Signal.ToString(), OncurChatChanged);
+        Messenger.AddListener(NotiConst.gameModel_chatModle_private_notread_records_change_singal.ToString(), PrivateChatRuby);
+        Messenger.AddListener(NotiConst.gameModel_chatModle_guild_notread_records_change_singal.ToString(), GuildChatRuby);
     }
 
     protected override void OnRemoveListener() {
-        Messenger.RemoveListener(2000002, FreshView); //关掉然后重新开的话，要重新新输入
+        Messenger.RemoveListener(NotiConst.uiLogic_chatModle_freshinput_Signal, FreshView); //关掉然后重新开的话，要重新新输入
 
-        Messenger.RemoveListener<ChatType, ChatType>(3000002.ToString(), OncurChatChanged);
-        Messenger.RemoveListener(3000001.ToString(), PrivateChatRuby);
-        Messenger.RemoveListener(3000007.ToString(), GuildChatRuby);
+        Messenger.RemoveListener<ChatType, ChatType>(NotiConst.gameModel_chatModle_switchtab_Signal.ToString(), OncurChatChanged);
+        Messenger.RemoveListener(NotiConst.gameModel_chatModle_private_notread_records_change_singal.ToString(), PrivateChatRuby);
+        Messenger.RemoveListener(NotiConst.gameModel_chatModle_guild_notread_records_change_singal.ToString(), GuildChatRuby);
     }
     #endregion
     #region 事件

@@ -50,15 +50,15 @@ public class mMotherShipZhuangBeiPanel : PanelUnit
 	{
 		center_onchild.centerSignal += OnDragCenterStart;
 		// Both message ids trigger a refresh of the fitting and build views.
-		Messenger.AddListener(3000105, OnSelectShipChange);
-		Messenger.AddListener(4000100, OnSelectShipChange);
+		Messenger.AddListener(NotiConst.gameModel_ship_zhuangpei_curSelectShip_changeSignal, OnSelectShipChange);
+		Messenger.AddListener(NotiConst.gameView_ship_create_effectFinish, OnSelectShipChange);
 	}
 
 	protected override void OnRemoveListener()
 	{
 		center_onchild.centerSignal -= OnDragCenterStart;
-		Messenger.RemoveListener(3000105, OnSelectShipChange);
-		Messenger.RemoveListener(4000100, OnSelectShipChange);
+		Messenger.RemoveListener(NotiConst.gameModel_ship_zhuangpei_curSelectShip_changeSignal, OnSelectShipChange);
+		Messenger.RemoveListener(NotiConst.gameView_ship_create_effectFinish, OnSelectShipChange);
 	}
 
 	void OnDragCenterStart()

@@ -182,17 +182,17 @@ public class mSoulSkillDescription2 : DragItemPanel
 		// Every slot panel hears event 2058, so only the slot whose upgrade was requested reacts.
 		if (heroModel.ask_skill_index == index)
 		{
-			Messenger.Broadcast(3000015);
+			Messenger.Broadcast(NotiConst.gameModel_soul_skill_upgrade);
 			// Level 1 right after the event means this was an unlock, which gets no level-up
 			// animation.
 			if (curSkillLevel != 1)
 			{
 				sprite.gameObject.SetActive(true);
-				Messenger.Broadcast(1000013);
+				Messenger.Broadcast(NotiConst.chapater_level_start);
 				sprite.firstFinishSignal = () =>
 				{
 					sprite.gameObject.SetActive(false);
-					Messenger.Broadcast(1000014);
+					Messenger.Broadcast(NotiConst.chapater_level_end);
 				};
 			}
 		}

@@ -41,7 +41,7 @@ public class ship_curSelect_PropView : MonoBehaviour {
     /// </summary>
     void OnEnable()
     {
-        Messenger.AddListener(3000104, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_curSelectShip_changeSignal, InitView);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_USESHIPSKILL, resp_useShipSkill);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
         GameMain.Instance.evt.AddListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);
@@ -60,7 +60,7 @@ public class ship_curSelect_PropView : MonoBehaviour {
 
     void OnDisable()
     {
-        Messenger.RemoveListener(3000104, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_curSelectShip_changeSignal, InitView);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_USESHIPSKILL, resp_useShipSkill);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UpdateShip, resp_UpdateShip);
         GameMain.Instance.evt.RemoveListener(Opcodes.RESPONSE_UnLockShipSkillSlot, RESPONSE_UnLockShipSkillSlot);

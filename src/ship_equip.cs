@@ -15,12 +15,12 @@ public class shipEquipSelectGrid : DragItemPanel
     void OnEnable()
     {
         // Refreshes on message 3000106 while enabled; OnDisable removes the listener.
-        Messenger.AddListener(3000106, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhuangpei_curSelectShipEquipId_chagneSignal, InitView);
     }
 
     void OnDisable()
     {
-        Messenger.RemoveListener(3000106, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhuangpei_curSelectShipEquipId_chagneSignal, InitView);
     }
 
     public override void InitModel(object curargs)
@@ -355,13 +355,13 @@ public class ShipEquipItemGrid_HeChengSign : ShipEquipItemGrid
     public void OnEnable()
     {
         // Refreshes on message 3000101 and after the craft reply, event 2108.
-        Messenger.AddListener(3000101, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipIdChange_signal, InitView);
         GameMain.Instance.evt.AddListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
 
     public void OnDisable()
     {
-        Messenger.RemoveListener(3000101, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipIdChange_signal, InitView);
         GameMain.Instance.evt.RemoveListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
 

@@ -15,7 +15,7 @@ public class ship_hecheng_curGroupLienView : MonoBehaviour
 
     void OnEnable()
     {
-        Messenger.AddListener(3000102, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizao_curHeChengIndexChange_signal, InitView);
     }
 
     void Start()
@@ -47,7 +47,7 @@ public class ship_hecheng_curGroupLienView : MonoBehaviour
 
     void OnDisable()
     {
-        Messenger.RemoveListener(3000102, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizao_curHeChengIndexChange_signal, InitView);
     }
     void InitView()
     {

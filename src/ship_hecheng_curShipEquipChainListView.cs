@@ -12,11 +12,11 @@ public class ship_hecheng_curShipEquipChainListView : MonoBehaviour
 
     void OnEnable()
     {
-        Messenger.AddListener(3000103, InitView);
+        Messenger.AddListener(NotiConst.gameMode_ship_hecheng_equipchian_changeSignal, InitView);
     }
     void OnDisable()
     {
-        Messenger.RemoveListener(3000103, InitView);
+        Messenger.RemoveListener(NotiConst.gameMode_ship_hecheng_equipchian_changeSignal, InitView);
     }
     void Start()
     {

@@ -17,7 +17,7 @@ public class ship_zhizao_curSelectEquipView : MonoBehaviour
     public void OnEnable()
     {
         // Refreshed when message 3000101 arrives or when a craft reply comes in as event 2108.
-        Messenger.AddListener(3000101, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipIdChange_signal, InitView);
         GameMain.Instance.evt.AddListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
     void Start()
@@ -43,7 +43,7 @@ public class ship_zhizao_curSelectEquipView : MonoBehaviour
     }
     public void OnDisable()
     {
-        Messenger.RemoveListener(3000101, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipIdChange_signal, InitView);
         GameMain.Instance.evt.RemoveListener(Opcodes.Response_MakeShipEquip, Response_MakeShipEquip);
     }
     void Response_MakeShipEquip(object obj)

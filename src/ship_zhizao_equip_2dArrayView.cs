@@ -46,9 +46,9 @@ public class ship_zhizao_equip_2dArrayView : MonoBehaviour
     {
         // All three messages rebuild the whole list; the same set is removed in OnDisable so a
         // disabled view never rebuilds.
-        Messenger.AddListener(3000100, InitView);
-        Messenger.AddListener(3000107, InitView);
-        Messenger.AddListener(3000113, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTypeChange_signal, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTwoTitleTypeChange_signal, InitView);
+        Messenger.AddListener(NotiConst.gameModel_ship_zhizhao_curSelect_ShipEquip_hecheng_final_signal, InitView);
 
     }
 
@@ -75,9 +75,9 @@ public class ship_zhizao_equip_2dArrayView : MonoBehaviour
     }
     void OnDisable()
     {
-        Messenger.RemoveListener(3000100, InitView);
-        Messenger.RemoveListener(3000107, InitView);
-        Messenger.RemoveListener(3000113, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTypeChange_signal, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizao_curSelectShipEquipTwoTitleTypeChange_signal, InitView);
+        Messenger.RemoveListener(NotiConst.gameModel_ship_zhizhao_curSelect_ShipEquip_hecheng_final_signal, InitView);
 
     }
     private void OnBtnClickTwoTitle(GameObject go)

@@ -64,7 +64,7 @@ namespace com.lorlatra.battlemodule
                         // This listener is only removed in fight or bossDie when bReadyToFight is
                         // set, so entering ready twice without one of those would add it a second
                         // time.
-                        Messenger.AddListener(2000103, on_uiLogic_trigger_startFight_heroList_finish_Signal);
+                        Messenger.AddListener(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal, on_uiLogic_trigger_startFight_heroList_finish_Signal);
  
                         // The selectable heroes must be set before BossSelectHeroPanelV2 opens
                         // below, so the panel has a list to show.
@@ -106,7 +106,7 @@ namespace com.lorlatra.battlemodule
                         
 
  
-                        Messenger.RemoveListener(2000103, on_uiLogic_trigger_startFight_heroList_finish_Signal);
+                        Messenger.RemoveListener(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal, on_uiLogic_trigger_startFight_heroList_finish_Signal);
                         // Saves the choices made during selection before the fight panel opens.
                         GameMain.Instance.dataPool.shareFightData.persistentData.SaveItSelf();
                         bReadyToFight = false;
@@ -134,7 +134,7 @@ namespace com.lorlatra.battlemodule
                         UnityNormalSingleton<dragHeroPool>.Instance.gameObject.SetActive(false);
                         NGUITools.Destroy(UnityNormalSingleton<LevelReady_MatrixMgr>.Instance.gameObject);
                         UnityNormalSingleton<LevelReady_MatrixMgr>.Instance.gameObject.SetActive(false);
-                        Messenger.RemoveListener(2000103, on_uiLogic_trigger_startFight_heroList_finish_Signal);
+                        Messenger.RemoveListener(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal, on_uiLogic_trigger_startFight_heroList_finish_Signal);
                         GameMain.Instance.dataPool.shareFightData.persistentData.SaveItSelf();
                     }
 

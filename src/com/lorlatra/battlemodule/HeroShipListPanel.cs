@@ -672,7 +672,7 @@ namespace com.lorlatra.battlemodule
 
         public void OnLoadingFinished()
         {
-            Messenger.Broadcast(2000103);
+            Messenger.Broadcast(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal);
         }
 
         public void BtnClick(GameObject btn)

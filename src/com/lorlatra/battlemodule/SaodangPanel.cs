@@ -23,14 +23,14 @@ namespace com.lorlatra.battlemodule{
 			base.OnAddListener();
 			GameMain.Instance.evt.AddListener(Opcodes.Response_SweepEctype, SweepEctypeResponseHandler);
 			
-			Messenger.AddListener<int> (60001001, buyEnergyOK);
+			Messenger.AddListener<int> (NotiConst.gameModel_BuyEnergy, buyEnergyOK);
 
 		}
 		
 		protected override void OnRemoveListener(){
 			base.OnRemoveListener();
 			GameMain.Instance.evt.RemoveListener(Opcodes.Response_SweepEctype , SweepEctypeResponseHandler);
-			Messenger.RemoveListener<int> (60001001, buyEnergyOK);
+			Messenger.RemoveListener<int> (NotiConst.gameModel_BuyEnergy, buyEnergyOK);
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace com.lorlatra.battlemodule{
 				//扫荡结果协议
 				(panel as SaoDangResutlPanel).rewards = reponse.reward;
 			});
-			Messenger.Broadcast (60001002);
+			Messenger.Broadcast (NotiConst.gameModel_energy_change_ruby_signal);
 			GameTools.ClosePanelID(PANEL_ID.SaodangPanel);
 
 		}

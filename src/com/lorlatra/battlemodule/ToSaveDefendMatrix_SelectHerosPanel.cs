@@ -170,7 +170,7 @@ namespace com.lorlatra.battlemodule{
 		
 		public void OnLoadingFinished(){
 			isFinishLoading = true;
-			Messenger.Broadcast(2000103);
+			Messenger.Broadcast(NotiConst.uiLogic_trigger_startFight_heroList_finish_Signal);
 		}
 		
 		public void SetSaveBtnState(bool enable){
