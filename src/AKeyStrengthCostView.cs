@@ -196,7 +196,7 @@ public class AKeyStrengthCostView : MonoBehaviour {
 		if(index != -1)
 		{
 			//计算当前玩家强化装备能达到的级别
-			CfgConstVo cfgVoLimit = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( 16 );
+			CfgConstVo cfgVoLimit = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( ConstForClient.EQUIP_MAX_LEVEL );
 			ConfigItemVo itemVo = GameMain.Instance.staticDataPool.configItemPool.GetConfigItemVo(equipList[index].equipId);
 			
 			//未达强化等级上限  && 未达装备品质等级上限

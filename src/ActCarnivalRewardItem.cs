@@ -462,7 +462,7 @@ public class ActCarnivalRewardItem : DragItemPanel {
 		case ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_ArenaTopRank:
 			// Arena entries are gated by the player level held in const config 12. Below that
 			// level a tip with the config text is shown instead of opening the arena.
-			CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(12);
+			CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.JINGJICHANG_OPEN_LEVEL);
 			if(Singleton<DataPool>.Instance.roleInfo.level < cfg.value){
 				Singleton<SceneMgr>.Instance.CreateTip(cfg.desc, 0);
 			}else{
@@ -472,7 +472,7 @@ public class ActCarnivalRewardItem : DragItemPanel {
 			break;
 		case ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_TowerWin:
 			// The tower is gated by const config 2 and opens the battle panel on its tower tab.
-			CfgConstVo cfg_tower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
+			CfgConstVo cfg_tower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
 			if(Singleton<DataPool>.Instance.roleInfo.level < cfg_tower.value){
 				Singleton<SceneMgr>.Instance.CreateTip(cfg_tower.desc, 0);
 			}else{
@@ -483,7 +483,7 @@ public class ActCarnivalRewardItem : DragItemPanel {
 			break;
 		case ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_Expedition:
 			// Expedition is gated by const config 41.
-			CfgConstVo cfg_expedition = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(41);
+			CfgConstVo cfg_expedition = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EXPEDITION_OPEN_LEVEL);
 			if(Singleton<DataPool>.Instance.roleInfo.level < cfg_expedition.value){
 				Singleton<SceneMgr>.Instance.CreateTip(cfg_expedition.desc, 0);
 			}else{
@@ -494,7 +494,7 @@ public class ActCarnivalRewardItem : DragItemPanel {
 			break;
 		case ActCarnivalItemPanel.CarnivalTitleType.CarnivalTitle_ForcesWarWin:
 			// Forces war is gated by const config 40.
-			CfgConstVo cfg_war = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(40);
+			CfgConstVo cfg_war = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_OPEN_LEVEL);
 			if(Singleton<DataPool>.Instance.roleInfo.level < cfg_war.value){
 				Singleton<SceneMgr>.Instance.CreateTip(cfg_war.desc, 0);
 			}else{

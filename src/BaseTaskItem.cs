@@ -118,7 +118,7 @@ public abstract class BaseTaskItem : DragItemPanel
             //军阶
             case 14:
                 // Const 40 holds the minimum level and the tip shown when the player is below it.
-                CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(40);
+                CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgConstVo.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgConstVo.desc, 0f, false);
@@ -144,7 +144,7 @@ public abstract class BaseTaskItem : DragItemPanel
                     Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3223), 0f, false);
                     return;
                 }
-                CfgConstVo cfgConstVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(31);
+                CfgConstVo cfgConstVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgConstVo1.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgConstVo1.desc, 0f, false);
@@ -159,7 +159,7 @@ public abstract class BaseTaskItem : DragItemPanel
                     Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3223), 0f, false);
                     return;
                 }
-                CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(31);
+                CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgConstVo2.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgConstVo2.desc, 0f, false);

@@ -46,9 +46,9 @@ public class BattlePanel : GroupListPanel
 	{
 		// Config constants 3, 2 and 41 hold the unlock levels for encounter, tower and expedition;
 		// the same ids are read in OnBtnClick and ShowLockForBtns.
-		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);
-		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
-		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(41);
+		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EVENT_OPEN_LEVEL);
+		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
+		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EXPEDITION_OPEN_LEVEL);
 
 		// Below the unlock level the dot is left in whatever state it already has rather than
 		// hidden.
@@ -85,9 +85,9 @@ public class BattlePanel : GroupListPanel
 
 	public void OnBtnClick(GameObject btn)
 	{
-		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(41);  // 征讨等级限制
-		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);     // 塔息限制
-		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);       //  遭遇限制
+		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EXPEDITION_OPEN_LEVEL);  // 征讨等级限制
+		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);     // 塔息限制
+		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EVENT_OPEN_LEVEL);       //  遭遇限制
 
 		switch (btn.name)
 		{
@@ -143,7 +143,7 @@ public class BattlePanel : GroupListPanel
 
 	public override void OnUpdate ()
 	{
-		CfgConstVo curConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(49);
+		CfgConstVo curConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.FORCE_GUIDE_OVER_ID);
 		// Reminders repeat only after the guide step passes config constant 49.
 		if(GameMain.Instance.systemGuideMgr!=null && GameMain.Instance.dataPool.acountInfo.guideStep > curConstVo.value)
 		{
@@ -232,9 +232,9 @@ public class BattlePanel : GroupListPanel
 		public void  ShowLockForBtns()
 		{
 
-		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(41);
-		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
-		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);
+		CfgConstVo cfgConstVoCrusade = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EXPEDITION_OPEN_LEVEL);
+		CfgConstVo cfgConstVoTower = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
+		CfgConstVo cfgConstVoAtk = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EVENT_OPEN_LEVEL);
 
 		if (Singleton<DataPool>.Instance.roleInfo.level < cfgConstVoAtk.value)
 		{

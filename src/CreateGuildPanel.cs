@@ -79,10 +79,10 @@ public class CreateGuildPanel : PanelUnit
     {
         // Constants 25, 26 and 27 are the level, gold and diamond requirements also checked in
         // BtnClick; 82 is the emblem reset cost.
-        CfgConstVo level_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(25);
-        CfgConstVo gold_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(26);
-        CfgConstVo cost_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(27);
-        CfgConstVo reset_emblem_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(82);
+        CfgConstVo level_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_LEVEL);
+        CfgConstVo gold_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_GOLD);
+        CfgConstVo cost_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_DIAMOND);
+        CfgConstVo reset_emblem_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RESET_UNION_EMBLEM_COST_DIAMOND);
         basePanel.label[0].text = level_cfg.value.ToString();
         basePanel.label[1].text = gold_cfg.value.ToString();
         basePanel.label[2].text = cost_cfg.value.ToString();
@@ -176,9 +176,9 @@ public class CreateGuildPanel : PanelUnit
                     Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(3180), 0f, false);
                     return;
                 }
-                var level_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(25);
-                var gold_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(26);
-                var cost_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(27);
+                var level_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_LEVEL);
+                var gold_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_GOLD);
+                var cost_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_DIAMOND);
                 // Checks run in order level, gold, diamonds, name, banned words; only the first
                 // failure is reported.
                 if (GameMain.Instance.dataPool.roleInfo.level >= level_cfg.value)
@@ -223,7 +223,7 @@ public class CreateGuildPanel : PanelUnit
                 GameTools.ClosePanelID(PANEL_ID.Guild_Create_Panel);
                 break;
             case "btn_reset_emblem":
-                var reset_emblem_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(82);
+                var reset_emblem_cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RESET_UNION_EMBLEM_COST_DIAMOND);
                 if (GameMain.Instance.dataPool.roleInfo.diamond >= reset_emblem_cfg.value)
                 {
                     // Only sends the request; the page advances through ResetUnionEmblem.

@@ -28,8 +28,8 @@ public class DoubleTipCell : MonoBehaviour
 		// shown instead.
 		GameMain.Instance.evt.CallEvent(NotiConst.CLOSEPANEL,PANEL_ID.ActivityPanel);
 		// Constants 2 and 3 hold the level gates for ids 7 and 2 respectively.
-		var cfgConst = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
-		var cfgConst1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);
+		var cfgConst = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
+		var cfgConst1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EVENT_OPEN_LEVEL);
 		switch (vo.id)
 		{
 				case 1:

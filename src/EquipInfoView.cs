@@ -186,7 +186,7 @@ public class EquipInfoView : MonoBehaviour
                     {
                         haveEquip = true;
                         int level = type.item.level;
-                        var cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(16);
+                        var cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_MAX_LEVEL);
                         // Items at the config cap (constant 16) or the current equip level limit
                         // are skipped and don't change isUnLimit.
                         if (level >= cfgConstVo.value || level >= SystemDataContant.curEquipLevelLimit)

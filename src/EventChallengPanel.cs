@@ -417,8 +417,8 @@ public class EventChallengPanel : PanelUnit {
 	}
 
 	public int GetDiamondCostByBuyNum(int buy_num){
-		CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo (91);
-		CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo (92);
+		CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo (ConstForClient.EVENT_BUY_COST_DIAMOND);
+		CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo (ConstForClient.EVENT_BUY_COST_DIAMOND_DOUBLE);
 		// The price rises linearly with purchases made today: the third purchase (buy_num 2) costs
 		// 3 × const91 × const92.
 		return (buy_num + 1) * cfgConstVo.value * cfgConstVo2.value;

@@ -312,7 +312,7 @@ public class ExpeditionReadyPanel : PanelUnit
         {
             rentShitAbout.SetActive(true);
             chooseShitLab.text = GameTools.GetErrCodeText(8098);
-            CfgConstVo constVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(34);
+            CfgConstVo constVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.RENT_SHIT_COST);
             costNumLab.text = constVo.value.ToString();
         }
 
@@ -428,7 +428,7 @@ public class ExpeditionReadyPanel : PanelUnit
         if (GameMain.Instance.dataPool.expeditionModel.isRentShip)
         {
             shit.SetActive(true);
-            CfgConstVo constVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(35);
+            CfgConstVo constVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.RENT_SHIT_ID);
             CfgShipVo shipVo = GameMain.Instance.staticDataPool.configShipPool.GetConfigShipVo(constVo.value);
             this.shitImg.gameObject.SetActive(true);
             GameTools.ShowMotherShipPicIcon(shitImg, constVo.value);

@@ -233,7 +233,7 @@ public class FriendPanel_FriendListPanel : BaseFriendPanel
         var action = (GetFriendListResponse)UnitySingleton<NetworkManager>.Instance.Parse<GetFriendListResponse>(obj);
         Debugger.Log("GetFriendListResponse-----------");
 
-        var maxFriendNum = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(6);
+        var maxFriendNum = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.FRIEND_MAX_NUM);
         listNumLabel.text = "[00ff10]" + action.friendNum + "/" + maxFriendNum.value + "[-]";
         tipLabel.enabled = action.friendNum == 0 ? true : false;
 
@@ -312,7 +312,7 @@ public class FriendPanel_FriendListPanel : BaseFriendPanel
             }
         }
 
-        var maxFriendNum = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(6);
+        var maxFriendNum = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.FRIEND_MAX_NUM);
         // The count is taken from the local list, not from the server, after the removal.
         listNumLabel.text = "[00ff10]" + paramters.Count + "/" + maxFriendNum.value + "[-]";
 

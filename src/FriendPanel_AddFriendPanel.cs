@@ -53,7 +53,7 @@ public class FriendPanel_AddFriendPanel : BaseFriendPanel
         initCDOneKeyApply();
         GetAddFriendListResponse response = UnitySingleton<NetworkManager>.Instance.Parse<GetAddFriendListResponse>(obj);
         List<FriendInfoUnit> list = response.unit;
-        CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(6);
+        CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.FRIEND_MAX_NUM);
         // A friendNum of -1 means the player's own list is full, so the count is shown as the cap
         // itself instead of a server number.
         if (response.friendNum != -1)
@@ -143,7 +143,7 @@ public class FriendPanel_AddFriendPanel : BaseFriendPanel
         if (response.friendState == 0)
         {
             friendNum++;
-            CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(6);
+            CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.FRIEND_MAX_NUM);
             listNumLabel.text = "[00ff10]" + friendNum + "/" + configConstVo.value + "[-]";
             Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText((int)KXSGErrorCode.ERROR_FRIEND_APPLY_SUCCESS, new string[] {name}), 0f);
             // Stop the one-key run once the count reaches the cap, and show the full tip half a

@@ -2153,7 +2153,7 @@ public static class GameTools
         }
         else
         {
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(13);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RESOURCE_BUY_GOLD_NUM);
             string info = GetErrCodeText(2012);
             info = GetReplaceStriing(info, diamondNeed.ToString(), vo.value.ToString(), aleadyBuyNum.ToString(), vipNum.ToString());
             MainScene_MoneyPanel mainCityBuyePanel  = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainScene_MoneyPanel] as MainScene_MoneyPanel;
@@ -3030,7 +3030,7 @@ public static class GameTools
     #region 造船页面红点逻辑处理
     public static bool ShipZhiZaoRuby()
     {
-        CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(80);
+        CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHIP_START_LEVEL);
         // Building dots appear only from the level stored in constant 80.
         bool isOpendLevel = Singleton<DataPool>.Instance.roleInfo.level >= vo.value;
         return isOpendLevel && (ShowOneTitleRuby(ShipEquipType.lowerPower) ||

@@ -54,8 +54,8 @@ using Core;
         {
             // Const 29 picks the gold donate row and 30 the diamond one; BtnClick reads the same
             // ids again, so the two must stay in step.
-            CfgConstVo goldConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(29);
-            CfgConstVo diamondConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(30);
+            CfgConstVo goldConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.GUILD_GOLD_DONATE_ID);
+            CfgConstVo diamondConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.GUILD_DIAMOND_DONATE_ID);
             CfgUnionDonateVo goldDonateVo = GameMain.Instance.staticDataPool.configUnionDonatePool.GetStaticDataVo(goldConst.value);
             CfgUnionDonateVo diamondDonateVo = GameMain.Instance.staticDataPool.configUnionDonatePool.GetStaticDataVo(diamondConst.value);
             donateCostGoldLab.text = goldDonateVo.donate_gold.ToString();
@@ -149,7 +149,7 @@ using Core;
                     GameTools.ClosePanelID(PANEL_ID.Guild_Donate_Panel);
                     break;
                 case "donateDiamond":
-                        CfgConstVo diamondConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(30);
+                        CfgConstVo diamondConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.GUILD_DIAMOND_DONATE_ID);
                         CfgUnionDonateVo diamondDonateVo = GameMain.Instance.staticDataPool.configUnionDonatePool.GetStaticDataVo(diamondConst.value);
                         DateTime diamondDonateTime = GameTools.GetDateTimeFromNeedServerTime(GameMain.Instance.dataPool.roleInfo.union_last_diamond_donate_time);
                         if (diamondDonateTime >= today)
@@ -170,7 +170,7 @@ using Core;
                     
                     break;
                  case "donateGold":
-                        CfgConstVo goldConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(29);
+                        CfgConstVo goldConst = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.GUILD_GOLD_DONATE_ID);
                         CfgUnionDonateVo goldDonateVo = GameMain.Instance.staticDataPool.configUnionDonatePool.GetStaticDataVo(goldConst.value);
                     DateTime goldDonateTime = GameTools.GetDateTimeFromNeedServerTime(GameMain.Instance.dataPool.roleInfo.union_last_gold_donate_time);
                         if (goldDonateTime >= today)

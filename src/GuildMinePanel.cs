@@ -71,7 +71,7 @@ public class GuildMinePanel : BaseGuildPanel
         GameTools.ShowGuildEmblemIcon(emblemKuang, framevo.icon);
 
         // Constant 28 caps the level used for the next-level lookup.
-        CfgConstVo cfgConstVo19 = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(28);
+        CfgConstVo cfgConstVo19 = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.GUILD_MAX_LEVEL);
         // Shows the donation target of the next level; at the cap it reuses the cap level, e.g.
         // cap 10: level 7 reads level 8, level 10 reads level 10.
         CfgUnionLevelVo levelvo = Singleton<StaticDataPool>.Instance.configUnionLevelPool.GetStaticDataVo(model.level < cfgConstVo19.value ? model.level + 1 : cfgConstVo19.value);

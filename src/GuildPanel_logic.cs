@@ -62,7 +62,7 @@ public class GuildListPanel : BaseGuildPanel{
 			}
 			GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(basePanel.grid[0], itemList, prefabItem));
 		}
-		CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(33);
+		CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_ONE_PAGE_LIST_NUM);
 		if(GameMain.Instance.dataPool.mGuildManager.mGuildModel.guildDic[tempPage].Count < cfg.value){
 			GameMain.Instance.dataPool.mGuildManager.mGuildModel.isAlreadyGetAllGuild = true;
 		}
@@ -158,7 +158,7 @@ public class GuildListPanelForHadGuild : BaseGuildPanel{
 			}
 			GameMain.Instance.StartCoroutine(NGUITools.SpawnDragItems(basePanel.grid[0], itemList, prefabItem));
 		}
-		CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(33);
+		CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_ONE_PAGE_LIST_NUM);
 		if(GameMain.Instance.dataPool.mGuildManager.mGuildModel.guildDic[tempPage].Count < cfg.value){
 			GameMain.Instance.dataPool.mGuildManager.mGuildModel.isAlreadyGetAllGuild = true;
 		}

@@ -28,7 +28,7 @@ public class LimitCompetitionPanel : MonoBehaviour {
     }
     void BtnClickCallBack(GameObject go)
     {
-        CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(12);
+        CfgConstVo configConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.JINGJICHANG_OPEN_LEVEL);
 
         // Const 12 holds the arena's required level; below it only its description is shown as a
         // tip.

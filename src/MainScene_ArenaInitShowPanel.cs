@@ -211,7 +211,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
                 break;
             case "paihangbangB":
                 {
-                    cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(5);
+                    cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RANK_IN);
                     // The leaderboard is gated by the minimum level in const 5. Its description is
                     // shown as the tip.
                     if (Singleton<DataPool>.Instance.roleInfo.level < cfg.value)
@@ -294,9 +294,9 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
     /// <param name="recoverbtn">Recoverbtn.</param>
     public void OnRecoverClick(GameObject recoverbtn)
     {
-        CfgConstVo buyArenaAtkCfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(11);
+        CfgConstVo buyArenaAtkCfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.CHALLENGE_VOLUME_NUM);
         int cost = buyArenaAtkCfg.value;
-        CfgConstVo cfgchallenge = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(10);
+        CfgConstVo cfgchallenge = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.CHALLENGE_VOLUME_ID);
         ConfigItemVo itemVo = Singleton<StaticDataPool>.Instance.configItemPool.GetConfigItemVo(cfgchallenge.value);
         // The cost and item name are read when the click happens. The stock is checked only when
         // the player confirms.
@@ -462,7 +462,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit
         }
         rankFirst.SetActive(response.highestNo == 1 && response.rankNo == 1);
         GameTools.ShowCrowOfTopThree(rankCrow, response.highestNo);
-        CfgConstVo cfgchallenge = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(10);
+        CfgConstVo cfgchallenge = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.CHALLENGE_VOLUME_ID);
         CacheItem itemByItemId = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cfgchallenge.value);
         if (itemByItemId == null)
         {

@@ -45,7 +45,7 @@ public class MainScene_BlackShopPanel :BaseShopPanel
     public override void ManualFreshQuest()
     {
         int itemNum = 0;
-        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(14);
+        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHOP_REFRESH_ID);
         // Constant 14 holds the item id of the refresh ticket; a missing stack counts as zero
         // tickets.
         CacheItem item = GameMain.Instance.dataPool.packageModel.GetItemByItemId((int)cfgConstVo.value);
@@ -53,7 +53,7 @@ public class MainScene_BlackShopPanel :BaseShopPanel
             itemNum = item.num;
 
     
-        CfgConstVo tempConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(15);
+        CfgConstVo tempConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHOP_REFRESH_NUM);
         //优先消耗道具消耗道具 
         if (itemNum >= tempConstVo.value)
         {

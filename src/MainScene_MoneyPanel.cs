@@ -63,8 +63,8 @@ public class MainScene_MoneyPanel : PanelUnit
         if (intervalNums > 0)
         {
             labEnergy.gameObject.SetActive(true);
-            CfgConstVo cfgConstVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(23);
-            CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(24);
+            CfgConstVo cfgConstVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.ENERGY_RECOVER_INTERVAL);
+            CfgConstVo cfgConstVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.ENERGY_RECOVER_NUM);
            
             // Const 24 is points gained per interval and const 23 the interval in minutes; seconds
             // = missing / const24 * const23 * 60, truncated. E.g. 10 missing, const24 = 1, const23
@@ -115,7 +115,7 @@ public class MainScene_MoneyPanel : PanelUnit
             case 0:
                 break;
             case 1:
-                CfgConstVo arenaConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(12);
+                CfgConstVo arenaConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.JINGJICHANG_OPEN_LEVEL);
                 // Below the level in const 12 the arena-related button is hidden; it is never
                 // shown again here.
                 if (Singleton<DataPool>.Instance.roleInfo.level < arenaConstVo.value)
@@ -125,7 +125,7 @@ public class MainScene_MoneyPanel : PanelUnit
                 break;
             case 2:
                 // Below the level in const 2 the tower-related button is hidden.
-                CfgConstVo towerConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
+                CfgConstVo towerConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < towerConstVo.value)
                 {
                     basePanel.btns[4].SetActive(false);
@@ -259,7 +259,7 @@ public class MainScene_MoneyPanel : PanelUnit
             int buyCanNum = buyTotal - buyNum;
             int diamondNum = Formula.DiamondUse_OnBuyGold(buyCanNum);
 
-            CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(13);
+            CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RESOURCE_BUY_GOLD_NUM);
 
             string temp1 = GameTools.GetErrCodeText(2012);
             temp1 = GameTools.GetReplaceStriing(temp1, diamondNum.ToString(), cfgConstVo.value.ToString(), buyCanNum.ToString(), buyTotal.ToString());
@@ -293,7 +293,7 @@ public class MainScene_MoneyPanel : PanelUnit
             int buyCanNum = buyTotal - buyNum;
             int diamondNum = Formula.DiamondUse_OnBuyGold(buyCanNum);
 
-            CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(13);
+            CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RESOURCE_BUY_GOLD_NUM);
 
             string temp1 = GameTools.GetErrCodeText(2012);
             temp1 = GameTools.GetReplaceStriing(temp1, diamondNum.ToString(), cfgConstVo.value.ToString(), buyCanNum.ToString(), buyTotal.ToString());

@@ -36,11 +36,11 @@ public class MainScene_MorraShopPanel : BaseShopPanel {
         int leftNum = 0;
         // Constant 14 names the item id of the refresh ticket. The player has none when the
         // package holds no such item.
-        CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( 14 );
+        CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( ConstForClient.SHOP_REFRESH_ID );
         CacheItem item =  GameMain.Instance.dataPool.packageModel.GetItemByItemId(cfgVo.value);
         leftNum = item != null ? item.num : 0 ;
 
-        CfgConstVo fistStoreCons = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( 15 );
+        CfgConstVo fistStoreCons = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo( ConstForClient.SHOP_REFRESH_NUM );
         // With at least constant 15 tickets the refresh uses tickets, and the score balance is not
         // checked.
         if(leftNum >= fistStoreCons.value)

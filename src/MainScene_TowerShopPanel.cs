@@ -43,13 +43,13 @@ public class MainScene_TowerShopPanel : BaseShopPanel
     public override void ManualFreshQuest()
     {
         int itemNum = 0;
-        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(14);
+        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHOP_REFRESH_ID);
         CacheItem item = GameMain.Instance.dataPool.packageModel.GetItemByItemId((int)cfgConstVo.value);
         if (item != null)
             itemNum = item.num;
 
 
-        CfgConstVo tempConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(15);
+        CfgConstVo tempConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHOP_REFRESH_NUM);
         //优先消耗道具消耗道具 
         if (itemNum >= tempConstVo.value)
         {

@@ -53,7 +53,7 @@ public class MainScene_UpdateEquipConfimPanel : PanelUnit
 	{
 		// Constant 42 is the delay between effects in milliseconds, converted to seconds for the
 		// timeline.
-		int time = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(42).value;
+		int time = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_STRENGTHEN_SPEED).value;
 		if (UpdateEquipNum > 0)
 		{
 			// Reschedules itself until the counter reaches zero; the final call shows the summary.

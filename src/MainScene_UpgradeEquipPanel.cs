@@ -324,7 +324,7 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 		}
 		// Constant 16 is the level threshold used below; at or above it the stat gain lines are
 		// replaced by blank lines.
-		var cv = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(16);
+		var cv = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_MAX_LEVEL);
 
 		nameTxt.text = model.itemVo.name;
 		typeTxt.text = model.itemVo.getTypeName((ItemType)model.itemVo.type); ;
@@ -448,7 +448,7 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 		int strenthNum = 0;
 		Dictionary<int, int> costDic = new Dictionary<int, int>();
 		int singleCostCount = 0;
-		var cv = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(16);
+		var cv = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_MAX_LEVEL);
 		for (int i = 0; i < 10; i++)
 		{
 			// Stops at the stat threshold or the global cap, whichever comes first.

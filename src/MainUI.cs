@@ -132,9 +132,9 @@ public class MainUI : PanelUnit
         if (fBuGeitime <= 0)
         {
             this.time = GameTools.GetDateTimeFromServerTime();
-            cfgTime1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(20);
-            cfgTime2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(21);
-            cfgTimeInterval = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(22);
+            cfgTime1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WEAL_ENERGY_TM_POINT_1);
+            cfgTime2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WEAL_ENERGY_TM_POINT_2);
+            cfgTimeInterval = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WEAL_ENERGY_TM_INTERVAL);
             // The energy window is open when the server hour falls in [constant 20, constant 20 +
             // constant 22) or in [constant 21, constant 21 + constant 22). For example, with 12,
             // 18 and an interval of 2, the hours 12–13 and 18–19 count.
@@ -736,7 +736,7 @@ public class MainUI : PanelUnit
             this.basePanel.view[(int)PanelView.Nonsense].SetActive(false);
         }
 
-        CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(12);
+        CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.JINGJICHANG_OPEN_LEVEL);
         // The arena dot needs the level to reach constant 12, the same gate the arena button uses
         // in ClickBtn.
         if (Singleton<DataPool>.Instance.roleInfo.level >= cfgVo.value)
@@ -763,9 +763,9 @@ public class MainUI : PanelUnit
         {
             this.basePanel.view[(int)PanelView.FirstReward].SetActive(false);
         }
-        CfgConstVo cfgZhengFU = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(3);
-        CfgConstVo cfgYuanZheng = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(2);
-        CfgConstVo cfgYiWai = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(41);
+        CfgConstVo cfgZhengFU = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EVENT_OPEN_LEVEL);
+        CfgConstVo cfgYuanZheng = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_OPEN_LEVEL);
+        CfgConstVo cfgYiWai = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EXPEDITION_OPEN_LEVEL);
         // The battle dot checks more sources as the level passes constants 41, 2 and 3, in that
         // order. This assumes those constants rise in that order.
         if (Singleton<DataPool>.Instance.roleInfo.level < cfgYiWai.value)
@@ -933,7 +933,7 @@ public class MainUI : PanelUnit
 
         bool isCanPack = GameTools.ShipZhiZaoRuby();
 
-        CfgConstVo cvo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(80);
+        CfgConstVo cvo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHIP_START_LEVEL);
         bool isLevelFit = Singleton<DataPool>.Instance.roleInfo.level >= cvo.value;
         bool isBtnKhakiRuby = isLevelFit && (GameTools.GetRubyView(RubyType.BUILD_SHIP) || GameTools.ShipZhuangBeiRuby());
 
@@ -1051,7 +1051,7 @@ public class MainUI : PanelUnit
                 Core.GGameMsgProcess.GetInstance().SendGetMailList();
                 break;
             case "jingjiB":
-                CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(12);
+                CfgConstVo cfgVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.JINGJICHANG_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgVo.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgVo.desc);
@@ -1096,7 +1096,7 @@ public class MainUI : PanelUnit
                 GameTools.OpenPanelIDManage(PANEL_ID.FriendPanel);
                 break;
             case "paihang":
-                CfgConstVo cfgVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(5);
+                CfgConstVo cfgVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RANK_IN);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgVo2.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgVo2.desc);
@@ -1123,7 +1123,7 @@ public class MainUI : PanelUnit
                 }
             case "guild":
                 {
-                    CfgConstVo cfgVo9 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(31);
+                    CfgConstVo cfgVo9 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_OPEN_LEVEL);
                     if (Singleton<DataPool>.Instance.roleInfo.level < cfgVo9.value)
                     {
                         Singleton<SceneMgr>.Instance.CreateTip(cfgVo9.desc);
@@ -1135,7 +1135,7 @@ public class MainUI : PanelUnit
                     break;
                 }
             case "junshiB":
-                CfgConstVo cfgVo10 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(40);
+                CfgConstVo cfgVo10 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_OPEN_LEVEL);
                 if (Singleton<DataPool>.Instance.roleInfo.level < cfgVo10.value)
                 {
                     Singleton<SceneMgr>.Instance.CreateTip(cfgVo10.desc);

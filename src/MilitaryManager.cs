@@ -205,7 +205,7 @@ public class MilitaryManager : Singleton<MilitaryManager>
 				// Constant 36 is a number of minutes. The supply countdown runs to the last
 				// challenge time plus that many minutes, so with a value of 30 and a last
 				// challenge at 12:00 it counts down to 12:30.
-				CfgConstVo configConstPoolVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(36);
+				CfgConstVo configConstPoolVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_COUNT_DOWN);
 				DateTime UTCtimeMilitary = GameTools.GetDateTimeFromNeedServerTime(mainData.last_military_time);
 				DateTime UTCPlus = UTCtimeMilitary.AddSeconds(configConstPoolVo.value * 60);
 				mainData.nMilitaryCountDownTime = GameTools.GetDateTimeSpan(UTCPlus, localTime);
@@ -252,7 +252,7 @@ public class MilitaryManager : Singleton<MilitaryManager>
 			if (mainData.last_military_time > 0) 
 			{
 				DateTime localTime = GameTools.GetDateTimeFromServerTime();
-				CfgConstVo configConstPoolVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(36);
+				CfgConstVo configConstPoolVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_COUNT_DOWN);
 				DateTime UTCtimeMilitary = GameTools.GetDateTimeFromNeedServerTime(mainData.last_military_time);
 				DateTime UTCPlus = UTCtimeMilitary.AddSeconds(configConstPoolVo.value * 60);
 				mainData.nMilitaryCountDownTime = GameTools.GetDateTimeSpan(UTCPlus, localTime);

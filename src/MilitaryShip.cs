@@ -166,7 +166,7 @@ public class MilitaryShip : MonoBehaviour
 			// The explosion shows for cfg const 37 minutes after the last hit; one minute is 60 *
 			// 10,000,000 ticks.
 			if (shipDat.last_hit_time != 0 && slider.value > 0) { 
-				CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(37);
+				CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_ATTACK_TIME);
 					
 				System.DateTime dateTime = GameTools.GetDateTimeFromServerTime();
 				long ticks = dateTime.Ticks;

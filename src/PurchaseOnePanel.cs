@@ -30,7 +30,7 @@ public class PurchaseOnePanel : MonoBehaviour {
 			if(buyType==1){
 				// Const ids 18, 19 and 90 give the ticket item for manu 1, 2 and 3; the same
 				// pairing is used in Create for the price display.
-				CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+				CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
 				com.torlebex.xxjn.proto.CacheItem itemGiveChips1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo1.value);
 				// A ticket count of 1 or more allows the draw even when the currency is short; the
 				// confirm panel appears only when both are lacking.
@@ -52,7 +52,7 @@ public class PurchaseOnePanel : MonoBehaviour {
 				//单抽
 				JianZaoPanel.instance.buyTimes = 1;
 			}else if(buyType==2){
-				CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+				CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
 				com.torlebex.xxjn.proto.CacheItem itemGiveChips2 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo2.value);
 				if(Singleton<DataPool>.Instance.roleInfo.diamond < Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(2).cost){
 					if(itemGiveChips2 == null||itemGiveChips2.num<1){
@@ -70,7 +70,7 @@ public class PurchaseOnePanel : MonoBehaviour {
 				//单抽
 				JianZaoPanel.instance.buyTimes = 1;
 			}else if(buyType==3){
-				CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+				CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
 				com.torlebex.xxjn.proto.CacheItem itemGiveChips3 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo3.value);
 				if(Singleton<DataPool>.Instance.roleInfo.diamond < Singleton<StaticDataPool>.Instance.configManuPool.GetConfigManuVo(3).cost){
 					if(itemGiveChips3 == null||itemGiveChips3.num<1){
@@ -110,7 +110,7 @@ public class PurchaseOnePanel : MonoBehaviour {
             // was in before.
             onenamilabel.SetActive(true);
 
-            CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+            CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
             var itemGiveChips1 = 0;
             com.torlebex.xxjn.proto.CacheItem giveItem1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo1.value);
             if (giveItem1 != null) {
@@ -130,7 +130,7 @@ public class PurchaseOnePanel : MonoBehaviour {
             onfanwuzhilabel.SetActive(true);
             onenamilabel.SetActive(false);
 
-            CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+            CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
             var itemGiveChips2 = 0;
             com.torlebex.xxjn.proto.CacheItem giveItem2 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo2.value);
             if (giveItem2 != null) {
@@ -149,7 +149,7 @@ public class PurchaseOnePanel : MonoBehaviour {
             onfanwuzhilabel.SetActive(true);
             onenamilabel.SetActive(false);
 
-            CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+            CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
             var itemGiveChips3 = 0;
             com.torlebex.xxjn.proto.CacheItem giveItem3 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo3.value);
             if (giveItem3 != null) {

@@ -39,7 +39,7 @@ public class PurchaseTenPanel : MonoBehaviour {
 			//开启内购
             if (buyType == 1)
             {
-                CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
                 com.torlebex.xxjn.proto.CacheItem itemGiveChips1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo1.value);
                 // tenCost comes from the caller of Create rather than the manu table, so the check
                 // matches the price that was displayed.
@@ -64,7 +64,7 @@ public class PurchaseTenPanel : MonoBehaviour {
             }
             else if (buyType == 2)
             {
-                CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
                 com.torlebex.xxjn.proto.CacheItem itemGiveChips2 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo2.value);
                 if (Singleton<DataPool>.Instance.roleInfo.diamond < tenCost)
                 {
@@ -85,7 +85,7 @@ public class PurchaseTenPanel : MonoBehaviour {
             }
             else if (buyType == 3)
             {
-                CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+                CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
                 com.torlebex.xxjn.proto.CacheItem itemGiveChips3 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo3.value);
                 if (Singleton<DataPool>.Instance.roleInfo.diamond < tenCost)
                 {
@@ -133,7 +133,7 @@ public class PurchaseTenPanel : MonoBehaviour {
                 case 1:
                     tennamilable.SetActive(true);
                     tenfanwuzhilabel.SetActive(false);
-                    CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                    CfgConstVo constVo1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
                     var itemGiveChips1 = 0;
                     com.torlebex.xxjn.proto.CacheItem giveItem1 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo1.value);
                     if (giveItem1 != null)
@@ -156,7 +156,7 @@ public class PurchaseTenPanel : MonoBehaviour {
                 case 2:
                     tennamilable.SetActive(false);
                     tenfanwuzhilabel.SetActive(true);
-                    CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                    CfgConstVo constVo2 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
                     com.torlebex.xxjn.proto.CacheItem giveItem2 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo2.value);
                     var itemGiveChips2 = 0;
                     if (giveItem2 != null)
@@ -177,7 +177,7 @@ public class PurchaseTenPanel : MonoBehaviour {
                 case 3:
                     tennamilable.SetActive(false);
                     tenfanwuzhilabel.SetActive(true);
-                    CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+                    CfgConstVo constVo3 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
                     com.torlebex.xxjn.proto.CacheItem giveItem3 = GameMain.Instance.dataPool.packageModel.GetItemByItemId(constVo3.value);
                     var itemGiveChips3 = 0;
                     if (giveItem3 != null)

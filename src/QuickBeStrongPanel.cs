@@ -437,7 +437,7 @@ public class QuickBeStrongPanel : MonoBehaviour
     {
         // Constant 80 holds the role level needed to open this panel. It also fills the tip text
         // when the level is too low.
-        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(80); //配置表的静态数据
+        CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHIP_START_LEVEL); //配置表的静态数据
 
         bool levelIsEnough = Singleton<DataPool>.Instance.roleInfo.level >= cfgConstVo.value;
         if (levelIsEnough)

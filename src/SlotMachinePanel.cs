@@ -182,7 +182,7 @@ public class SlotMachinePanel : MonoBehaviour {
                 case ManuType.ManuGold:
                     // Const 18 holds the item id of the gold-pool ticket; consts 19 and 90 do the
                     // same for the other two pools.
-                    CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                    CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
                     CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                     int cacheNum = 0;
                     if (cacheItem != null)
@@ -266,7 +266,7 @@ public class SlotMachinePanel : MonoBehaviour {
                     }
                     break;
                 case ManuType.ManuDiamond:
-                    CfgConstVo cacheDiamondVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                    CfgConstVo cacheDiamondVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
                     CacheItem cacheDiamondItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheDiamondVo.value);
                     int cacheDiamondNum =0;
                     if (cacheDiamondItem != null)
@@ -374,7 +374,7 @@ public class SlotMachinePanel : MonoBehaviour {
                     }
                     break;
                 case ManuType.ManuEquip:
-                    CfgConstVo cacheEquipVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+                    CfgConstVo cacheEquipVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
                     CacheItem cacheEquipItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheEquipVo.value);
                     int cacheEquipNum = 0;
                     if (cacheEquipItem != null)
@@ -523,7 +523,7 @@ public class SlotMachinePanel : MonoBehaviour {
             case "btnCommonBuyOne":
             {
                 //检查金砖够不够
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 // Blocked only when tickets, gold and the free draw are all lacking; a usable free
                 // draw lets it through even without gold.
@@ -545,7 +545,7 @@ public class SlotMachinePanel : MonoBehaviour {
 
             case "btnCommonBuyTen":
             {
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(18);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GOLD_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 // The ten draw takes 10 tickets or gold10 (the event or configured price); there
                 // is no free ten draw.
@@ -565,7 +565,7 @@ public class SlotMachinePanel : MonoBehaviour {
                 break;
             case "btnAdvanceBuyOne":
             {
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 int cacheNum = 0;
                 if (cacheItem != null)
@@ -602,7 +602,7 @@ public class SlotMachinePanel : MonoBehaviour {
             }
             case "btnAdvanceBuyTen":
             {
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(19);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.DIAMOND_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 int cacheNum = 0;
                 if (cacheItem != null)
@@ -645,7 +645,7 @@ public class SlotMachinePanel : MonoBehaviour {
                 break;
             case "btnEquipBuyOne":
             {
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 int cacheNum = 0;
                 if (cacheItem != null)
@@ -673,7 +673,7 @@ public class SlotMachinePanel : MonoBehaviour {
             }
             case "btnEquipBuyTen":
             {
-                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(90);
+                CfgConstVo cacheVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.EQUIP_BUILD_JUAN);
                 CacheItem cacheItem = GameMain.Instance.dataPool.packageModel.GetItemByItemId(cacheVo.value);
                 int cacheNum = 0;
                 if (cacheItem != null)

@@ -113,13 +113,13 @@ public class TowerInitPanel : PanelUnit {
                 // Const 43 is the level gate for the harder difficulty. FreshRetDiffBtn and
                 // Tower_Reset.FreshView use the same comparison, so all three must change
                 // together.
-                if (GameMain.Instance.dataPool.roleInfo.level >= GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(43).value)
+                if (GameMain.Instance.dataPool.roleInfo.level >= GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.TOWER_DIF_OPEN_LEVEL).value)
                 {
                     Singleton<TowerCtrl>.Instance.ShowTowerChangeDifficultyPanel();
                 }
                 else
                 {
-                    Singleton<SceneMgr>.Instance.CreateTip(GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(43).desc, 0, false);
+                    Singleton<SceneMgr>.Instance.CreateTip(GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.TOWER_DIF_OPEN_LEVEL).desc, 0, false);
                 }
                 break;
             case "ResetBtn":
@@ -231,7 +231,7 @@ public class TowerInitPanel : PanelUnit {
     public void FreshRetDiffBtn()
     {
         // The lock icon is shown while the player is below the const 43 level.
-        upDiffBtnLock.SetActive(GameMain.Instance.dataPool.roleInfo.level < GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(43).value);
+        upDiffBtnLock.SetActive(GameMain.Instance.dataPool.roleInfo.level < GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.TOWER_DIF_OPEN_LEVEL).value);
         upDiffBtn.GetComponent<SetButtonAtate>().SetState(Singleton<TowerModel>.Instance.canResetDiff);
         if (Singleton<TowerModel>.Instance.cur_Difficulty == TowerModel.Cur_Difficulty.simple)
         {

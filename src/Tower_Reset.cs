@@ -83,7 +83,7 @@ public class Tower_Reset : MonoBehaviour {
     {
         // Below the const 43 level, the nightmare button is disabled and tinted black, and the tip
         // explains the requirement.
-        if (GameMain.Instance.dataPool.roleInfo.level < GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(43).value)
+        if (GameMain.Instance.dataPool.roleInfo.level < GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.TOWER_DIF_OPEN_LEVEL).value)
         {
             difficulty_btn.GetComponent<BoxCollider>().enabled = false;
             difficulty_btn.GetComponent<UISprite>().color = new Color(0, 0, 0);

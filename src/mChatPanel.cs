@@ -102,7 +102,7 @@ public class mChatPanel : PanelUnit {
 
     private void BtnClick(GameObject goObj) {
         // Constant 4 holds the cooldown length in seconds for every send button.
-        CfgConstVo constVo = StaticDataPool.Instance.configConstPool.GetCfgConstVo(4);
+        CfgConstVo constVo = StaticDataPool.Instance.configConstPool.GetCfgConstVo(ConstForClient.CHAT_CD);
         string goName = goObj.name;
         switch (goName) {
             case "shijieB":

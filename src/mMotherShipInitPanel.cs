@@ -21,7 +21,7 @@ public class mMotherShipInitPanel:GroupListPanel
         }
         // Constant 80 is the player level that unlocks the equipment and manufacture tabs; the
         // same gate is used by the equipment dot in showRuby.
-        CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(80);
+        CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHIP_START_LEVEL);
         bool canOpenZhuangBei = Singleton<DataPool>.Instance.roleInfo.level >= cfg.value;
         // Tab indices follow basePanel.btns order; indices 2 and 3 are hidden together.
         basePanel.btns[2].SetActive(canOpenZhuangBei);
@@ -105,7 +105,7 @@ public class mMotherShipInitPanel:GroupListPanel
             basePanel.normal_sprite[1].gameObject.SetActive(false);
         }
 
-        CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(80);
+        CfgConstVo cfg = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.SHIP_START_LEVEL);
         bool isUnLock = Singleton<DataPool>.Instance.roleInfo.level >= cfg.value;
 
         if (!SceneMgr.Instance.current.panels[PANEL_ID.MainScene_zhuangBeiPanel].isVisable)

@@ -149,7 +149,7 @@ public class ArenaAndTowerTests
 
         // The hard mode button below constant 43's level shows that constant's text.
         tower.OnBtnClick(new GameObject("UpDidffBtn"));
-        Assert.Equal(Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(43).desc, game.tips.Single());
+        Assert.Equal(Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.TOWER_DIF_OPEN_LEVEL).desc, game.tips.Single());
     }
 
     [Fact]

@@ -113,7 +113,7 @@ public class FriendAndRankTests
         var panels = Singleton<SceneMgr>.Instance.current.panels;
 
         ((MainScene_ArenaInitShowPanel)panels[PANEL_ID.MainScene_ArenaPanel]).OnBtnClick(new GameObject("paihangbangB"));
-        Assert.Equal(Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(5).desc, game.tips.Single());
+        Assert.Equal(Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.RANK_IN).desc, game.tips.Single());
         Assert.False(panels[PANEL_ID.RankPanel].isVisable);
     }
 }

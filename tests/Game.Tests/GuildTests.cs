@@ -110,7 +110,7 @@ public class GuildTests
         // The diamonds cover constant 82: the next page of emblems.
         panel.BtnClick(new UnityEngine.GameObject("btn_reset_emblem"));
         GameSession.RunFramesUntil(() => panel.emblemClickNums == 1, "the next emblems");
-        var level = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(25).value;
+        var level = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.GUILD_CREATE_LIMIT_LEVEL).value;
         Assert.Equal(new[] { GameTools.GetErrCodeText(3180), GameTools.GetErrCodeText(2048, level.ToString()), GameTools.GetErrCodeText(3178) }, game.tips);
         Assert.Equal(new[] { Opcodes.REQUEST_RESET_UNION_EMBLEM }, server.received.Select(r => r.code));
     }

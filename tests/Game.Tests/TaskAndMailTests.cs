@@ -115,7 +115,7 @@ public class TaskAndMailTests
         // Task 16 (guild offering) needs a guild; task 14 (military rank) the level of constant 40.
         Row(new taskVo { taskUnit = new TaskUnit { id = 16, max_num = 1 } }).goBtnClick(null);
         Row(new taskVo { taskUnit = new TaskUnit { id = 14, max_num = 1 } }).goBtnClick(null);
-        Assert.Equal(new[] { GameTools.GetErrCodeText(3223), Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(40).desc }, game.tips);
+        Assert.Equal(new[] { GameTools.GetErrCodeText(3223), Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.MILITARY_OPEN_LEVEL).desc }, game.tips);
         Assert.False(Panel<PanelUnit>(PANEL_ID.GuildPanel).isVisable);
         Assert.False(Panel<PanelUnit>(PANEL_ID.MilitarySelectPanel).isVisable);
     }

@@ -78,7 +78,7 @@ namespace Assets.Scripts.Boss
                 labMyHarmText.gameObject.SetActive(false);
             }
             labMyKillPoint.text = Singleton<DataPool>.Instance.armyMgr.nKillPoint.ToString();
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(9);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.BOSS_Kill);
             labLuckyNum.text = (Singleton<DataPool>.Instance.armyMgr.nKillPoint / vo.value).ToString();
             labMyLevel.text = GameMain.Instance.dataPool.roleModel.level.ToString();
             GameTools.ShowSoulQIcon(spMyIcon, GameMain.Instance.dataPool.roleModel.avatarId);
@@ -196,7 +196,7 @@ namespace Assets.Scripts.Boss
             JNDebugger.Debugger.Log("抽到的奖品是" + nItemTempData.name);
             arrGofanpai[_nCardIndex].enabled = true;
             arrGofanpai[_nCardIndex].Play("fanpai");
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(9);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.BOSS_Kill);
             labLuckyNum.text = (Singleton<DataPool>.Instance.armyMgr.nKillPoint / vo.value).ToString();
             //播放完动画3秒后显示全部奖励
             UnitySingleton<RealTimeEventManager>.Instance.AddTimeEvent(3, ShowCardDescAll);
@@ -325,7 +325,7 @@ namespace Assets.Scripts.Boss
                 Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(4023));
                 return;
             }
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(9);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.BOSS_Kill);
             // The player needs at least one draw's worth of kill points.
             if (Singleton<DataPool>.Instance.armyMgr.nKillPoint < vo.value)
             {
@@ -414,7 +414,7 @@ namespace Assets.Scripts.Boss
             labMyHarm.text = Singleton<DataPool>.Instance.armyMgr.bossRetentionInfoData.myrank.damage.ToString();
 
             labMyKillPoint.text = Singleton<DataPool>.Instance.armyMgr.nKillPoint.ToString();
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(9);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.BOSS_Kill);
             labLuckyNum.text = (Singleton<DataPool>.Instance.armyMgr.nKillPoint / vo.value).ToString();
             ShowRankInfo();
         }

@@ -166,7 +166,7 @@ namespace com.lorlatra.battlemodule
             }
             labKillPoint.text = Singleton<DataPool>.Instance.armyMgr.nKillPoint.ToString();
 
-            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(9);
+            CfgConstVo vo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.BOSS_Kill);
             // Kill points divided by the configured cost of one draw gives the number of draws the
             // player can afford.
             labLuckyCount.text = (Singleton<DataPool>.Instance.armyMgr.nKillPoint / vo.value).ToString();

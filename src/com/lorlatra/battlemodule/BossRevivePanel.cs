@@ -43,11 +43,11 @@ namespace com.lorlatra.battlemodule
             // buttons open the boss panel instead of charging.
             if(Singleton<DataPool>.Instance.armyMgr.myPeekType == PeekType.PkBoss)
             {
-                CfgConstVo constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(8);
+                CfgConstVo constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.AUOT_REVIVE_DIAMOND);
                 nDiamond = constDataVO.value;
                 labReviveDiamond.text = nDiamond.ToString();
 
-                CfgConstVo constDataVO1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(44);
+                CfgConstVo constDataVO1 = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WORLDBOSS_REVIVE_CD_ACCELERATION_COST);
                 nGold = constDataVO1.value;
                 labReviveGold.text = nGold.ToString();
             }else
@@ -179,11 +179,11 @@ namespace com.lorlatra.battlemodule
             CfgConstVo constDataVO = null;
             if (this.bSpeedUp)
             {
-                constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(46);
+                constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WORLDBOSS_REVIVE_CD_ACCELERATIONTIME_COST);
             }
             else
             {
-                constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(45);
+                constDataVO = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.WORLDBOSS_REVIVE_CD_TIME_COST);
             }
             
             fTimeWeight = constDataVO.value;

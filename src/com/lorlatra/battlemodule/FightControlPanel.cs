@@ -236,7 +236,7 @@ namespace com.lorlatra.battlemodule
                 case "add_speed_btn":
                     {
                         // Constant 48 is the role level needed for the speed toggle.
-                        CfgConstVo cfgConstVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(48);
+                        CfgConstVo cfgConstVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.BATTLE_ADD_SPEED_OPEN_LEVEL);
                         if (GameMain.Instance.dataPool.roleInfo.level >= cfgConstVo.value)
                         {
                             GameDataManager.SpeedRate speed = Singleton<GameDataManager>.Instance.gameData.bSpeedRate;
@@ -293,7 +293,7 @@ namespace com.lorlatra.battlemodule
             string valuestr = "X" + (int)Singleton<GameDataManager>.Instance.gameData.bSpeedRate;
             add_speed_btn.GetComponent<UILabel>().text = valuestr;
 
-            CfgConstVo cfgConstVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(48);
+            CfgConstVo cfgConstVo = GameMain.Instance.staticDataPool.configConstPool.GetCfgConstVo(ConstForClient.BATTLE_ADD_SPEED_OPEN_LEVEL);
             if (GameMain.Instance.dataPool.roleInfo.level < cfgConstVo.value)
             {
                 // view[3] is shown while the player is below the level for the speed toggle.

@@ -83,7 +83,7 @@ namespace com.lorlatra.battlemodule{
 
 			//扫荡卷不足是否弹出元宝商城
 			if(Util.GetFuBenSaoDangJuan() < curChoseSaoDangNum){
-				CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(72);
+				CfgConstVo cfgConstVo = Singleton<StaticDataPool>.Instance.configConstPool.GetCfgConstVo(ConstForClient.ECTYPE_SWEEP_COST_DIAMOND);
 				int cost = (curChoseSaoDangNum - Util.GetFuBenSaoDangJuan()) * cfgConstVo.value ;
 
 				Singleton<SceneMgr>.Instance.CreateConfirmPanel (GameTools.GetErrCodeText(8094, new string[]{cost.ToString()}), delegate(object param) {
