@@ -26,8 +26,8 @@ public class CreateGuildPanel : PanelUnit
     public int emblemChoseCount = 0;
     public override void OnEnable()
     {
-        // Listeners are added on every enable and never removed, so each reopen adds another
-        // handler per button.
+        // Listeners are added on every enable and never removed; the panel is not resident, so
+        // each reopen loads new buttons and each holds one handler.
         foreach (GameObject btn in basePanel.btns)
         {
             UIEventListener.Get(btn).onClick += BtnClick;

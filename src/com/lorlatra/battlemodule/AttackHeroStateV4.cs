@@ -292,8 +292,8 @@ namespace com.lorlatra.battlemodule
 		{
 			if (curUseSkill != null)//未触发完的技能 
 			{
-				// Cancel is called while the signal is still attached, so OnSkillFinish may run
-				// here; the field is cleared afterwards either way.
+				// Cancel only marks the skill finished and raises no finish signal, so
+				// OnSkillFinish does not run here; the signal and the field are cleared by hand.
 				curUseSkill.Cancel(ISkill.FinishCause.force);
 				curUseSkill.finishSignal = null;
 				curUseSkill = null;

@@ -146,11 +146,11 @@ namespace com.lorlatra.battlemodule
         //计算猜拳得胜者
         public bool GetMorraResult(int own, int opposite)
         {
-            // With 0 rock, 1 scissors, 2 cloth, a difference of -1 or 2 means the player loses.
+            // With 1 fist, 2 cloth, 3 scissors, a difference of -1 or 2 means the player loses.
             // Every other difference counts as a win, ties included.
             int r = own - opposite;
 
-            if (r == -1 || r == 2)		//0石头 1剪刀 2布
+            if (r == -1 || r == 2)		//1石头 2布 3剪刀
             {
                 return false;				//玩家1 失败
             }
