@@ -14,17 +14,16 @@ public class StaticActTimeExchangePool
 
     public void AddData(string[] lineArray)
     {
-        // Every non-empty line after the header is parsed; empty lines, such as a trailing one, are
-        // skipped.
+        // Every line after the header is parsed, up to the first blank line.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
-            if (string.IsNullOrEmpty(lineArray[i]))
-            {
-                continue;
-            }
 
             string[] _dataArray = lineArray[i].Split('\t');
+            if (_dataArray.Length == 1 && _dataArray[0] == string.Empty)
+            {
+                break;
+            }
             StaticActTimeExchangeVo staticActivityExchangeVo = new StaticActTimeExchangeVo(_dataArray);
             _datapool.Add(staticActivityExchangeVo);
         }

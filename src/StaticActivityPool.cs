@@ -10,13 +10,13 @@ public class StaticActivityPool
 		
 		public void AddData(string[] lineArray)
     {
-			 // Empty lines are skipped. Each other line after the header is
+			 // Each line after the header, up to the first blank line, is
 			 // handed to the Vo constructor.
 			 for (int i=1; i<lineArray.Length;i++)
 			 {
 					lineArray[i] = lineArray[i].Replace("\r", string.Empty);
-					if (lineArray[i].Trim().Length == 0) continue;
           string[] lineArrayCache = lineArray[i].Split('\t');
+          if (lineArrayCache.Length == 1 && lineArrayCache[0] == string.Empty) break;
           StaticActivityVo vo = new StaticActivityVo(lineArrayCache);
           _datapool.Add(vo);
      	}

@@ -11,15 +11,15 @@ public class StaticDialDropPool
 
     public void AddData(string[] lineArray)
     {
-        // Every line after the header is turned into a Vo; blank lines are skipped.
+        // Every line after the header, up to the first blank line, is turned into a Vo.
         for (int i = 1; i < lineArray.Length; i++)
         {
             lineArray[i] = lineArray[i].Replace("\r", string.Empty);
-            if (lineArray[i].Trim().Length == 0)
-            {
-                continue;
-            }
             string[] lineArrayCache = lineArray[i].Split('\t');
+            if (lineArrayCache.Length == 1 && lineArrayCache[0] == string.Empty)
+            {
+                break;
+            }
             StaticDialDropVo vo = new StaticDialDropVo(lineArrayCache);
             _datapool.Add(vo);
         }

@@ -10,13 +10,12 @@ public class StaticWealWeekPool
 		
 		public void AddData(string[] lineArray)
     {
-			 // Blank lines, such as an empty trailing one, are skipped. Every other line after
-			 // the header becomes a Vo.
+			 // Every line after the header, up to the first blank line, becomes a Vo.
 			 for (int i=1; i<lineArray.Length;i++)
 			 {
 					lineArray[i] = lineArray[i].Replace("\r", string.Empty);
-					if (lineArray[i].Length == 0) continue;
           string[] lineArrayCache = lineArray[i].Split('\t');
+          if (lineArrayCache.Length == 1 && lineArrayCache[0] == string.Empty) break;
           StaticWealWeekVo vo = new StaticWealWeekVo(lineArrayCache);
           _datapool.Add(vo);
      	}
