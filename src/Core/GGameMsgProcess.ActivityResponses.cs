@@ -529,7 +529,7 @@ namespace Core
             byte[] mbArg = (byte[])arg;
             System.IO.Stream stream = new System.IO.MemoryStream(mbArg);
             com.torlebex.xxjn.proto.GetActBuildResponse res = ProtoBuf.Serializer.Deserialize<com.torlebex.xxjn.proto.GetActBuildResponse>(stream);
-            // Only act ids 55, 56 and 57 map to a build type. Any other id leaves actNoneType, so
+            // Only act ids 55 to 58 map to a build type. Any other id leaves actNoneType, so
             // the main UI is not touched, but UpdateBuildView below still receives the reply.
             MainUIModel.ActType mType = MainUIModel.ActType.actNoneType;
             if (res.act_id == 55)
@@ -543,7 +543,7 @@ namespace Core
             else if (res.act_id == 57)
             {
                 mType = MainUIModel.ActType.actBuildDiamondEquipType;
-            }else if (res.act_id == 57)
+            }else if (res.act_id == 58)
             {
                 mType = MainUIModel.ActType.actBuildRateSoulType;
             }

@@ -310,6 +310,23 @@ public class ActivityTests
         Assert.Single(server.received, r => r.code == Opcodes.REQUEST_GET_TIME_BUY_ITEM);
     }
 
+    [Fact]
+    public void TheRateSoulBuildActivitysReplyReachesTheMainUi()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        game.server.Answer<GetActBuildRequest>(Opcodes.REQUEST_GET_ACT_BUILD, req => ServerAnswer.Reply(new GetActBuildResponse { act_id = req.act_id,
+            unit = { new ActBuildUnit { act_id = req.act_id, start = From, end = To, value = 8000, view_value = "8" } } }));
+        // The DataPool singleton outlives a session: an earlier reply goes first.
+        game.pool.mainUiModel.actBuildRateSoulOld = null;
+        // The main UI's Show stops at its prefab's widgets; it ends visible.
+        SceneMgr.Instance.current.panels[PANEL_ID.MainUI2].isVisable = true;
+
+        // The rate-soul (VIP) build activity (367, act 58), as MainUI's list asks for it: the main UI keeps its reply.
+        GGameMsgProcess.GetInstance().SendActBuildMessage((int)ACT_TYPE.RATE_SOUL);
+        GameSession.RunFramesUntil(() => game.pool.mainUiModel.actBuildRateSoulOld != null, "the rate-soul build reply in the main UI");
+    }
+
     /// <summary>
     /// The activity screen from MainUI's button, its prefab with its script and what its Awake and
     /// Start reach (no tab buttons: the list's reply stops at them), after its list (173).
