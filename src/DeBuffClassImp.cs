@@ -112,10 +112,21 @@ public class Debuff_1039_Unit : DeBuffUnit
 /// </summary>
 public class Debuff_1042_Unit : Debuff_1039_Unit
 {
-    /// <summary>
-    /// All behaviour comes from 1039, so this also changes AttackSpeedRate and curAtkSpeed.
-    /// </summary>
     public Debuff_1042_Unit(NormalControl owner, SkillDebuffEffectParamters deBuff) : base(owner, deBuff) { }
+
+    public override void BeforeUse()
+    {
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        float value = fightData.moveSpeed * reduceRate;
+        fightData.curMoveSpeed -= value;
+    }
+
+    public override void AfterUse()
+    {
+        reduceRate = float.Parse(deBuff.paramters[0], System.Globalization.CultureInfo.InvariantCulture);
+        float value = fightData.moveSpeed * reduceRate;
+        fightData.curMoveSpeed += value;
+    }
 }
 
 /// <summary>

@@ -253,6 +253,21 @@ public class BattleTests
     }
 
     [Fact]
+    public void TheMoveSpeedDebuffLowersMoveSpeedOnlyAndGivesItBackAtItsEnd()
+    {
+        NewBattle();
+        var unit = Army(SideType.Left, Vector3.zero).nomalControlList[0];
+        unit.fightData.AddProp(FightProp.move_speed, 4f);
+        unit.fightData.AddProp(FightProp.atk_speed, 2f);
+        unit.AddDeBuff(new SkillDebuffEffectParamters { deBuffType = DeBuffType.reduce_move_speed, continueTime = 10, paramters = new List<string> { "0.25" } });
+        Assert.Equal(3f, unit.fightData.curMoveSpeed, 3);
+        Assert.Equal(2f, unit.fightData.curAtkSpeed, 3);
+        Assert.Equal(0f, unit.AttackSpeedRate, 3);
+        Singleton<DebuffMgr>.Instance.Release();
+        Assert.Equal(4f, unit.fightData.curMoveSpeed, 3);
+    }
+
+    [Fact]
     public void EachUnitJoinsTheLevelsEndOnceBesideOtherHandlers()
     {
         NewBattle();
