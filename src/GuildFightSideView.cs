@@ -31,9 +31,9 @@ public class GuildFightSideView : MonoBehaviour {
         {
             guildName.text = Singleton<DataPool>.Instance.roleInfo.union_name;
             killNum.text = Singleton<GuildModel>.Instance.leftTotalKill.ToString();
-            // Crystals gained are shown as the total minus the remaining count. For example, a
-            // total of 10 with 7 left shows 3.
-            getCrystalNum.text = (Singleton<GuildModel>.Instance.atkTotleCrystalNum - Singleton<GuildModel>.Instance.atkCrystalNum).ToString();
+            // Crystals gained are what the side has taken from the opponent: the opponent's total
+            // minus its remaining count. For example, a total of 10 with 7 left shows 3.
+            getCrystalNum.text = (Singleton<GuildModel>.Instance.defTotleCrystalNum - Singleton<GuildModel>.Instance.defCrystalNum).ToString();
             CrystalNum.text = GameTools.GetArrStringToString(new string[] { Singleton<GuildModel>.Instance.atkCrystalNum.ToString(), "/", Singleton<GuildModel>.Instance.atkTotleCrystalNum.ToString() });
             // The fill is remaining over total. If the total is zero, float division gives NaN or
             // infinity rather than an exception.
@@ -89,7 +89,7 @@ public class GuildFightSideView : MonoBehaviour {
             // left side shows.
             guildName.text = Singleton<GuildModel>.Instance.readyBattleInfo.name;
             killNum.text = Singleton<GuildModel>.Instance.rightTotalKill.ToString();
-            getCrystalNum.text = (Singleton<GuildModel>.Instance.defTotleCrystalNum - Singleton<GuildModel>.Instance.defCrystalNum).ToString();
+            getCrystalNum.text = (Singleton<GuildModel>.Instance.atkTotleCrystalNum - Singleton<GuildModel>.Instance.atkCrystalNum).ToString();
             CrystalNum.text = GameTools.GetArrStringToString(new string[] { Singleton<GuildModel>.Instance.defCrystalNum.ToString() });
             CrystalSprite.fillAmount = (float)Singleton<GuildModel>.Instance.defCrystalNum / (float)Singleton<GuildModel>.Instance.defTotleCrystalNum;
         }
@@ -105,8 +105,8 @@ public class GuildFightSideView : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Each side's gained count is computed from the opposing side's crystals, unlike initView,
-    /// which uses the side's own. Keep the two consistent when changing either.
+    /// Each side's gained count is computed from the opposing side's crystals, as in initView.
+    /// Keep the two consistent when changing either.
     /// </summary>
     public void OnCrystalNumChange() {
         if (isLeft)

@@ -445,4 +445,39 @@ public class GuildTests
         Assert.Equal(101, guild.atkWarpos[1].soul_pid);
         Assert.Equal(3, ((GuildFightResultPanel)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.GuildResWarResultPanel]).data.self_kill);
     }
+
+    [Fact]
+    public void GuildFightSidesCountTheCrystalsTakenFromTheOpponent()
+    {
+        using var game = new GameSession().Start().LogIn();
+        game.EnterMainCity();
+        var guild = Singleton<GuildModel>.Instance;
+        guild.readyBattleInfo = new ResWarInfo(new ReadyWarResponse { name = "Target" });
+        guild.clearPkData();
+        // Mid-war: the attackers (left) have taken 3 of the defenders' 40, the defenders 2 of the attackers' 30.
+        guild.atkTotleCrystalNum = 30;
+        guild.atkCrystalNum = 28;
+        guild.defTotleCrystalNum = 40;
+        guild.defCrystalNum = 37;
+
+        // The fight panel's two columns are shown again (initView), then the defenders lose 2 more.
+        var views = new[] { true, false }.Select(left =>
+        {
+            var view = new GameObject("side").AddComponent<GuildFightSideView>();
+            view.isLeft = left;
+            view.heroGrids = Enumerable.Range(0, 4).Select(i => { var grid = new GameObject("grid"); new GameObject("bg").transform.parent = grid.transform; return grid; }).ToArray();
+            view.guildName = new GameObject("name").AddComponent<UILabel>();
+            view.CrystalNum = new GameObject("crystal").AddComponent<UILabel>();
+            view.killNum = new GameObject("kill").AddComponent<UILabel>();
+            view.getCrystalNum = new GameObject("got").AddComponent<UILabel>();
+            view.CrystalSprite = new GameObject("fill").AddComponent<UI2DSprite>();
+            view.initView();
+            return view;
+        }).ToArray();
+        Assert.Equal(("3", "2"), (views[0].getCrystalNum.text, views[1].getCrystalNum.text));
+        guild.defCrystalNum = 35;
+        Assert.Equal(("5", "2"), (views[0].getCrystalNum.text, views[1].getCrystalNum.text));
+        foreach (var view in views)
+            view.gameObject.SetActive(false);
+    }
 }
