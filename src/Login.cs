@@ -258,16 +258,15 @@ public class Login : PanelUnit
     {
         JNDebugger.Debugger.Log(" SelectServerData.Instance.gameSever.Count " +
                                 Singleton<SelectServerData>.Instance.gameSever.Count);
-        // getGameIndex is zero-based, so 1 is added for the displayed number; it runs before the
-        // null fallback below, so a null selection is looked up as null.
-        int serverIndex = Singleton<SelectServerData>.Instance.getGameIndex(
-                                Singleton<SelectServerData>.Instance.curSelectServer) + 1;
-        select_server_index.text = GameTools.GetErrCodeText(8178,serverIndex.ToString());
         // With no selection yet, the first entry of wsServers becomes current; that list must not
         // be empty here.
         if (Singleton<SelectServerData>.Instance.curSelectServer == null)
             Singleton<SelectServerData>.Instance.curSelectServer =
                 Singleton<SelectServerData>.Instance.wsServers[0];
+        // getGameIndex is zero-based, so 1 is added for the displayed number.
+        int serverIndex = Singleton<SelectServerData>.Instance.getGameIndex(
+                                Singleton<SelectServerData>.Instance.curSelectServer) + 1;
+        select_server_index.text = GameTools.GetErrCodeText(8178,serverIndex.ToString());
         select_server_State.text = string.Empty;
         // States 1 and 2 show a fixed status text (state 2 in grey) and are the same states that
         // block login; any other state shows the ranking tags instead.

@@ -1,4 +1,5 @@
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class LoginPathTests
@@ -30,5 +31,39 @@ public class LoginPathTests
 
         game.EnterMainCity();
         Assert.Equal(server.role.ship.id, Singleton<ShipModel>.Instance.defaultShipDBid);
+    }
+
+    /// <summary>
+    /// The account's last server (99) is no longer in the list, so nothing is selected when the
+    /// login panel shows: it falls back to the list's first server and numbers it 1.
+    /// </summary>
+    [Fact]
+    public void LoginPanelNumbersTheFirstServerWhenTheLastOneIsGone()
+    {
+        using var game = new GameSession().Start();
+        // The Platform scene's TriggerGameState, then the update's end, as StartTests runs them.
+        Record.Exception(() => Messenger.Broadcast(EventID.TriggerStart, "Platform"));
+        Record.Exception(game.FinishUpdate);
+        var panels = Singleton<SceneMgr>.Instance.current.panels;
+        var servers = Singleton<SelectServerData>.Instance;
+        game.pool.ptAccountModel.loginServerId = "99";
+        try
+        {
+            Singleton<LoginCtrl>.Instance.PtLogin("tester", "secret");
+            GameSession.RunFramesUntil(() => panels[PANEL_ID.ServerListUI].mRoot != null, "the login panel asked to show");
+        }
+        finally
+        {
+            game.pool.ptAccountModel.loginServerId = string.Empty;
+        }
+        Assert.Null(servers.curSelectServer);
+
+        // The panel's labels (index, name, state), as its prefab has them.
+        var login = (Login)panels[PANEL_ID.ServerListUI];
+        login.basePanel = new GameObject("ServerListPanel").AddComponent<BasePanel>();
+        login.basePanel.label = Enumerable.Range(0, 3).Select(i => new GameObject("label").AddComponent<UILabel>()).ToArray();
+        login.ShowCurSelectServer();
+        Assert.Same(servers.wsServers[0], servers.curSelectServer);
+        Assert.Equal(GameTools.GetErrCodeText(8178, "1"), login.select_server_index.text);
     }
 }
