@@ -59,6 +59,8 @@ public class MilitaryShip : MonoBehaviour
 	/// </summary>
 	public void setHp()
 	{
+		///防护罩显示
+		baohuzhao.SetActive(false);
 		if (shipDat.bOpposite) {
 			List<CfgMilitaryForcesWarShipVo> list = GameMain.Instance.staticDataPool.staticCfgMilitaryForcesWarShipVoPool.GetRelyOnShip(shipDat.team_id , shipDat.ship_id);
 			int count  = 0;
@@ -128,8 +130,6 @@ public class MilitaryShip : MonoBehaviour
 			}
 		}
 			
-		///防护罩显示
-		baohuzhao.SetActive(false);
 		
 		CfgMilitaryForcesWarShipVo vo = GameMain.Instance.staticDataPool.staticCfgMilitaryForcesWarShipVoPool.GetStaticDataVo(shipDat.ship_id);
 		// Example: count 30 out of 60 gives 0.5, which still turns smoke on because the check is

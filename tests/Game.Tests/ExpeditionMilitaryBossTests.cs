@@ -121,6 +121,35 @@ public class ExpeditionMilitaryBossTests
     }
 
     [Fact]
+    public void ADamagedShipOfThePlayersSideStillShowsItsShield()
+    {
+        using var game = new GameSession().Start().LogIn();
+        var data = game.pool.mMilitaryManager.mainData;
+        for (int s = 1; s <= 5; s++)
+            data.team_1_ships.Add(new MilitaryManager.ShipDat { id = s, ship_id = s, team_id = MilitaryManager.EnumMilitaryGroup.RED, count = 60 });
+        var go = new GameObject("myMainShip");
+        go.SetActive(false);
+        var ship = go.AddComponent<MilitaryShip>();
+        (ship.goHp, ship.baozha, ship.yanwu, ship.baohuzhao) = (new GameObject("hp"), new GameObject("baozha"), new GameObject("yanwu"), new GameObject("baohuzhao"));
+        ship.Ship = new GameObject("ship").AddComponent<UI2DSprite>();
+        ship.slider = new GameObject("slider").AddComponent<UISlider>();
+        ship.slider.foregroundWidget = new GameObject("fg").AddComponent<UIWidget>();
+
+        // The player's main ship (5, behind ships 1-4, all still up) at 50 of its 100: shielded,
+        // with its health bar.
+        ship.ShipDat = new MilitaryManager.ShipDat { id = 5, ship_id = 5, team_id = MilitaryManager.EnumMilitaryGroup.RED, count = 50, bOpposite = false };
+        ship.setHp();
+        Assert.True(ship.baohuzhao.activeSelf);
+        Assert.True(ship.goHp.activeSelf);
+
+        // Ships 1-4 down: the shield goes.
+        for (int s = 0; s < 4; s++)
+            data.team_1_ships[s].count = 0;
+        ship.setHp();
+        Assert.False(ship.baohuzhao.activeSelf);
+    }
+
+    [Fact]
     public void ForcesWarOrdersAreBoughtTheRankingKeptAndAnAttacksEndReported()
     {
         using var game = new GameSession();
