@@ -51,9 +51,7 @@ void Update ()
     {
         if (timeDelay <= 0)
         {
-            // Once the delay has run out this re-enables the Animator every frame and sets isPaly
-            // back to true.
-            isPaly = true;
+            // Once the delay has run out this re-enables the Animator every frame.
             if (animat != null)
             {
                 animat.enabled = true;

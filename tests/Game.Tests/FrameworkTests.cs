@@ -93,6 +93,26 @@ public class FrameworkTests
     }
 
     [Fact]
+    public void AnAnimationThatStaysReportsItsEndOncePerEnable()
+    {
+        EngineLoop.Reset();
+        var go = new GameObject("animation");
+        var animator = go.AddComponent<Animator>();
+        animator.Play("over", 0, 1f);
+        var anim = go.AddComponent<mAnimation>();
+        anim.animat = animator;
+        anim.timeDelay = 0.05f;
+        int ends = 0;
+        anim.animationEnd += () => ends++;
+        EngineLoop.RunFrames(10);
+        Assert.Equal(1, ends);
+        go.SetActive(false);
+        go.SetActive(true);
+        EngineLoop.RunFrames(10);
+        Assert.Equal(2, ends);
+    }
+
+    [Fact]
     public void IllegalWordDetectionMasksTheLongestWordIgnoringCase()
     {
         IllegalWordDetection.Init(new[] { "bad", "badword", "" });
