@@ -45,7 +45,10 @@ public class SystemGuide_None_Click_OnFight_Task : SystemGuide_None_Click_Task
     {
         base.SetTarget();
         //设置战斗暂停
-        Time.timeScale = 0;
+        // The base clears the task without binding a click when the target is gone, so the fight
+        // is paused only when the target was really set.
+        if (goChild != null)
+            Time.timeScale = 0;
     }
     public override void OnClick(GameObject btn)
     {

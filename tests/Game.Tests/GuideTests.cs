@@ -49,4 +49,25 @@ public class GuideTests
         Assert.Equal(3, game.server.Received<SaveGuideStepRequest>(Opcodes.REQUEST_SaveGuideStepRequest).guideStep);
         Assert.Equal(3, guide.current.mTaskId);
     }
+
+    [Fact]
+    public void AFightClickStepWhoseTargetIsGoneByItsDelayLeavesTheFightRunning()
+    {
+        using var game = new GameSession();
+        game.Start().LogIn();
+        var task = new SystemGuide_None_Click_OnFight_Task(1);
+        var target = new UnityEngine.GameObject("target");
+        task.goChild = target.transform;
+        UnityEngine.Object.DestroyImmediate(target);
+        float timeScale = UnityEngine.Time.timeScale;
+        try
+        {
+            task.SetTarget();
+            Assert.Equal(timeScale, UnityEngine.Time.timeScale);
+        }
+        finally
+        {
+            UnityEngine.Time.timeScale = timeScale;
+        }
+    }
 }
